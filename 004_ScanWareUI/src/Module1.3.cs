@@ -1,0 +1,918 @@
+using System.Runtime.InteropServices;
+
+internal partial class Module1
+{
+    /// <summary>
+    /// Reads the size field at offset 16 of the string. Every bounds and overflow check in the
+    /// insert and append helpers depends on it.
+    /// </summary>
+    private static unsafe uint StringSize(std.ew* text)
+    {
+        return *(uint*)((byte*)text + 16);
+    }
+
+    private static unsafe int* ValueFlags(Json.Value* value)
+    {
+        return (int*)((byte*)value + 8);
+    }
+
+    internal static unsafe Json.Reader.ErrorInfo** gns(Json.Reader.ErrorInfo** _First, Json.Reader.ErrorInfo** _Last, Json.Reader.ErrorInfo** _Dest, std.oi* _Al)
+    {
+        std._Scalar_ptr_iterator_tag tag = gov(_First, _Dest);
+        return gow(_First, _Last, _Dest, _Al, tag);
+    }
+
+    internal static unsafe void gnt(Json.Reader.ErrorInfo** _First, uint _Count, Json.Reader.ErrorInfo** _Pval, std.oi* _Al)
+    {
+        std._Scalar_ptr_iterator_tag tag = gov(_First, _First);
+        goy(_First, _Count, _Pval, _Al, gox(_First), tag);
+    }
+
+    internal static unsafe void gnu(Json.Reader.ErrorInfo** _First, Json.Reader.ErrorInfo** _Last, std.oi* _Al)
+    {
+        std._Scalar_ptr_iterator_tag tag = gov(_First, _Last);
+        gnu(_First, _Last, _Al, tag);
+    }
+
+    internal static unsafe void gnv(std.oi* _Alval, Json.Reader.ErrorInfo** _Pdest)
+    {
+        gon(_Alval, _Pdest);
+    }
+
+    /// <summary>
+    /// Conversion from the other allocator type carries no state, so self comes back unchanged.
+    /// </summary>
+    internal static unsafe std.oi* gnw(std.oi* self, std.nr* other)
+    {
+        return self;
+    }
+
+    internal static unsafe std.dy* gnx(std.dy* self, std.nr* other)
+    {
+        return self;
+    }
+
+    internal static unsafe Json.Value*** gnz(Json.Value*** _First, Json.Value*** _Last, Json.Value*** _Dest, std.oh* _Al)
+    {
+        std._Scalar_ptr_iterator_tag tag = goz(_First, _Dest);
+        return gpa(_First, _Last, _Dest, _Al, tag);
+    }
+
+    internal static unsafe void goa(Json.Value*** _First, uint _Count, Json.Value*** _Pval, std.oh* _Al)
+    {
+        std._Scalar_ptr_iterator_tag tag = goz(_First, _First);
+        gpc(_First, _Count, _Pval, _Al, gpb(_First), tag);
+    }
+
+    internal static unsafe void gob(Json.Value*** _First, Json.Value*** _Last, std.oh* _Al)
+    {
+        std._Scalar_ptr_iterator_tag tag = goz(_First, _Last);
+        gob(_First, _Last, _Al, tag);
+    }
+
+    internal static unsafe std.oh* goc(std.oh* self, std.ob* other)
+    {
+        return self;
+    }
+
+    internal static unsafe void goe(std.nr* _Alval, Json.Reader.ErrorInfo* _Pdest)
+    {
+        gom(_Alval, _Pdest);
+    }
+
+    internal static unsafe std.ew* goh(std.ew* self, uint _Off, sbyte* _Ptr)
+    {
+        return goh(self, _Off, _Ptr, dxg(_Ptr));
+    }
+
+    internal static unsafe void goj(std.ob* self, Json.Value** _Ptr)
+    {
+        gpd(_Ptr);
+    }
+
+    internal static unsafe void gok(std.oh* self, Json.Value*** _Ptr)
+    {
+        gpe(_Ptr);
+    }
+
+    internal static unsafe void gol(std.nr* self, Json.Reader.ErrorInfo* _Ptr, Json.Reader.ErrorInfo* _Val)
+    {
+        gpf(_Ptr, _Val);
+    }
+
+    internal static unsafe void gom(std.nr* self, Json.Reader.ErrorInfo* _Ptr)
+    {
+        gpg(_Ptr);
+    }
+
+    internal static unsafe void gon(std.oi* self, Json.Reader.ErrorInfo** _Ptr)
+    {
+        gph(_Ptr);
+    }
+
+    /// <summary>
+    /// Inserts up to _Count chars of _Right, starting at _Roff, into self at _Off. An offset past
+    /// either string's size goes to fir. _Count is clamped to what _Right holds after _Roff.
+    /// </summary>
+    internal static unsafe std.ew* goh(std.ew* self, uint _Off, std.ew* _Right, uint _Roff, uint _Count)
+    {
+        if (StringSize(self) < _Off || fiy(_Right) < _Roff)
+        {
+            fir(self);
+        }
+        uint available = fiy(_Right) - _Roff;
+        if (available < _Count)
+        {
+            _Count = available;
+        }
+        // Rejects a count whose sum with the current size would reach uint.MaxValue, so newSize at
+        // 127 cannot wrap.
+        if (uint.MaxValue - StringSize(self) <= _Count)
+        {
+            fjf(self);
+        }
+        if (0u < _Count)
+        {
+            uint newSize = StringSize(self) + _Count;
+            if (fjo(self, newSize, false))
+            {
+                // Shift the tail right by _Count first so the gap at _Off exists before anything
+                // is copied in. fis is used because source and destination overlap.
+                fis(fjr(self) + _Off + _Count, fjr(self) + _Off, StringSize(self) - _Off);
+                if (self == _Right)
+                {
+                    uint source;
+                    // When the source is the string itself and lies after _Off, the tail shift has
+                    // already moved it right by _Count. Example: "abcdef" with _Off 1, _Roff 3,
+                    // _Count 2: "de" now sits at 5 and 6, so the source becomes 3+2 = 5.
+                    if (_Off < _Roff)
+                    {
+                        source = _Roff + _Count;
+                    }
+                    else
+                    {
+                        source = _Roff;
+                    }
+                    fis(fjr(self) + _Off, fjr(self) + source, _Count);
+                }
+                else
+                {
+                    // A different source string cannot overlap self's buffer, so a plain copy from
+                    // its data is enough.
+                    fjl(fjr(self) + _Off, iay(_Right) + _Roff, _Count);
+                }
+                // The new size is stored only after the bytes are in place. When fjo returns
+                // false, neither content nor size changes.
+                fjs(self, newSize);
+            }
+        }
+        return self;
+    }
+
+    internal static unsafe std.hm* goo(std.hm* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe std.ew* gop(std.ew* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe Json.Reader.ErrorInfo* goq(Json.Reader.ErrorInfo* self)
+    {
+        return null;
+    }
+
+    internal static unsafe std._Nonscalar_ptr_iterator_tag gor(Json.Reader.ErrorInfo* first, Json.Reader.ErrorInfo* second)
+    {
+        return default(std._Nonscalar_ptr_iterator_tag);
+    }
+
+    internal static unsafe Json.Reader.ErrorInfo* got(Json.Reader.ErrorInfo* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe std._Nonscalar_ptr_iterator_tag gou(std.nv* first, std.nv* second)
+    {
+        return default(std._Nonscalar_ptr_iterator_tag);
+    }
+
+    internal static unsafe std._Scalar_ptr_iterator_tag gov(Json.Reader.ErrorInfo** first, Json.Reader.ErrorInfo** second)
+    {
+        return default(std._Scalar_ptr_iterator_tag);
+    }
+
+    /// <summary>
+    /// The 4-byte element size assumes 32-bit pointers. memmove allows overlapping ranges, and the
+    /// result points one past the last slot written. An empty range copies nothing and returns
+    /// _Dest.
+    /// </summary>
+    internal static unsafe Json.Reader.ErrorInfo** gow(Json.Reader.ErrorInfo** _First, Json.Reader.ErrorInfo** _Last, Json.Reader.ErrorInfo** _Dest, std.oi* allocator, std._Scalar_ptr_iterator_tag tag)
+    {
+        uint count = (uint)(_Last - _First);
+        return (Json.Reader.ErrorInfo**)((byte*)memmove(_Dest, _First, count * 4u) + count * 4u);
+    }
+
+    internal static unsafe Json.Reader.ErrorInfo** gox(Json.Reader.ErrorInfo** self)
+    {
+        return null;
+    }
+
+    internal static unsafe void gnu(Json.Reader.ErrorInfo** _First, Json.Reader.ErrorInfo** _Last, std.oi* _Al, std._Scalar_ptr_iterator_tag tag)
+    {
+    }
+
+    internal static unsafe std._Scalar_ptr_iterator_tag goz(Json.Value*** first, Json.Value*** second)
+    {
+        return default(std._Scalar_ptr_iterator_tag);
+    }
+
+    internal static unsafe Json.Value*** gpa(Json.Value*** _First, Json.Value*** _Last, Json.Value*** _Dest, std.oh* allocator, std._Scalar_ptr_iterator_tag tag)
+    {
+        uint count = (uint)(_Last - _First);
+        return (Json.Value***)((byte*)memmove(_Dest, _First, count * 4u) + count * 4u);
+    }
+
+    internal static unsafe Json.Value*** gpb(Json.Value*** self)
+    {
+        return null;
+    }
+
+    internal static unsafe void gob(Json.Value*** _First, Json.Value*** _Last, std.oh* _Al, std._Scalar_ptr_iterator_tag tag)
+    {
+    }
+
+    internal static unsafe void gpd(Json.Value** _Ptr)
+    {
+    }
+
+    internal static unsafe void gpe(Json.Value*** _Ptr)
+    {
+    }
+
+    internal static unsafe void gpg(Json.Reader.ErrorInfo* _Ptr)
+    {
+        // Flags 0 destroy without freeing.
+        gpj(_Ptr, 0u);
+    }
+
+    internal static unsafe void gph(Json.Reader.ErrorInfo** _Ptr)
+    {
+    }
+
+    /// <summary>
+    /// Always runs gjy. Frees the object only when bit 0 of flags is set, yet returns the pointer
+    /// either way, so with that bit the result must not be used.
+    /// </summary>
+    internal static unsafe void* gpj(Json.Reader.ErrorInfo* self, uint flags)
+    {
+        gjy(self);
+        if ((flags & 1u) != 0u)
+        {
+            @delete(self);
+        }
+        return self;
+    }
+
+    internal static unsafe Json.Reader.ErrorInfo* gpk(std.nv* self)
+    {
+        return gla((std.nn*)self);
+    }
+
+    internal static unsafe std.nv* gpl(std.nv* self)
+    {
+        glb((std.nn*)self);
+        return self;
+    }
+
+    internal static unsafe std.nv* gpm(std.nv* self)
+    {
+        gpn((std.nn*)self);
+        return self;
+    }
+
+    /// <summary>
+    /// Lowers the int at offset 8 by one and does no range check.
+    /// </summary>
+    internal static unsafe std.nn* gpn(std.nn* self)
+    {
+        *(int*)((byte*)self + 8) -= 1;
+        return self;
+    }
+
+    internal static unsafe void gpo(std.nr* _Alval, Json.Reader.ErrorInfo* _Pdest, Json.Reader.ErrorInfo* _Src)
+    {
+        ibn(_Alval, _Pdest, gps(_Src));
+    }
+
+    internal static unsafe Json.Reader.ErrorInfo* gpp(Json.Reader.ErrorInfo* _Arg)
+    {
+        return _Arg;
+    }
+
+    /// <summary>
+    /// Every slot gets the same value *_Val. A zero count writes nothing.
+    /// </summary>
+    internal static unsafe void gpq(Json.Reader.ErrorInfo** _Dest, uint _Count, Json.Reader.ErrorInfo** _Val)
+    {
+        while (0u < _Count)
+        {
+            *_Dest = *_Val;
+            _Count--;
+            _Dest++;
+        }
+    }
+
+    internal static unsafe void gpr(Json.Value*** _Dest, uint _Count, Json.Value*** _Val)
+    {
+        while (0u < _Count)
+        {
+            *_Dest = *_Val;
+            _Count--;
+            _Dest++;
+        }
+    }
+
+    internal static unsafe Json.Reader.ErrorInfo* gps(Json.Reader.ErrorInfo* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe void gpu(std.hm.sentry* self)
+    {
+        gpw((std.hm._Sentry_base*)self);
+    }
+
+    internal static unsafe std.ew* gki(std.ew* self, sbyte _Ch)
+    {
+        return fix(self, 1u, _Ch);
+    }
+
+    /// <summary>
+    /// Appends up to _Count chars of _Right from _Roff. The overflow bound here is atq, not
+    /// uint.MaxValue as in the insert at 110.
+    /// </summary>
+    internal static unsafe std.ew* fix(std.ew* self, std.ew* _Right, uint _Roff, uint _Count)
+    {
+        if (fiy(_Right) < _Roff)
+        {
+            fir(self);
+        }
+        uint available = fiy(_Right) - _Roff;
+        if (available < _Count)
+        {
+            _Count = available;
+        }
+        if (atq - StringSize(self) <= _Count)
+        {
+            fjf(self);
+        }
+        if (0u < _Count)
+        {
+            uint newSize = StringSize(self) + _Count;
+            if (fjo(self, newSize, false))
+            {
+                fjl(fjr(self) + StringSize(self), iay(_Right) + _Roff, _Count);
+                fjs(self, newSize);
+            }
+        }
+        return self;
+    }
+
+    internal static unsafe std.ew* fix(std.ew* self, std.ew* _Right)
+    {
+        // Passing atq as the count relies on the clamp at 326 to cut it down to all of _Right.
+        return fix(self, _Right, 0u, atq);
+    }
+
+    internal static unsafe std.ew* gki(std.ew* self, std.ew* _Right)
+    {
+        return fix(self, _Right);
+    }
+
+    internal static unsafe std.fe* gpy(std.fe* _Arg)
+    {
+        return _Arg;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool gpz(std.fe* self, std.fe* other)
+    {
+        return true;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool gqa(std.fe* _Left, std.fe* _Right)
+    {
+        return !gpz(_Left, _Right);
+    }
+
+    internal static unsafe std.fe* gqb(std.ew* self, std.fe* result)
+    {
+        // Builds result from the std.fe stored 24 bytes into the string.
+        eis(result, (std.fe*)((byte*)self + 24));
+        return result;
+    }
+
+    internal static unsafe std.ew* fjt(std.ew* self, std.ew* _Right)
+    {
+        return fjt(self, _Right, 0u, atq);
+    }
+
+    internal static unsafe std.ew* fyj(std.ew* self, std.ew* _Right)
+    {
+        return fjt(self, _Right);
+    }
+
+    internal static unsafe std.ew* gqc(std.ew* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe sbyte* gqd(std.ew* self, uint _Off)
+    {
+        return fjr(self) + _Off;
+    }
+
+    internal static unsafe Json.StaticString* gqe(Json.StaticString* self, sbyte* czstring)
+    {
+        *(sbyte**)self = czstring;
+        return self;
+    }
+
+    internal static unsafe sbyte* gqf(Json.StaticString* self)
+    {
+        return *(sbyte**)self;
+    }
+
+    internal static unsafe sbyte* gqg(Json.StaticString* self)
+    {
+        return *(sbyte**)self;
+    }
+
+    internal static unsafe void gqh(Json.PathArgument* self)
+    {
+        fjc((std.ew*)self);
+    }
+
+    /// <summary>
+    /// A length of uint.MaxValue means the text is NUL-terminated and is measured with strlen. One
+    /// extra byte is allocated for the terminator, so length 5 takes 6 bytes. The copy is released
+    /// with gqs.
+    /// </summary>
+    internal static unsafe sbyte* gqr(Json.DefaultValueAllocator* self, sbyte* value, uint length)
+    {
+        if (length == uint.MaxValue)
+        {
+            length = strlen(value);
+        }
+        sbyte* copy = (sbyte*)malloc(length + 1u);
+        memcpy(copy, value, length);
+        copy[length] = 0;
+        return copy;
+    }
+
+    /// <summary>
+    /// Null is accepted and ignored.
+    /// </summary>
+    internal static unsafe void gqs(Json.DefaultValueAllocator* self, sbyte* value)
+    {
+        if (value != null)
+        {
+            free(value);
+        }
+    }
+
+    internal static unsafe Json.DummyValueAllocatorInitializer* gqz(Json.DummyValueAllocatorInitializer* self)
+    {
+        gqu();
+        return self;
+    }
+
+    /// <summary>
+    /// After base setup, byte 4 is set to 1. grf treats two iterators with that byte set as equal
+    /// without comparing positions.
+    /// </summary>
+    internal static unsafe Json.ValueIteratorBase* gra(Json.ValueIteratorBase* self)
+    {
+        gvg((std.ov*)self);
+        *((sbyte*)self + 4) = 1;
+        return self;
+    }
+
+    /// <summary>
+    /// The Json.Value sits 8 bytes into the node gvi returns.
+    /// </summary>
+    internal static unsafe Json.Value* grb(Json.ValueIteratorBase* self)
+    {
+        return (Json.Value*)((byte*)gvi((std.ov*)self) + 8);
+    }
+
+    internal static unsafe void grc(Json.ValueIteratorBase* self)
+    {
+        gvj((std.ov*)self);
+    }
+
+    internal static unsafe void grd(Json.ValueIteratorBase* self)
+    {
+        gvk((std.ov*)self);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool grf(Json.ValueIteratorBase* self, Json.ValueIteratorBase* other)
+    {
+        // If only other has byte 4 set, this falls through to gvo.
+        if (*((byte*)self + 4) != 0)
+        {
+            return *((byte*)other + 4) != 0;
+        }
+        return gvo((std.ou*)self, (std.ou*)other);
+    }
+
+    internal static unsafe Json.ValueConstIterator* grk(Json.ValueConstIterator* self)
+    {
+        gra((Json.ValueIteratorBase*)self);
+        return self;
+    }
+
+    internal static unsafe Json.ValueConstIterator* grk(Json.ValueConstIterator* self, std.ov* current)
+    {
+        gra((Json.ValueIteratorBase*)self, current);
+        return self;
+    }
+
+    internal static unsafe Json.ValueConstIterator* grl(Json.ValueConstIterator* self, Json.ValueIteratorBase* other)
+    {
+        grg((Json.ValueIteratorBase*)self, other);
+        return self;
+    }
+
+    internal static unsafe Json.ValueIterator* grm(Json.ValueIterator* self)
+    {
+        gra((Json.ValueIteratorBase*)self);
+        return self;
+    }
+
+    internal static unsafe Json.ValueIterator* grm(Json.ValueIterator* self, std.ov* current)
+    {
+        gra((Json.ValueIteratorBase*)self, current);
+        return self;
+    }
+
+    internal static unsafe Json.ValueIterator* grn(Json.ValueIterator* self, Json.ValueIterator* other)
+    {
+        grg((Json.ValueIteratorBase*)self, (Json.ValueIteratorBase*)other);
+        return self;
+    }
+
+    internal static unsafe Json.Value.CommentInfo* gro(Json.Value.CommentInfo* self)
+    {
+        *(sbyte**)self = null;
+        return self;
+    }
+
+    /// <summary>
+    /// Index-only form: the text pointer is null, so comparisons at 536 and 546 fall back to the
+    /// index.
+    /// </summary>
+    internal static unsafe Json.Value.CZString* grr(Json.Value.CZString* self, int index)
+    {
+        *(sbyte**)self = null;
+        *(int*)((byte*)self + 4) = index;
+        return self;
+    }
+
+    internal static unsafe void grt(Json.Value.CZString* self, Json.Value.CZString* other)
+    {
+        gzx((sbyte**)self, (sbyte**)other);
+        hee((int*)((byte*)self + 4), (int*)((byte*)other + 4));
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool grv(Json.Value.CZString* self, Json.Value.CZString* other)
+    {
+        // A CZString with text compares by strcmp, without index, so other must also carry text.
+        // Otherwise only the indexes at offset 4 are compared.
+        if (*(sbyte**)self != null)
+        {
+            return strcmp(*(sbyte**)self, *(sbyte**)other) < 0;
+        }
+        return *(int*)((byte*)self + 4) < *(int*)((byte*)other + 4);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool grw(Json.Value.CZString* self, Json.Value.CZString* other)
+    {
+        if (*(sbyte**)self != null)
+        {
+            return strcmp(*(sbyte**)self, *(sbyte**)other) == 0;
+        }
+        return *(int*)((byte*)self + 4) == *(int*)((byte*)other + 4);
+    }
+
+    internal static unsafe int grx(Json.Value.CZString* self)
+    {
+        return *(int*)((byte*)self + 4);
+    }
+
+    internal static unsafe sbyte* gry(Json.Value.CZString* self)
+    {
+        return *(sbyte**)self;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool grz(Json.Value.CZString* self)
+    {
+        // True only when the int at offset 4 is zero. The text pointer is not checked.
+        return *(int*)((byte*)self + 4) == 0;
+    }
+
+    /// <summary>
+    /// Each overload keeps the upper flag bits, sets the type byte and zeroes the int at offset 12
+    /// before writing the payload at offset 0.
+    /// </summary>
+    internal static unsafe Json.Value* gsa(Json.Value* self, int value)
+    {
+        *ValueFlags(self) = *ValueFlags(self) & ~0xFF | (int)Json.ValueType.intValue;
+        *(int*)((byte*)self + 12) = 0;
+        *(int*)self = value;
+        return self;
+    }
+
+    internal static unsafe Json.Value* gsa(Json.Value* self, uint value)
+    {
+        *ValueFlags(self) = *ValueFlags(self) & ~0xFF | (int)Json.ValueType.uintValue;
+        *(int*)((byte*)self + 12) = 0;
+        *(uint*)self = value;
+        return self;
+    }
+
+    internal static unsafe Json.Value* gsa(Json.Value* self, double value)
+    {
+        *ValueFlags(self) = *ValueFlags(self) & ~0xFF | (int)Json.ValueType.realValue;
+        *(int*)((byte*)self + 12) = 0;
+        *(double*)self = value;
+        return self;
+    }
+
+    internal static unsafe Json.Value* gsa(Json.Value* self, Json.StaticString* value)
+    {
+        *ValueFlags(self) = *ValueFlags(self) & ~0xFF | (int)Json.ValueType.stringValue;
+        *ValueFlags(self) = *ValueFlags(self) & ~0x100;
+        *(int*)((byte*)self + 12) = 0;
+        *(sbyte**)self = gqg(value);
+        return self;
+    }
+
+    internal static unsafe Json.Value* gsa(Json.Value* self, [MarshalAs(UnmanagedType.U1)] bool value)
+    {
+        *ValueFlags(self) = *ValueFlags(self) & ~0xFF | (int)Json.ValueType.booleanValue;
+        *(int*)((byte*)self + 12) = 0;
+        *(bool*)self = value;
+        return self;
+    }
+
+    internal static unsafe void* gsd(std.oz* self, uint flags)
+    {
+        gse(self);
+        if ((flags & 1u) != 0u)
+        {
+            @delete(self);
+        }
+        return self;
+    }
+
+    internal static unsafe void gse(std.oz* self)
+    {
+        gux((std.pi*)self);
+    }
+
+    /// <summary>
+    /// Swaps two values in place: type byte, holder and bit 8. The remaining flag bits stay with
+    /// each object. selfType is read first because the next line overwrites it.
+    /// </summary>
+    internal static unsafe void gsg(Json.Value* self, Json.Value* other)
+    {
+        Json.ValueType selfType = gsh(self);
+        *ValueFlags(self) = *ValueFlags(self) & ~0xFF | (int)gsh(other) & 0xFF;
+        *ValueFlags(other) = *ValueFlags(other) & ~0xFF | (int)selfType & 0xFF;
+        gzy((Json.Value.ValueHolder*)self, (Json.Value.ValueHolder*)other);
+        int selfAllocated = *ValueFlags(self) >> 8 & 1;
+        *ValueFlags(self) = *ValueFlags(self) & ~0x100 | (*ValueFlags(other) >> 8 & 1) << 8;
+        *ValueFlags(other) = *ValueFlags(other) & ~0x100 | selfAllocated << 8;
+    }
+
+    internal static unsafe Json.ValueType gsh(Json.Value* self)
+    {
+        // The type is the low byte of the flags, sign-extended by the shift pair. Example: flags
+        // 0x1A3 give 0xA3, which reads as -93.
+        return (Json.ValueType)(*ValueFlags(self) << 24 >> 24);
+    }
+
+    internal static unsafe int gsi(Json.Value* self, Json.Value* other)
+    {
+        return 0;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool gsk(Json.Value* self, Json.Value* other)
+    {
+        return !gsm(other, self);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool gsl(Json.Value* self, Json.Value* other)
+    {
+        return !gsj(self, other);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool gsm(Json.Value* self, Json.Value* other)
+    {
+        return gsj(other, self);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool gso(Json.Value* self, Json.Value* other)
+    {
+        return !gsn(self, other);
+    }
+
+    /// <summary>
+    /// Null, array or object values count as empty when their size is zero. Every other type is
+    /// never empty, whatever its content.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool gsx(Json.Value* self)
+    {
+        if (gtl(self) || gtt(self) || gtu(self))
+        {
+            return gsw(self) == 0u;
+        }
+        return false;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool gsy(Json.Value* self)
+    {
+        return gtl(self);
+    }
+
+    internal static unsafe void gtc(std.pa* self)
+    {
+        gtd((std.pc*)self);
+    }
+
+    internal static unsafe Json.Value* gtb(Json.Value* self, sbyte* key)
+    {
+        return gte(self, key, false);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool gtg(Json.Value* self, uint index)
+    {
+        return index < gsw(self);
+    }
+
+    internal static unsafe Json.Value* gtb(Json.Value* self, std.ew* key)
+    {
+        return gtb(self, fxv(key));
+    }
+
+    internal static unsafe Json.Value* ibt(Json.Value* self, std.ew* key)
+    {
+        return ibs(self, fxv(key));
+    }
+
+    internal static unsafe Json.Value* gtb(Json.Value* self, Json.StaticString* key)
+    {
+        return gte(self, gqf(key), true);
+    }
+
+    /// <summary>
+    /// Index equal to the current size puts the value one past the last element.
+    /// </summary>
+    internal static unsafe Json.Value* gth(Json.Value* self, Json.Value* value)
+    {
+        return gsf(gtb(self, gsw(self)), value);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool gtj(Json.Value* self, std.ew* key)
+    {
+        return gtj(self, fxv(key));
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool gtl(Json.Value* self)
+    {
+        return gsh(self) == Json.ValueType.nullValue;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool gtm(Json.Value* self)
+    {
+        return gsh(self) == Json.ValueType.booleanValue;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool gtn(Json.Value* self)
+    {
+        return gsh(self) == Json.ValueType.intValue;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool gto(Json.Value* self)
+    {
+        return gsh(self) == Json.ValueType.uintValue;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool gtp(Json.Value* self)
+    {
+        Json.ValueType type = gsh(self);
+        // Booleans count as integral here, so gtr also accepts them as numeric.
+        return type == Json.ValueType.intValue || type == Json.ValueType.uintValue || type == Json.ValueType.booleanValue;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool gtq(Json.Value* self)
+    {
+        return gsh(self) == Json.ValueType.realValue;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool gtr(Json.Value* self)
+    {
+        return gtp(self) || gtq(self);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool gts(Json.Value* self)
+    {
+        return gsh(self) == Json.ValueType.stringValue;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool gtt(Json.Value* self)
+    {
+        Json.ValueType type = gsh(self);
+        // Null passes both this check and the one at 788, which lets a null value act as an empty
+        // array or object.
+        return type == Json.ValueType.nullValue || type == Json.ValueType.arrayValue;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool gtu(Json.Value* self)
+    {
+        Json.ValueType type = gsh(self);
+        return type == Json.ValueType.nullValue || type == Json.ValueType.objectValue;
+    }
+
+    internal static unsafe void gtv(Json.Value* self, std.ew* comment, Json.CommentPlacement placement)
+    {
+        gtv(self, fxv(comment), placement);
+    }
+
+    internal static unsafe void guf(Json.Path* self, std.ew* path, int location)
+    {
+    }
+
+    /// <summary>
+    /// Appends a copy of _Val to a vector of 28-byte elements, whose first, last and end pointers
+    /// sit at offsets 0, 4 and 8. If _Val lies inside this vector, its index is saved before gwb
+    /// can reallocate. The copy source is then rebuilt from the new first pointer. Example: _Val at
+    /// first+56 gives index 2.
+    /// </summary>
+    internal static unsafe void guj(std.pd* self, std.ew* _Val)
+    {
+        std.ew** first = (std.ew**)self;
+        std.ew** last = (std.ew**)((byte*)self + 4);
+        std.ew** end = (std.ew**)((byte*)self + 8);
+        if (gwa(self, hae(_Val)))
+        {
+            uint index = (uint)(((byte*)hae(_Val) - (byte*)*first) / 28);
+            if (*last == *end)
+            {
+                gwb(self, 1u);
+            }
+            gwe(self, *last, *last);
+            // Construct the new element at *last before advancing last, so last never counts an
+            // unbuilt slot.
+            haf((std.pj*)((byte*)self + 12), *last, gqc((std.ew*)((byte*)*first + index * 28u)));
+            *last = (std.ew*)((byte*)*last + 28);
+        }
+        else
+        {
+            if (*last == *end)
+            {
+                gwb(self, 1u);
+            }
+            gwe(self, *last, *last);
+            haf((std.pj*)((byte*)self + 12), *last, gqc(_Val));
+            *last = (std.ew*)((byte*)*last + 28);
+        }
+    }
+}

@@ -1,0 +1,1009 @@
+using System;
+
+using System.Drawing;
+
+using Smooth = System.UInt32;
+using DWORD = System.UInt32;
+using BYTE = System.Byte;
+using INT = System.Int32;
+using UINT = System.UInt32;
+
+
+internal unsafe partial class Module1
+    {
+
+        #region GLPainterMerge
+
+        internal static void era(GLPainterMerge* painter, int iColor)
+        {
+            // A colour code of 1 gives a light grey background. Any other value gives black with
+            // zero alpha.
+            if (iColor == 1) 
+            {
+		        glClearColor(0.9f, 0.9f, 0.9f, 1.0f);
+            }
+            else
+	        {
+		        glClearColor(0.0f, 0.0f, 0.0f, 0.0f);			// Black Background
+            }
+
+	        // The clear depth of 1.0 together with GL_LEQUAL lets a surface drawn again at the
+	        // same depth still pass the depth test.
+	        glClearDepth(1.0);									// Depth Buffer Setup
+	        glEnable(GL_DEPTH_TEST);							// Enables Depth Testing
+	        // GL_NORMALIZE rescales normals after the modelview transform, so lighting stays
+	        // correct when the view is zoomed or scaled.
+	        glEnable(GL_AUTO_NORMAL);
+            glEnable(GL_NORMALIZE);
+	        glShadeModel(GL_SMOOTH);							// Enables Smooth Color Shading
+	        glDepthFunc(GL_LEQUAL);								// The Type Of Depth Testing To Do
+	        glHint(GL_PERSPECTIVE_CORRECTION_HINT, GL_NICEST);	// Really Nice Perspective Calculations
+        }
+        internal static void erh(GLPainterMerge* painter)
+        {
+            // The origin vertex is set to twice the stored minimum on each axis. For example, a
+            // minimum of -5 gives -10.
+            painter->MeshPosition.vertex_position_x_0 = (float)(painter->m_MeshPosition.m_fEleXOrgMin * 2);
+            painter->MeshPosition.vertex_position_y_0 = (float)(painter->m_MeshPosition.m_fEleYOrgMin * 2);
+            painter->MeshPosition.vertex_position_z_0 = (float)(painter->m_MeshPosition.m_fEleZOrgMin * 2);
+        }
+        /// <summary>
+        /// Picks the selection drawing routine by type: 0 and 1 each call a different routine, and
+        /// any other value draws nothing. The push and pop keep the routine's matrix changes out of
+        /// the caller's modelview.
+        /// </summary>
+        internal static void erq(GLPainterMerge* painter, XYZMesh* now_mesh, XYZMesh* select_mesh, int iType)
+        {
+            glMatrixMode(GL_MODELVIEW);
+            glPushMatrix();
+
+            if (iType == 0)
+            {
+                eqv(now_mesh, select_mesh);
+            }
+            else if(iType == 1)
+            {
+                equ(now_mesh, select_mesh);
+            }
+
+            glPopMatrix();
+        }
+        /// <summary>
+        /// Marks the corners of the mesh bounding box with short grey lines. Lighting is turned off
+        /// so the lines keep their flat colour.
+        /// </summary>
+        internal static void err(GLPainterMerge* painter, XYZMesh* now_mesh)
+        {
+            glMatrixMode(GL_MODELVIEW);
+             glPushMatrix();
+
+            glDisable(GL_LIGHTING);
+            glLineWidth(2);
+
+            float x0, x1, y0, y1, z0, z1;
+            float size_of_box;
+            float min_width;
+            x0 = (float)(now_mesh->vertex_position_x_0);
+            x1 = (float)(now_mesh->vertex_position_x_1);
+            y0 = (float)(now_mesh->vertex_position_y_0);
+            y1 = (float)(now_mesh->vertex_position_y_1);
+            z0 = (float)(now_mesh->vertex_position_z_0);
+            z1 = (float)(now_mesh->vertex_position_z_1);
+
+            // Takes the smallest of the three extents. The code assumes each *_1 bound is not
+            // below its *_0 bound; otherwise the ticks point outward.
+            min_width = x1 - x0;
+            if (min_width > y1 - y0)
+            {
+                min_width = (float)(y1 - y0);
+            }
+            if (min_width > z1 - z0)
+            {
+                min_width = (float)(z1 - z0);
+            }
+            // Tick length is one eighth of the shortest box side, so the corner marks never meet
+            // along any edge. For a 40 by 20 by 16 box each tick is 2 units long.
+            size_of_box = (float)(min_width / 8);
+
+            // Draws three short ticks at each of the 8 corners, each pointing inward along one
+            // axis. That is 24 segments, or 48 vertices, and they must stay in pairs for GL_LINES.
+            glBegin(GL_LINES);
+            glColor3f(0.4F, 0.4F, 0.4F);
+
+            glVertex3f(x0, y0, z0);
+            glVertex3f((float)(x0 + size_of_box), y0, z0);
+            glVertex3f(x0, y0, z0);
+            glVertex3f(x0, (float)(y0 + size_of_box), z0);
+            glVertex3f(x0, y0, z0);
+            glVertex3f(x0, y0, (float)(z0 + size_of_box));
+
+            glVertex3f(x0, y1, z0);
+            glVertex3f((float)(x0 + size_of_box), y1, z0);
+            glVertex3f(x0, y1, z0);
+            glVertex3f(x0, (float)(y1 - size_of_box), z0);
+            glVertex3f(x0, y1, z0);
+            glVertex3f(x0, y1, (float)(z0 + size_of_box));
+
+            glVertex3f(x1, y0, z0);
+            glVertex3f((float)(x1 - size_of_box), y0, z0);
+            glVertex3f(x1, y0, z0);
+            glVertex3f(x1, (float)	(y0 + size_of_box), z0);
+            glVertex3f(x1, y0, z0);
+            glVertex3f(x1, y0, (float)(z0 + size_of_box));
+
+            glVertex3f(x1, y1, z0);
+            glVertex3f((float)(x1 - size_of_box), y1, z0);
+            glVertex3f(x1, y1, z0);
+            glVertex3f(x1, (float)(y1 - size_of_box), z0);
+            glVertex3f(x1, y1, z0);
+            glVertex3f(x1, y1, (float)(z0 + size_of_box));
+
+            glVertex3f(x0, y0, z1);
+            glVertex3f((float)(x0 + size_of_box), y0, z1);
+            glVertex3f(x0, y0, z1);
+            glVertex3f(x0, (float)(y0 + size_of_box), z1);
+            glVertex3f(x0, y0, z1);
+            glVertex3f(x0, y0, (float)(z1 - size_of_box));
+
+            glVertex3f(x0, y1, z1);
+            glVertex3f((float)(x0 + size_of_box), y1, z1);
+            glVertex3f(x0, y1, z1);
+            glVertex3f(x0, (float)(y1 - size_of_box), z1);
+            glVertex3f(x0, y1, z1);
+            glVertex3f(x0, y1, (float)(z1 - size_of_box));
+
+            glVertex3f(x1, y0, z1);
+            glVertex3f((float)(x1 - size_of_box), y0, z1);
+            glVertex3f(x1, y0, z1);
+            glVertex3f(x1, (float)(y0 + size_of_box), z1);
+            glVertex3f(x1, y0, z1);
+            glVertex3f(x1, y0, (float)(z1 - size_of_box));
+
+            glVertex3f(x1, y1, z1);
+            glVertex3f((float)(x1 - size_of_box), y1, z1);
+            glVertex3f(x1, y1, z1);
+            glVertex3f(x1, (float)(y1 - size_of_box), z1);
+            glVertex3f(x1, y1, z1);
+            glVertex3f(x1, y1, (float)(z1 - size_of_box));
+            glEnd();
+
+            glPopMatrix();
+        }
+        /// <summary>
+        /// Draws the selection area box from the select_area_position bounds, with lighting turned
+        /// off.
+        /// </summary>
+        internal static void ers(GLPainterMerge* painter, XYZMesh* now_mesh)
+        {
+            float x0, x1, y0, y1, z0, z1;
+            x0 = (float)(now_mesh->select_area_position_x_0);
+            x1 = (float)(now_mesh->select_area_position_x_1);
+            y0 = (float)(now_mesh->select_area_position_y_0);
+            y1 = (float)(now_mesh->select_area_position_y_1);
+            z0 = (float)(now_mesh->select_area_position_z_0);
+            z1 = (float)(now_mesh->select_area_position_z_1);
+
+
+            glMatrixMode(GL_MODELVIEW);
+             glPushMatrix();
+
+            glDisable(GL_LIGHTING);
+            glPointSize(12);
+
+            // Draws the 8 corners of the selection box as large points, then its 12 edges below as
+            // line pairs.
+            glBegin(GL_POINTS);
+
+            glColor3f(0.04F, 0.6F, 1.0F);
+
+            glVertex3f(x0, y0, z0);
+
+            glVertex3f(x0, y0, z1);
+
+            {
+                glVertex3f(x0, y1, z0);
+
+                glVertex3f(x0, y1, z1);
+            }
+
+            {
+                glVertex3f(x1, y0, z0);
+
+                glVertex3f(x1, y0, z1);
+            }
+
+            {
+                glVertex3f(x1, y1, z0);
+
+                glVertex3f(x1, y1, z1);
+            }
+
+            glEnd();
+
+            // Each pair of vertices is one edge of the selection box. The order is the y0 face
+            // loop, then the x1 side, then the x0 side, then the two remaining y1 edges.
+            glBegin(GL_LINES);
+
+            glColor4f(0.04F, 0.6F, 1.0F, 0.5F);
+
+            glVertex3f(x0, y0, z0);
+            glVertex3f(x1, y0, z0);
+            glVertex3f(x1, y0, z0);
+            glVertex3f(x1, y0, z1);
+            glVertex3f(x1, y0, z1);
+            glVertex3f(x0, y0, z1);
+            glVertex3f(x0, y0, z1);
+            glVertex3f(x0, y0, z0);
+            glVertex3f(x1, y0, z0);
+            glVertex3f(x1, y1, z0);
+            glVertex3f(x1, y1, z0);
+            glVertex3f(x1, y1, z1);
+            glVertex3f(x1, y1, z1);
+            glVertex3f(x1, y0, z1);
+            glVertex3f(x0, y0, z0);
+            glVertex3f(x0, y1, z0);
+            glVertex3f(x0, y1, z0);
+            glVertex3f(x0, y1, z1);
+            glVertex3f(x0, y1, z1);
+            glVertex3f(x0, y0, z1);
+            glVertex3f(x0, y1, z0);
+            glVertex3f(x1, y1, z0);
+            glVertex3f(x0, y1, z1);
+            glVertex3f(x1, y1, z1);
+
+            glEnd();
+
+            glPopMatrix();
+        }
+        internal static void erw(GLPainterMerge* painter, int x, int y)
+        {
+            painter->m_mouse_x = x;
+            painter->m_mouse_y = y;
+        }
+        /// <summary>
+        /// Default zoom state. The current level starts at 3 and is bounded between -20 and 100000.
+        /// </summary>
+        internal static void esd(GLPainterMerge* painter)
+        {
+            painter->m_zoom_level = 3;
+            painter->m_save_zoom_level = 1;
+            painter->m_zoom_level_level_max = 100000;
+            painter->m_zoom_level_level_min = -20;
+        }
+        internal static void esk(GLPainterMerge* painter)
+        {
+            // The display list is deleted only if it exists, so calling this twice, or before the
+            // list is built, does nothing.
+            if (glIsList(ModelMerge_list_name_1) != 0)
+            {
+                glDeleteLists(ModelMerge_list_name_1, 1);
+            }
+        }
+        internal static float sqrtf(float _X)
+        {
+        // The value is computed in double precision and then narrowed to float.
+        float result = (float)(Math.Sqrt((double)_X));
+		return (result);
+        }
+        internal static float sqrt(float _X)
+        {
+		
+		return (sqrtf(_X));
+        }
+        internal static GraphicMath* esl(GraphicMath* math)
+        {
+            return math;
+        }
+        internal static void esm(GraphicMath* math)
+        {
+        }
+        internal static float esn(GraphicMath* math, Vector3f* p_in_vector)
+        {
+            float len;
+            len = sqrt((float)((*p_in_vector).x * (*p_in_vector).x + (*p_in_vector).y * (*p_in_vector).y + (*p_in_vector).z * (*p_in_vector).z));
+            return len;
+        }
+        /// <summary>
+        /// Triangle area from its three corner points, using the lengths of the three edges.
+        /// </summary>
+        internal static double est(GraphicMath* math, Vector3f v1, Vector3f v2, Vector3f v3)
+        {
+            double p, tri_a, tri_b, tri_c, tri_area;
+            tri_a = ess(math, v1, v2);
+            tri_b = ess(math, v2, v3);
+            tri_c = ess(math, v1, v3);
+            p = (tri_a + tri_b + tri_c) / 2;
+            // Heron's formula, where p is half the perimeter. For sides 3, 4 and 5, p is 6 and the
+            // area is sqrt(6·3·2·1) = 6. A degenerate triangle with collinear points gives 0.
+            tri_area = sqrtl(p * (p - tri_a) * (p - tri_b) * (p - tri_c));
+            return tri_area;
+        }
+        internal static double sqrtl(double _X)
+        {
+
+            return sqrt(_X);
+        }
+        /// <summary>
+        /// Starts the handle at zero, meaning nothing is allocated, so esw skips the free.
+        /// </summary>
+        internal static Smooth* esv(Smooth* smooth)
+        {
+            *smooth = 0;
+            return smooth;
+        }
+        internal static void esw(Smooth* smooth)
+        {
+		    // A value of zero means nothing is held. Resetting it to zero after freeing stops a
+		    // second call from freeing it again.
+		    if(*smooth != 0)
+		    {
+            FreeMemory((int)*smooth);
+                *smooth = 0;
+		    }
+            
+        }
+        /// <summary>
+        /// Fills a square (2·size+1) by (2·size+1) grid of Gaussian weights that depend only on the
+        /// distance from the centre cell. A size of 0 writes one value.
+        /// </summary>
+        internal static void GaussbyDistance(double* arr, int size, float StandardDeviation)
+        {
+            int x, y, count = 0;
+            for (y = -size; y <= size; y++)
+            {
+                for (x = -size; x <= size; x++)
+                {
+                    // Each cell holds -(1/2π)·exp(-(x²+y²)/(2σ²)), written row by row from y =
+                    // -size, so arr must hold at least (2·size+1)² doubles. With size = 1 that is
+                    // 9 cells, and the centre cell (count 4) is -1/(2π), about -0.159.
+                    arr[count] = -(1 / (2 * Math.PI)) * exp(-(x * x + y * y) / (2 * StandardDeviation * StandardDeviation));
+                    count = count + 1;
+                }
+            }
+        }
+        internal static float expf(float _X)
+        {
+
+            float result = (float)Math.Exp((double)_X);
+            
+		    return (result);
+        }
+        internal static float exp(float _X)
+        {
+		
+		    return (expf(_X));
+        }
+        /// <summary>
+        /// Returns 1 when the two vectors point into the same half-space, meaning the angle between
+        /// them is less than 90 degrees, and 0 otherwise.
+        /// </summary>
+        internal static int Is_Sameside_Between_NormalVector(Vertex vector1, Vertex vector2)
+        {
+            float zhedata;
+            int iFlag;
+            float cosangle;
+            double len1, len2;
+            len1 = Vector_Length(vector1);
+            len2 = Vector_Length(vector2);
+            cosangle = (float)VectorInnerProduct(vector1, vector2);
+            zhedata = (float)(len1 * len2);
+
+            // A zero-length vector would make the cosine divide by zero. The tiny divisor keeps
+            // the division finite, and in that case the numerator is also 0.
+            if (zhedata == 0)
+                zhedata = (float)0.00000001;
+            // An angle under 90 degrees means the inner product is positive. Two perpendicular
+            // normals give exactly π/2, so they count as not on the same side and return 0.
+            if (acos((float)(((double)cosangle) / zhedata)) < Math.PI / 2)
+            {
+                iFlag = 1;
+            }
+            else
+            {
+                iFlag = 0;
+            }
+            return iFlag;
+        }
+        internal static double abs(double _X)
+        {
+		
+		return fabs(_X);
+        }
+        internal static float acosf(float _X)
+        {
+        double d = acos((double)_X);
+        return (float)d;
+        }
+        internal static float acos(float _X)
+        {
+
+	        // The result is narrowed to float precision.
+	        return (acosf(_X));	// truncate at float
+        }
+        #endregion
+
+
+        #region GraphicViewer->
+
+        internal static void etg(WinGraphicViewer* viewer)
+        {
+            emx(&viewer->m_painter);
+        }
+        internal static ENUM_RENGER_MODE eth(WinGraphicViewer* viewer)
+        {
+            return (ENUM_RENGER_MODE)(viewer->m_enum_render_mode);
+        }
+        internal static void eti(WinGraphicViewer* viewer, ENUM_RENGER_MODE number)
+        {
+            viewer->m_enum_render_mode = (int)number;
+        }
+        /// <summary>
+        /// Stores the window, gets its device context, then runs two setup steps in order. The
+        /// first step must succeed before the rendering context step is tried, and a failure in
+        /// either returns false.
+        /// </summary>
+        internal static Boolean etn(HWND__** p_hWnd, HDC__** p_hDC, HGLRC__** p_hRC, HWND__* _hWnd)
+        {
+            *p_hWnd = _hWnd;
+            *p_hDC = GetDC(_hWnd);
+
+            if (etj(p_hDC) == false)
+            {
+                return false;
+            }
+
+            if (etl(p_hDC, p_hRC) == false)
+            {
+                return false;
+            }
+
+            return true;
+        }
+        /// <summary>
+        /// Same sequence as etn, but uses etk for the first setup step.
+        /// </summary>
+        internal static Boolean eto(HWND__** p_hWnd, HDC__** p_hDC, HGLRC__** p_hRC, HWND__* _hWnd)
+        {
+            *p_hWnd = _hWnd;
+            *p_hDC = GetDC(_hWnd);
+
+            if (etk(p_hDC) == false)
+            {
+                return false;
+            }
+
+            if (etl(p_hDC, p_hRC) == false)
+            {
+                return false;
+            }
+
+            return true;
+        }
+        internal static void etp(WinGraphicViewer* viewer, Boolean bflag)
+        {
+        }
+        internal static void etq(WinGraphicViewer* viewer, int panel_width, int panel_height)
+        {
+            enh(&viewer->m_painter, panel_width);
+            eni(&viewer->m_painter, panel_height);
+        }
+        internal static void etr(WinGraphicViewer* viewer)
+        {
+            eno(&viewer->m_painter);
+        }
+        internal static void ets(WinGraphicViewer* viewer)
+        {
+            enp(&viewer->m_painter);
+        }
+        internal static void ett(WinGraphicViewer* viewer)
+        {
+            enq(&viewer->m_painter);
+        }
+        internal static void etu(WinGraphicViewer* viewer)
+        {
+            enr(&viewer->m_painter);
+        }
+        internal static void etv(WinGraphicViewer* viewer)
+        {
+            ens(&viewer->m_painter);
+        }
+        internal static void etw(WinGraphicViewer* viewer)
+        {
+            ent(&viewer->m_painter);
+        }
+        /// <summary>
+        /// The painter cleanup calls come before the window, device and rendering handles are
+        /// passed to etm.
+        /// </summary>
+        internal static void etx(WinGraphicViewer* viewer)
+        {
+            epb(&viewer->m_painter);
+            epc(&viewer->m_painter);
+            etm(viewer->m_hWnd, viewer->m_hDC, viewer->m_hRC);
+        }
+        internal static void eua(WinGraphicViewer* viewer, XYZMesh* now_mesh)
+        {
+            eoe(&viewer->m_painter, now_mesh);
+            eof(&viewer->m_painter, now_mesh);
+            eog(&viewer->m_painter);
+            eol(&viewer->m_painter, now_mesh);
+            eoq(&viewer->m_painter, now_mesh, (ENUM_RENGER_MODE)(viewer->m_enum_render_mode));
+        }
+        /// <summary>
+        /// Render mode 2 takes a separate single call. Every other mode repeats the setup steps and
+        /// then draws. Both paths finish by swapping buffers to show the frame.
+        /// </summary>
+        internal static void eub(WinGraphicViewer* viewer, XYZMesh* now_mesh)
+        {
+            if (viewer->m_enum_render_mode == 2)
+            {
+                eon(&viewer->m_painter, now_mesh, (ENUM_RENGER_MODE)(viewer->m_enum_render_mode));
+            }
+            else
+            {
+                eof(&viewer->m_painter, now_mesh);
+                eog(&viewer->m_painter);
+                eol(&viewer->m_painter, now_mesh);
+                eor(&viewer->m_painter, now_mesh, (ENUM_RENGER_MODE)(viewer->m_enum_render_mode));
+            }
+            // The frame is built in the back buffer, so nothing appears until this swap.
+            SwapBuffers(viewer->m_hDC);
+        }
+        internal static void euc(WinGraphicViewer* viewer)
+        {
+            eoo(&viewer->m_painter);
+        }
+        internal static void eud(WinGraphicViewer* viewer, XYZMesh* now_mesh)
+        {
+            eop(&viewer->m_painter, now_mesh);
+        }
+        internal static void eue(WinGraphicViewer* viewer, int x, int y)
+        {
+            eos(&viewer->m_painter, x, y);
+        }
+        internal static void euf(WinGraphicViewer* viewer, int x, int y)
+        {
+            eot(&viewer->m_painter, x, y);
+        }
+        internal static void eug(WinGraphicViewer* viewer, int x, int y)
+        {
+            eou(&viewer->m_painter, x, y);
+        }
+        /// <summary>
+        /// Resets the stored mouse point to the origin, then feeds a fixed sequence of moves
+        /// through eot to reach preset view iIndex. Indexes outside 0 to 6 only reset the position.
+        /// </summary>
+        internal static void eui(WinGraphicViewer* viewer, MeshCoordinate mesh_position, int iIndex)
+        {
+            euh(viewer, mesh_position);
+
+            // The moves below are applied relative to this origin, so this reset must come first.
+            eos(&viewer->m_painter, 0, 0);
+
+            switch (iIndex)
+            {
+                case 0:
+                    eot(&viewer->m_painter, 0, - 450);
+                    eot(&viewer->m_painter,- 450,- 450);
+                    break;
+                case 1:
+                    eot(&viewer->m_painter, 0,- 450);
+                    eot(&viewer->m_painter, - 450,- 450);
+                    eot(&viewer->m_painter,- 450, 0);
+                    break;
+                case 2:
+                    eot(&viewer->m_painter, 0,- 450);
+                    eot(&viewer->m_painter, - 450,- 450);
+                    eot(&viewer->m_painter,- 450, -900);
+                    break;
+                case 3:
+                    eot(&viewer->m_painter, 0,- 450);
+                    eot(&viewer->m_painter, - 450,- 450);
+                    break;
+                case 4:
+                    eot(&viewer->m_painter, 0,- 450);
+                    eot(&viewer->m_painter, 450, -450);
+                    break;
+                case 5:
+                    eot(&viewer->m_painter, 0,- 450);
+                    eot(&viewer->m_painter, 900, -450);
+                    break;
+                case 6:
+                    eot(&viewer->m_painter, 0,- 450);
+                    break;
+            }
+            
+        }
+        internal static void euj(WinGraphicViewer* viewer, ENUM_GL_DRAW_COLOR iColor)
+        {
+            eob(&viewer->m_painter, (int)iColor);
+        }
+        internal static void euj(WinGraphicViewer* viewer, int iColorR, int iColorG, int iColorB)
+        {
+            eob(&viewer->m_painter, iColorR, iColorG, iColorB);
+        }
+        internal static void euk(WinGraphicViewer* viewer, float R, float G, float B, float Alpha)
+        {
+            eoz(&viewer->m_painter, R, G, B, Alpha);
+            SwapBuffers(viewer->m_hDC);
+        }
+        internal static void eul(WinGraphicViewer* viewer, int iWidth, int iHeight)
+        {
+            epa(&viewer->m_painter, iWidth, iHeight);
+        }
+        internal static void eum(WinGraphicViewer* viewer)
+        {
+            epb(&viewer->m_painter);
+            SwapBuffers(viewer->m_hDC);
+        }
+        internal static void eun(WinGraphicViewer* viewer)
+        {
+            epb(&viewer->m_painter);
+            epc(&viewer->m_painter);
+        }
+        internal static void euo(WinGraphicViewer* viewer)
+        {
+            epb(&viewer->m_painter);
+            glFlush();
+        }
+        #endregion
+
+
+
+
+        #region GraphicViewerMerge->
+
+        internal static ENUM_RENGER_MODE eur(WinGraphicViewerMerge* viewer)
+        {
+            return (ENUM_RENGER_MODE)(viewer->m_enum_render_mode);
+        }
+        internal static void eus(WinGraphicViewerMerge* viewer, ENUM_RENGER_MODE number)
+        {
+            viewer->m_enum_render_mode = (int)number;
+        }
+        /// <summary>
+        /// Same setup as etn, but for the merge viewer, using eut and then euv.
+        /// </summary>
+        internal static Boolean eux(HWND__** p_hWnd, HDC__** p_hDC, HGLRC__** p_hRC, HWND__* _hWnd)
+        {
+            *p_hWnd = _hWnd;
+            *p_hDC = GetDC(_hWnd);
+
+            if (eut(p_hDC) == false)
+            {
+                return false;
+            }
+
+            if (euv(p_hDC, p_hRC) == false)
+            {
+                return false;
+            }
+
+            return true;
+        }
+        /// <summary>
+        /// Same as eux, but uses euu for the first setup step.
+        /// </summary>
+        internal static Boolean euy(HWND__** p_hWnd, HDC__** p_hDC, HGLRC__** p_hRC, HWND__* _hWnd)
+        {
+            *p_hWnd = _hWnd;
+            *p_hDC = GetDC(_hWnd);
+
+            if (euu(p_hDC) == false)
+            {
+                return false;
+            }
+
+            if (euv(p_hDC, p_hRC) == false)
+            {
+                return false;
+            }
+
+            return true;
+        }
+        internal static void euz(WinGraphicViewerMerge* viewer, Boolean bflag)
+        {
+            viewer->m_Left_Push_Flag = bflag;
+        }
+        internal static void eva(WinGraphicViewerMerge* viewer, Boolean bflag)
+        {
+            viewer->m_Frist_Render_Flag = bflag;
+        }
+        /// <summary>
+        /// Both the editor and the painter get the new panel size, so their coordinate mapping
+        /// stays in step.
+        /// </summary>
+        internal static void evb(WinGraphicViewerMerge* viewer, int panel_width, int panel_height)
+        {
+            ejk(&viewer->m_editor, panel_width);
+            ejl(&viewer->m_editor, panel_height);
+
+            epy(&viewer->m_painter, panel_width);
+            epz(&viewer->m_painter, panel_height);
+        }
+        internal static void evc(WinGraphicViewerMerge* viewer)
+        {
+            eqf(&viewer->m_painter);
+        }
+        internal static void evd(WinGraphicViewerMerge* viewer)
+        {
+            eqg(&viewer->m_painter);
+        }
+        internal static void eve(WinGraphicViewerMerge* viewer)
+        {
+            eqh(&viewer->m_painter);
+        }
+        internal static void evf(WinGraphicViewerMerge* viewer)
+        {
+            eqi(&viewer->m_painter);
+        }
+        internal static void evg(WinGraphicViewerMerge* viewer)
+        {
+            eqj(&viewer->m_painter);
+        }
+        internal static void evh(WinGraphicViewerMerge* viewer)
+        {
+            eqk(&viewer->m_painter);
+        }
+        internal static void evi(WinGraphicViewerMerge* viewer)
+        {
+            esk(&viewer->m_painter);
+            euw(viewer->m_hWnd, viewer->m_hDC, viewer->m_hRC);
+        }
+        /// <summary>
+        /// The steps run in a set order: ere, the origin update in erh, eri, ert with the mesh
+        /// position, erl, and only then eru builds list ListNum.
+        /// </summary>
+        internal static void evk(WinGraphicViewerMerge* viewer, XYZMesh* now_mesh, int ListNum)
+        {
+            ere(&viewer->m_painter, now_mesh);
+            erh(&viewer->m_painter);
+            eri(&viewer->m_painter);
+            ert(&viewer->m_painter, now_mesh->m_mesh_position);
+
+            erl(&viewer->m_painter, now_mesh);
+            eru(&viewer->m_painter, now_mesh, (ENUM_RENGER_MODE)(viewer->m_enum_render_mode), ListNum, viewer->m_mesh_position);
+        }
+        internal static void evl(WinGraphicViewerMerge* viewer, XYZMesh* now_mesh, int iList)
+        {
+            eru(&viewer->m_painter, now_mesh, (ENUM_RENGER_MODE)(viewer->m_enum_render_mode), iList, viewer->m_mesh_position);
+        }
+        internal static void evm(WinGraphicViewerMerge* viewer, XYZMesh* now_mesh, int iList)
+        {
+            esj(&viewer->m_painter, viewer->m_mesh_position);
+            erh(&viewer->m_painter);
+            eri(&viewer->m_painter);
+
+            erl(&viewer->m_painter, now_mesh);
+            erv(&viewer->m_painter, now_mesh, (ENUM_RENGER_MODE)(viewer->m_enum_render_mode), viewer->m_mesh_position, iList);
+
+            SwapBuffers(viewer->m_hDC);
+        }
+        /// <summary>
+        /// Draws the mesh. The bounding box corners are added only while the left button flag is
+        /// set, and the selection box only while the first render flag is set. The frame is shown
+        /// once, by the swap at the end.
+        /// </summary>
+        internal static void evn(WinGraphicViewerMerge* viewer, XYZMesh* now_mesh, XYZMesh* select_mesh)
+        {
+            esj(&viewer->m_painter, viewer->m_mesh_position);
+            erh(&viewer->m_painter);
+            eri(&viewer->m_painter);
+
+            erl(&viewer->m_painter, now_mesh);
+            erv(&viewer->m_painter, now_mesh, (ENUM_RENGER_MODE)(viewer->m_enum_render_mode), viewer->m_mesh_position, 1);
+
+            if (viewer->m_Left_Push_Flag != false)
+            {
+                err(&viewer->m_painter, now_mesh);
+            }
+            if (viewer->m_Frist_Render_Flag != false)
+            {
+                ers(&viewer->m_painter, now_mesh);
+            }
+
+            erp(&viewer->m_painter, now_mesh, select_mesh, 1);
+
+            SwapBuffers(viewer->m_hDC);
+        }
+        /// <summary>
+        /// Draws without swapping buffers. The caller is responsible for presenting the frame.
+        /// </summary>
+        internal static void evo(WinGraphicViewerMerge* viewer, XYZMesh* now_mesh, XYZMesh* select_mesh, int iList, Boolean bIsSingleBuffer)
+        {
+            erh(&viewer->m_painter);
+            eri(&viewer->m_painter);
+
+            erl(&viewer->m_painter, now_mesh);
+            erv(&viewer->m_painter, now_mesh, (ENUM_RENGER_MODE)(viewer->m_enum_render_mode), viewer->m_mesh_position, iList);
+
+            erp(&viewer->m_painter, now_mesh, select_mesh, 1);
+
+        }
+        /// <summary>
+        /// Same as evo, but draws the selection through erq instead of erp.
+        /// </summary>
+        internal static void evp(WinGraphicViewerMerge* viewer, XYZMesh* now_mesh, XYZMesh* select_mesh, int iList, Boolean bIsSingleBuffer)
+        {
+            erh(&viewer->m_painter);
+            eri(&viewer->m_painter);
+
+            erl(&viewer->m_painter, now_mesh);
+            erv(&viewer->m_painter, now_mesh, (ENUM_RENGER_MODE)(viewer->m_enum_render_mode), viewer->m_mesh_position, iList);
+
+            erq(&viewer->m_painter, now_mesh, select_mesh, 1);
+
+        }
+        internal static void evq(WinGraphicViewerMerge* viewer, int x, int y)
+        {
+            erw(&viewer->m_painter, x, y);
+        }
+        internal static void evr(WinGraphicViewerMerge* viewer, int x, int y)
+        {
+            erz(&viewer->m_painter, x, y);
+        }
+        internal static void evs(WinGraphicViewerMerge* viewer, int x, int y)
+        {
+            esb(&viewer->m_painter, x, y);
+        }
+        internal static void evt(WinGraphicViewerMerge* viewer)
+        {
+            esg(&viewer->m_painter);
+        }
+        /// <summary>
+        /// Resets the stored mouse point to the origin, then applies one fixed move to reach preset
+        /// view iIndex. Index 3 and any unlisted value apply no move.
+        /// </summary>
+        internal static void evw(WinGraphicViewerMerge* viewer, XYZMesh* now_mesh, int iIndex)
+        {
+            ere(&viewer->m_painter, now_mesh);
+            evv(viewer, now_mesh->m_mesh_position);
+            ert(&viewer->m_painter, now_mesh->m_mesh_position);
+
+
+            // The move below is applied relative to this origin, so this reset must come first.
+            erw(&viewer->m_painter, 0, 0);
+        
+            switch (iIndex)
+            {
+                case 1:
+                    erz(&viewer->m_painter, 0, 450);
+                    break;
+                case 2:
+                    erz(&viewer->m_painter, 0, -450);
+                    break;
+                case 3:
+                    break;
+                case 4:
+                    erz(&viewer->m_painter, 900, 0);
+                    break;
+                case 5:
+                    erz(&viewer->m_painter, 450, 0);
+                    break;
+                case 6:
+                    erz(&viewer->m_painter, -450, 0);
+                    break;
+            }
+        }
+        internal static void evz(WinGraphicViewerMerge* viewer, ENUM_AREA_SIZE area_size)
+        {
+            viewer->m_iAreaSize = (int)area_size;
+        }
+        internal static void ewa(WinGraphicViewerMerge* viewer, XYZMesh* now_mesh, XYZMesh* select_mesh)
+        {
+            ejt(&viewer->m_editor, now_mesh, select_mesh);
+            erl(&viewer->m_painter, now_mesh);
+            eru(&viewer->m_painter, now_mesh, (ENUM_RENGER_MODE)(viewer->m_enum_render_mode), 1, viewer->m_mesh_position);
+        }
+        internal static void ewb(WinGraphicViewerMerge* viewer)
+        {
+            esj(&viewer->m_painter, viewer->m_mesh_position);
+            SwapBuffers(viewer->m_hDC);
+        }
+        internal static void ewc(WinGraphicViewerMerge* viewer)
+        {
+            esj(&viewer->m_painter, viewer->m_mesh_position);
+            glFlush();
+        }
+
+        /// <summary>
+        /// Runs esj and then deletes the merge display list.
+        /// </summary>
+        internal static void ewd(WinGraphicViewerMerge* viewer)
+        {
+            esj(&viewer->m_painter, viewer->m_mesh_position);
+            esk(&viewer->m_painter);
+        }
+        internal static void ewe(WinGraphicViewerMerge* viewer, MeshCoordinate mesh_position)
+        {
+            esi(&viewer->m_painter, mesh_position);
+        }
+        internal static void ewf(WinGraphicViewerMerge* viewer)
+        {
+            esj(&viewer->m_painter, viewer->m_mesh_position);
+        }
+        internal static void ewg(WinGraphicViewerMerge* viewer)
+        {
+            glFlush();
+        }
+        internal static void ewh(WinGraphicViewerMerge* viewer, ENUM_GL_DRAW_COLOR iColor)
+        {
+            erc(&viewer->m_painter, (int)iColor);
+        }
+        internal static void ewh(WinGraphicViewerMerge* viewer, int iColorR, int iColorG, int iColorB)
+        {
+            erc(&viewer->m_painter, iColorR, iColorG, iColorB);
+        }
+        internal static Vector3f* ewi(WinGraphicViewerMerge* viewer, Vector3f* out_vector, int x, int y)
+        {
+            ejo(&viewer->m_editor, out_vector, x, y);
+            return out_vector;
+        }
+
+        #endregion
+
+
+        #region mesh.cpp
+
+    /// <summary>
+    /// Copies a wide string into _Dest with a limit of 260 characters, which includes the
+    /// terminator. _Dest must have room for that many characters.
+    /// </summary>
+    internal static int ewj(g.gr* _Dest, char* _Source)
+        {
+            return wcscpy_s((char*)_Dest, 260, _Source);
+            
+        }
+        #endregion
+
+        /// <summary>
+        /// Resets every stored position and extent to zero.
+        /// </summary>
+        internal static void ewk(XYZMesh* mesh)
+        {
+
+            mesh->m_mesh_position.vertex_position_x_0 = 0;
+            mesh->m_mesh_position.vertex_position_y_0 = 0;
+            mesh->m_mesh_position.vertex_position_z_0 = 0;
+            mesh->box_x_max = 0;
+            mesh->box_y_max = 0;
+            mesh->box_z_max = 0;
+            mesh->m_MeshPosition.m_fEleXOrgMin = 0;
+            mesh->m_MeshPosition.m_fEleYOrgMin = 0;
+            mesh->m_MeshPosition.m_fEleZOrgMin = 0;
+            mesh->m_MeshPosition.m_fEleXMax = 0;
+            mesh->m_MeshPosition.m_fEleYMax = 0;
+            mesh->m_MeshPosition.m_fEleZMax = 0;
+        }
+        /// <summary>
+        /// Reads four bytes as a little-endian unsigned value, with in_bytes[0] as the lowest byte.
+        /// For example, bytes 0x78 0x56 0x34 0x12 give 0x12345678. The caller must supply at least
+        /// 4 readable bytes.
+        /// </summary>
+        internal static UInt32 ewp(byte* in_bytes)
+        {
+            UInt32 out_number = 0;
+            out_number = (out_number << 8) + in_bytes[3];
+            out_number = (out_number << 8) + in_bytes[2];
+            out_number = (out_number << 8) + in_bytes[1];
+            out_number = (out_number << 8) + in_bytes[0];
+
+            return out_number;
+        }
+        /// <summary>
+        /// Writes number as four little-endian bytes, the mirror of ewp, so ewp reads back the same
+        /// bit pattern as an unsigned value. -1 becomes FF FF FF FF. out_bytes must have room for 4
+        /// bytes.
+        /// </summary>
+        internal static void ewr(int number, byte* out_bytes)
+        {
+	        out_bytes[0] = (BYTE)(number & 0xFF);
+	        out_bytes[1] = (BYTE)((number >> 8) & 0xFF);
+	        out_bytes[2] = (BYTE)((number >> 16) & 0xFF);
+	        out_bytes[3] = (BYTE)((number >> 24) & 0xFF);
+        }
+        internal static ENUM_SOURCE_TYPE exb(XYZMesh* mesh)
+        {
+            return (ENUM_SOURCE_TYPE)(mesh->stl_source);
+        }
+    }

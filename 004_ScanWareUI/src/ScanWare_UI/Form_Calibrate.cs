@@ -1,0 +1,462 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.IO.Ports;
+using System.Windows.Forms;
+
+using ScanWare_UI.Properties;
+
+namespace ScanWare_UI
+{
+    public partial class Form_Calibrate : Form
+    {
+        public int iModelIndex;
+        public int iImageIndex;
+        public int iCameraIndR ;
+        public int iCameraIndL ;
+        public bool bHintIgnore;
+        public bool bCrash;
+        public bool flag_Log_cali;
+
+
+        public int iDevicePort;                    //使用的COM Port
+        public bool bIsNewCameraModule;
+
+        public Form_Calibrate()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Closes the camera before the container is disposed.
+        /// </summary>
+        private void ReleaseResources()
+        {
+            Cal_CameraClose();
+            if (components != null)
+            {
+                components.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// Reads columns up to 243, so LangString needs at least 244 columns for the row iIndex.
+        /// </summary>
+        public void Lang_UpdateCalbrateFormString(string[,] LangString,int iIndex)
+        {
+            StrBtn_CaliNow = LangString[iIndex, 45];
+            StrTitle_Prepare = LangString[iIndex, 193];//"校正準備"
+            StrContent_Prepare = LangString[iIndex, 194];//"即將開始校正..."
+            StrContent_PrintBed = LangString[iIndex, 202];
+            StrContent_TurnTable = LangString[iIndex, 228];
+
+            this.button_Cancel.Text = LangString[iIndex, 12];
+
+            this.button_Run.Text = LangString[iIndex, 45];
+            this.checkBox_Skip.Text = LangString[iIndex, 75];
+
+            //--校正光源步驟
+            StrTitle_Step = LangString[iIndex, 195];
+            StrContent_Tip1 = LangString[iIndex, 183];//"正面朝上"
+            StrContent_Tip2 = LangString[iIndex, 184];//"正面朝上，開口朝右"
+            StrContent_R_Tip2 = LangString[iIndex, 185] ;//開口朝右
+            StrContent_Tip3 = LangString[iIndex, 186];//"將校正面朝上放在轉盤中心"
+            StrContent_Tip4 = LangString[iIndex, 187];//"雷射線朝CCD方向"
+            this.StrBtn_Next = LangString[iIndex, 14];//"設定完成"
+            this.button_Back.Text = LangString[iIndex, 47];//回上一頁
+            this.button_Next.Text = LangString[iIndex, 14];
+            this.button_CancelGoing.Text = LangString[iIndex, 12];
+
+            //--正在校正
+            StrTitle_Cali_ing = LangString[iIndex, 117];//"正在校正"
+            StrContent_Scan = LangString[iIndex, 182];//"正在校正中..."
+            this.label_RemainTime.Text = LangString[iIndex, 129];//"預估剩餘時間"
+            this.button_CaliingCancel.Text = LangString[iIndex, 12];
+            StrMinutes = LangString[iIndex, 135];//"分鐘"
+            StrMinute = LangString[iIndex, 136];
+            StrFewSeconds = LangString[iIndex, 137];
+
+            //--確認旋轉平台是否正常轉動
+            this.button_TB_Next.Text = LangString[iIndex, 14];
+            this.button_TB_Cancel.Text = LangString[iIndex, 12];
+
+            //--校正結束
+            StrContent_ScanFinish = LangString[iIndex, 196];//"請取下校正板"
+            StrContent_Tip5 = LangString[iIndex, 188];
+            this.button_EndCancel.Text = LangString[iIndex, 12];
+            this.button_EndReCali.Text = LangString[iIndex, 46];
+
+            this.StrTurntable_Cali_ing = LangString[iIndex, 201];//"轉盤定位中,請稍後..."，但錯誤訊息需要
+
+            //--錯誤訊息
+            StrTitle_CaliFail = LangString[iIndex, 133];
+            StrTitle_CaliEnd = LangString[iIndex , 132];
+            StrTitle_CaliCanceled = LangString[iIndex, 134];
+            StrContent_CaliFail = LangString[iIndex, 180];//"校正環境有強烈干擾或未將掃描器放在固定的平面上，請將環境光干擾排除且重新固定掃描器機身後再進行校正。"
+            StrContent_CaliEnd = LangString[iIndex, 190];//"正完成!!"
+            StrContent_CaliCanceled = LangString[iIndex, 181];//"校正已取消。"
+            this.button_End.Text = LangString[iIndex, 17];
+            
+            //--錯誤代碼內容
+            StrErrCameraR = LangString[iIndex, 237];
+            StrErrCameraL = LangString[iIndex, 238];
+            StrErrTurntable = LangString[iIndex, 239];
+            StrErrLaserR = LangString[iIndex, 240];
+            StrErrLaserL = LangString[iIndex, 241];
+            StrErrCalibration = LangString[iIndex, 242];
+            StrErrSD = LangString[iIndex, 243];
+        }
+
+        public string StrBtn_CaliNow;
+        public string StrTitle_Prepare;
+        public string StrContent_Prepare;
+        public string StrContent_PrintBed;
+        public string StrContent_TurnTable;
+
+        public string StrTitle_Step;
+        public string StrContent_Tip1;
+        public string StrContent_Tip2;
+        public string StrContent_R_Tip2 ;
+        public string StrContent_Tip3;
+        public string StrContent_Tip4;
+        public string StrBtn_Next;
+       
+        public string StrTitle_Cali_ing;
+        public string StrContent_Scan;
+        public string StrMinutes;
+        public string StrMinute ;
+        public string StrFewSeconds ;
+
+        public string StrContent_ScanFinish;
+        public string StrContent_Tip5;
+        public string StrTurntable_Cali_ing;
+       
+        public string StrTitle_CaliFail;
+        public string StrTitle_CaliEnd;
+        public string StrTitle_CaliCanceled;
+        public string StrContent_CaliFail;
+        public string StrContent_CaliEnd;
+        public string StrContent_CaliCanceled;
+        
+        public string StrErrCameraR;
+        public string StrErrCameraL;
+        public string StrErrTurntable;
+        public string StrErrLaserR;
+        public string StrErrLaserL;
+        public string StrErrCalibration;
+        public string StrErrSD;
+        public string StrCaliCancel;
+
+
+        #region 校正開始按鈕及相關函數
+
+        int iCali_Mode;
+        bool bCali_Cancel;
+        bool bCali_Complete;
+        int iCali_ErrCount;
+        int iCali_ErrCode;
+        int iCali_Step;                    //從1~4，上一步：-1，下一步+1
+        int iCalibrationTime;            //紀錄校正時間
+        double dTurntableCorrectTime;
+
+        /// <summary>
+        /// Homes the print plate or the laser before calibration. Runs on the worker thread,
+        /// reports one step per 200 ms poll, and returns false on cancel, timeout or a reply
+        /// without "SF".
+        /// </summary>
+        bool Cal_CalbrationPrepare()
+        {
+            SerialCtl MoveLaserCtrl = null;
+            int iCtrolTime = 0;
+            bool br = true;
+            int barder = 0;
+
+            MoveLaserCtrl = new SerialCtl(iDevicePort);
+            // For models 1, 2 and 5 the plate homing is a fixed wait of 195 polls of 200 ms, about
+            // 39 s. Other models wait for the laser reply for up to 450 polls, about 90 s, which
+            // matches progressBar_PrintBed.Maximum of 450.
+            if (iModelIndex == 1 || iModelIndex == 2 || iModelIndex == 5)
+            {
+                barder = 195;
+            }
+            else
+            {
+                barder = 450;
+            }
+
+            if (MoveLaserCtrl._opened)
+            {
+                if (iModelIndex == 1 || iModelIndex == 2 || iModelIndex == 5)
+                {
+                    br = MoveLaserCtrl.Command_Send((byte)SerialCtl.PELVILIA_Cmd.CMD_ZERO_PRINTING_PLATE, 0, 0, 60000 , null);     //印台定位動作
+                }
+                else
+                {
+                    br = MoveLaserCtrl.Command_Send((byte)SerialCtl.PELVILIA_Cmd.CMD_ZERO_LASER, 0, 0, 90000, null);                     //雷射定位 
+                }
+            }
+
+            // The cancel flag is read before every poll, so a cancel takes effect within about 200
+            // ms.
+            while (true)
+            {
+                if (bCali_Cancel) //定位過程中可直接取消
+                {
+                    br = false;
+                    break;
+                }
+
+                Module1.Sleep(200);
+
+                if (iModelIndex == 1 || iModelIndex == 2 || iModelIndex == 5)
+                {
+                    iCtrolTime += 1;
+                    backgroundWorker_Calibration.ReportProgress(iCtrolTime);
+
+                    if (iCtrolTime >= barder)                          //完成印台定位
+                    {
+                        break;
+                    }
+                }
+                else
+                {
+                    // An empty or null reply means the laser is still moving; only a reply
+                    // containing "SF" counts as success.
+                    if (SerialCtl.StrReceiveMsg == null || SerialCtl.StrReceiveMsg.Equals(String.Empty))
+                    {     
+                        iCtrolTime += 1;
+                        backgroundWorker_Calibration.ReportProgress(iCtrolTime);   //每隔0.2秒回傳進度
+                        if (iCtrolTime >= barder)                          //等待逾時
+                        {
+                            br = false;
+                            break;
+                        }
+                    }
+                    else
+                    {
+                        string strTemp = SerialCtl.StrReceiveMsg;    //取得完成雷射定位時的回傳結果
+
+                        if (SerialCtl.StrReceiveMsg.IndexOf("SF") == -1)
+                        {
+                            br = false;
+                        }
+
+                        break;  //當定位完成跳出
+                    }
+                }
+            }
+
+            if (bCali_Cancel)
+            {
+                br = false;
+            }
+            else
+            {
+                // Fills the bar to its end on both success and timeout; after a cancel the bar is
+                // left where it was.
+                backgroundWorker_Calibration.ReportProgress(barder);   //回報最後進度
+            }
+            MoveLaserCtrl.Dispose();
+            return br;
+        }
+        /// <summary>
+        /// Sends the LCM switch with a 200 ms timeout and expects "SF"; nothing is sent if the port
+        /// did not open.
+        /// </summary>
+        private void Cal_CalbrationLCM_Lock(bool bLock) //關閉雷射功能，解決關閉視窗速度太慢的問題
+        {
+            SerialCtl LaserCtrl = null;
+
+            LaserCtrl = new SerialCtl(iDevicePort);
+
+            if (LaserCtrl._opened)
+            {
+                if (bLock)
+                {
+                    LaserCtrl.Command_Send((byte)SerialCtl.PELVILIA_Cmd.CMD_SWITCH_LCM1, 0, 0, 200, "SF");
+                }
+                else
+                {
+                    LaserCtrl.Command_Send((byte)SerialCtl.PELVILIA_Cmd.CMD_SWITCH_LCM0, 0, 0, 200, "SF");
+                }
+            }
+            LaserCtrl.Dispose();
+        }
+        /// <summary>
+        /// Always returns true, whatever the command result.
+        /// </summary>
+        private bool Cal_TurntableClose()      //要求關閉轉盤
+        {
+            SerialCtl MoveLaserCtrl;
+            MoveLaserCtrl = new SerialCtl(iDevicePort);
+            MoveLaserCtrl.Command_Send((byte)SerialCtl.PELVILIA_Cmd.CMD_TURNTABLE_CLOSE, 0, 0, 100, null);
+            MoveLaserCtrl.Dispose();
+            return true;
+        }
+
+
+        private void timer_Calibration_Tick(object sender, EventArgs e)
+        {
+            double value = CalibrateTimeEnd();
+
+            // iCalibrationTime - value is the remaining time; above 240 shows "> 4", below 10
+            // shows the few-seconds text. At exactly 240 no branch matches and the label keeps its
+            // last text.
+            if (iCalibrationTime - value > 240)
+            {
+                label_Time.Text = "> 4" + StrMinutes;
+            }
+            else if (iCalibrationTime - value < 10)
+            {
+                label_Time.Text = StrFewSeconds;
+            }
+            else if (iCalibrationTime - value < 60)
+            {
+                label_Time.Text = "< 1" + StrMinute;
+            }
+            else if (iCalibrationTime - value < 120)
+            {
+                label_Time.Text = "< 2" + StrMinutes;
+            }
+            else if (iCalibrationTime - value < 180)
+            {
+                label_Time.Text = "< 3" + StrMinutes;
+            }
+            else if (iCalibrationTime - value < 240)
+            {
+                label_Time.Text = "< 4" + StrMinutes;
+            }
+    
+
+            // ProgressBar throws if Value exceeds Maximum (280), so the value is capped at
+            // iCalibrationTime, which must itself stay at or below 280.
+            if (value >= iCalibrationTime)
+            {
+                progressBar_Calib.Value = iCalibrationTime;
+            }
+            else
+            {
+                progressBar_Calib.Value = (int)value;
+            }
+
+            if (iCali_Mode == 3 && bCali_Complete)   //總流程控制器
+            {
+                // The timer is stopped first so the end screen is built only once, not on every 50
+                // ms tick.
+                timer_Calibration.Enabled = false;
+                progressBar_Calib.Value = iCalibrationTime;
+                if (bCali_Cancel)                       //使用者已取消校正
+                {
+                    this.button_EndCancel.Visible = false;
+                    this.button_EndReCali.Visible = false;
+                    this.button_End.Visible = true;
+                    Cal_CalbrationLCM_Lock(false);
+                    Form_CalibrationEnd(1);
+                }
+                else if (dTurntableCorrectTime <= 144.5 && dTurntableCorrectTime >= 143.5)
+                {
+                    this.button_EndCancel.Visible = false;
+                    this.button_EndReCali.Visible = false;
+                    this.button_End.Visible = true;
+                    Cal_CalbrationLCM_Lock(false);
+                    Form_CalibrationEnd(0);
+                }
+                else if (iCali_ErrCount >= 2)    //校正結果不在(143.5~144.5)之間且已重試，跳校正失敗訊息
+                {
+                    this.button_EndCancel.Visible = false;
+                    this.button_EndReCali.Visible = false;
+                    this.button_End.Visible = true;
+                    Cal_CalbrationLCM_Lock(false);
+                    iCali_ErrCode = 20515;   //校正板不在轉盤正確的位置下，建議將板子取出重新校正。
+                    Form_CalibrationEnd(2);
+                }
+                else
+                {
+                    // Each miss while the count is below 2 raises it and offers retry or cancel;
+                    // starting from 0 this gives two retries before the failure ending above.
+                    iCali_ErrCount = iCali_ErrCount + 1;
+                    this.button_EndCancel.Visible = true;
+                    this.button_EndReCali.Visible = true;
+                    this.button_End.Visible = false;
+                    iCali_ErrCode = 20515;   //校正板不在轉盤正確的位置下，建議將板子取出重新校正。
+                    Form_CalibrationEnd(2);
+                }
+            }
+        }
+        private void backgroundWorker_Calibration_ProgressChanged(object sender, ProgressChangedEventArgs e)
+        {
+            // Progress from the worker is applied only in mode 1, the plate or laser homing stage.
+            if (iCali_Mode != 1) { return; }
+            progressBar_PrintBed.Value = e.ProgressPercentage; //動態進度傳值
+        }
+        #endregion
+
+
+
+        /// <summary>
+        /// Shared by four cancel buttons. In mode 0 nothing is running, so the end screen is shown
+        /// at once; in other modes only the flag is set and the timer or worker acts on it.
+        /// </summary>
+        private void button_CancelGoing_Click(object sender, EventArgs e)
+        {
+            if (Module1.ErrMessageShow(270) == DialogResult.Yes)//是否取消校正訊息
+            {
+                bCali_Cancel = true;
+                this.button_CaliingCancel.Enabled = false;
+                if (iCali_Mode == 0)
+                {
+                    Cal_CalbrationLCM_Lock(false);
+                    Form_CalibrationEnd(1);
+                }
+            }
+        }
+
+        private void button_End_Click(object sender, EventArgs e)
+        {
+            if (this.checkBox_Skip.Checked)
+            {
+                Module1.cfg_PELVILIAProfile_Information_Save(0);
+            }            
+            // button_End shares its spot with button_EndReCali at (362, 136); the position is set
+            // back here before the OK result closes the dialog.
+            this.button_End.Location = new System.Drawing.Point(362, 136);
+        }
+
+        private void button_Cancel_Click(object sender, EventArgs e)   //在第一畫面取消校正
+        {
+            // The flag is set in every mode, but the dialog only closes here in mode 0.
+            bCali_Cancel = true;
+            if (iCali_Mode == 0)
+            {
+                this.button_Cancel.Enabled = false;
+                this.DialogResult = DialogResult.Cancel;
+                this.Close();//校正第一階段取消關閉頁面
+            }
+        }
+
+        private void button_Next_Click(object sender, EventArgs e)  //下一步
+        {
+            iCali_Step++; //校正的執行sTEP 自增1         
+            Form_CalibrationStep(iCali_Step);
+        }
+
+        private void button_Back_Click(object sender, EventArgs e)
+        {
+            iCali_Step--; //校正的執行sTEP 自減1 
+            Form_CalibrationStep(iCali_Step);
+        }
+        private void button_TB_Next_Click(object sender, EventArgs e)
+        {
+            iCali_Step = iCali_Step + 1;
+            Form_CalibrationStep(iCali_Step);
+        }
+
+        private void button_EndReCali_Click(object sender, EventArgs e)
+        {
+            // Clearing the flag keeps the timer controller from ending the run again; the current
+            // step is rerun without moving iCali_Step.
+            bCali_Complete = false;
+            Form_CalibrationStep(iCali_Step);
+        }
+	}
+}
