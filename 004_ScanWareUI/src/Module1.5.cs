@@ -20,7 +20,7 @@ internal partial class Module1
 	private const int CaptureHeightOffset = 116;
 
 	[STAThread]
-	internal static int main(string[] args)
+	internal static int Main(string[] args)
 	{
 		ScanWare_UI.Form1 form1_Renamed = default(ScanWare_UI.Form1);
 		DeviceManagement.ClassDeviceManagement cDeviceManagement_Renamed = null;

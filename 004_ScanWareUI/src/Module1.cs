@@ -321,7 +321,7 @@ internal unsafe partial class Module1
         internal static double sqrtl(double _X)
         {
 
-            return sqrt(_X);
+            return Math.Sqrt(_X);
         }
         /// <summary>
         /// Starts the handle at zero, meaning nothing is allocated, so esw skips the free.
@@ -411,7 +411,7 @@ internal unsafe partial class Module1
         }
         internal static float acosf(float _X)
         {
-        double d = acos((double)_X);
+        double d = Math.Acos((double)_X);
         return (float)d;
         }
         internal static float acos(float _X)

@@ -98,13 +98,13 @@ namespace ScanWare_UI
 		// VideoShow
 		public unsafe void VideoShow()
 		{
-			Module1.to(Module1.graphic_3d_video, Module1.mesh_1);
+			Module1.eub(Module1.graphic_3d_video, Module1.mesh_1);
 		}
 
 		// VideoRotate
 		public unsafe void VideoRotate(int x, int y)
 		{
-			Module1.tq(Module1.graphic_3d_video, x, y);
+			Module1.euf(Module1.graphic_3d_video, x, y);
 		}
 
 		// VideoDelete
@@ -112,12 +112,12 @@ namespace ScanWare_UI
 		{
 			if (Module1.graphic_3d_video != null)
 			{
-				Module1.tl(Module1.graphic_3d_video);
-				// The pointer is kept so delete receives it after td has run.
+				Module1.etx(Module1.graphic_3d_video);
+				// The pointer is kept so delete receives it after fzb has run.
 				WinGraphicViewer* labelGraphic_3d_video = Module1.graphic_3d_video;
 				if (Module1.graphic_3d_video != null)
 				{
-					Module1.td(Module1.graphic_3d_video);
+					Module1.fzb(Module1.graphic_3d_video, 0u);
 					Module1.delete((void*)labelGraphic_3d_video);
 				}  
 				// Cleared so a repeated call skips the release.
@@ -433,6 +433,11 @@ namespace ScanWare_UI
 			// The timer is stopped and the preview released before closing, so no tick reaches the
 			// released viewer.
 			this.Close();
+		}
+
+		private void VideoInitialize()
+		{
+			throw new NotImplementedException();
 		}
 	}
 }

@@ -2,8 +2,6 @@ namespace ScanWare_UI;
 
 using Microsoft.VisualBasic.CompilerServices;
 using Microsoft.VisualBasic.PowerPacks;
-using ScanWare_UI.My;
-using ScanWare_UI.My.Resources;
 using System;
 using System.Windows.Forms;
 

@@ -604,5 +604,25 @@ namespace ScanWare_UI
 		private IContainer components;
 
 		private Timer timer_refresh_UI;
+
+		private void Form_About_Load(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void button_Online_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void button_Print_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void button_Software_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
 	}
 }

@@ -893,5 +893,65 @@ namespace ScanWare_UI
             base.Dispose(false);
         }
         #endregion
+
+        private void Aling_ViewCreation()
+        {
+            throw new NotImplementedException();
+        }
+
+        private void Align_ViewInitialize()
+        {
+            throw new NotImplementedException();
+        }
+
+        private void Align_ViewResize(int w, int h)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void Align_MemoryClean()
+        {
+            throw new NotImplementedException();
+        }
+
+        private void Align_MaskDialogShow(int iType)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void Align_MeshSelectionClean()
+        {
+            throw new NotImplementedException();
+        }
+
+        private unsafe void Align_ImportPointData(dImageXYZ* PointData1, dImageXYZ* PointData2, uint uiPointNum1, uint uiPointNum2)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void Form_Align_MouseDown(object sender, MouseEventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void button_Cancel_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void button_Save_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void backgroundWorker_Merge_DoWork(object sender, DoWorkEventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void backgroundWorker_Merge_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            throw new NotImplementedException();
+        }
     }
 }

@@ -458,5 +458,45 @@ namespace ScanWare_UI
             bCali_Complete = false;
             Form_CalibrationStep(iCali_Step);
         }
+
+		private void Cal_CameraClose()
+		{
+			throw new NotImplementedException();
+		}
+
+		private double CalibrateTimeEnd()
+		{
+			throw new NotImplementedException();
+		}
+
+		private void Form_CalibrationEnd(int iEndType)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void Form_CalibrationStep(int iStep)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void Form_Calibrate_Load(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void button_Run_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void backgroundWorker_Calibration_DoWork(object sender, DoWorkEventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void backgroundWorker_Calibration_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+		{
+			throw new NotImplementedException();
+		}
 	}
 }

@@ -71,5 +71,11 @@ namespace ScanWare_UI
         {
 
         }
+
+        // The player fills the window at any size.
+        private void Form_Movie_Resize(object sender, EventArgs e)
+        {
+            axShockwaveFlash_Tips.Size = this.ClientSize;
+        }
     }//end of Form_Movie
 }//end of ScanWare_UI

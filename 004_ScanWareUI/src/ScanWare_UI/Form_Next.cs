@@ -287,5 +287,15 @@ namespace ScanWare_UI
 			// 0..450 throw.
 			progressBar_PrintBed.Value = e.ProgressPercentage;
 		}
+
+		private bool Next_ScanPrepare()
+		{
+			throw new NotImplementedException();
+		}
+
+		private void button_Next_PreScan_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
 	}
 }

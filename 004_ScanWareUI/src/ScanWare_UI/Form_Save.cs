@@ -400,5 +400,10 @@ namespace ScanWare_UI
         {
             this.DrawFormatPicttue(1);
         }
+
+        private void Form_Save_Load(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
     }
 }

@@ -346,5 +346,20 @@ Module1.cfg_PELVILIAProfile_Form_Tip_Save(checkBox_Form_Tip.Checked ? 1 : 0);
 void checkBox_Feedback_CheckedChanged(object sender, EventArgs e)
 {
 }
+
+        private void Form_Setting_Load(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void button_Default_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void Lang_UpdateSettingFormString(int iIndex)
+        {
+            throw new NotImplementedException();
+        }
     }
 }

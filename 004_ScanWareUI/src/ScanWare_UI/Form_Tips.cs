@@ -338,5 +338,20 @@ namespace ScanWare_UI
         {
 
         }
+
+        private void button_go_web_1_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void button_go_web_2_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void button_go_web_3_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
     }//end of Form_Tips
 }//end of ScanWare_UI

@@ -1,0 +1,213 @@
+using System;
+using System.Runtime.InteropServices;
+
+// The program's own types that Module1 and the forms share: the viewers, the painter, the
+// meshes, the capture records and the enums. Pointers sit in pointer-sized fields.
+
+internal enum ENUM_RENGER_MODE
+{
+    ENUM_RENGER_MODE_WIREFRAME = 1,
+}
+
+internal enum ENUM_GL_DRAW_COLOR
+{
+}
+
+internal enum ENUM_AREA_SIZE
+{
+}
+
+internal enum ENUM_SOURCE_TYPE
+{
+}
+
+internal enum ENUM_FILE_TYPE
+{
+}
+
+// Opaque handles of the window system and the camera library.
+internal struct HWND__ { }
+internal struct HDC__ { }
+internal struct HGLRC__ { }
+internal struct CvCapture { }
+internal struct CvVideoWriter { }
+
+internal struct CvSize
+{
+    public int width;
+    public int height;
+}
+
+// The capture record that Module1.5.cs fills through raw offsets (last field at byte 116).
+[StructLayout(LayoutKind.Sequential, Size = 120)]
+internal struct ScanCamera { }
+
+internal struct Vector3f
+{
+    public float x, y, z;
+}
+
+internal struct Vertex
+{
+    public float x, y, z;
+}
+
+internal struct GraphicMath { }
+
+// One point of a scanned point cloud.
+internal struct dImageXYZ
+{
+    public double x, y, z;
+}
+
+// A box given by two corners.
+internal struct MeshCoordinate
+{
+    public float vertex_position_x_0, vertex_position_y_0, vertex_position_z_0;
+    public float vertex_position_x_1, vertex_position_y_1, vertex_position_z_1;
+}
+
+// The range a mesh covers: its lowest corner and its extent on each axis.
+internal struct EleRange
+{
+    public float m_fEleXOrgMin, m_fEleYOrgMin, m_fEleZOrgMin;
+    public float m_fEleXMax, m_fEleYMax, m_fEleZMax;
+}
+
+internal unsafe struct XYZMesh
+{
+    public float vertex_position_x_0, vertex_position_y_0, vertex_position_z_0;
+    public float vertex_position_x_1, vertex_position_y_1, vertex_position_z_1;
+    public float select_area_position_x_0, select_area_position_y_0, select_area_position_z_0;
+    public float select_area_position_x_1, select_area_position_y_1, select_area_position_z_1;
+    public MeshCoordinate m_mesh_position;
+    public float box_x_max, box_y_max, box_z_max;
+    public EleRange m_MeshPosition;
+    public int stl_source;
+}
+
+// The working model that a scan or an import fills and the edits act on.
+internal unsafe struct MeshMerge { }
+
+// The painter of a single viewer (the result preview and the live scan view).
+internal struct GLPainter { }
+
+// The painter of the merge viewer (the main 3D view and the two views of the alignment).
+internal struct GLPainterMerge
+{
+    public MeshCoordinate MeshPosition;
+    public EleRange m_MeshPosition;
+    public int m_mouse_x, m_mouse_y;
+    public float m_zoom_level, m_save_zoom_level, m_zoom_level_level_max, m_zoom_level_level_min;
+}
+
+// The selection editor of the merge viewer.
+internal struct MeshEditor { }
+
+internal unsafe struct WinGraphicViewer
+{
+    public HWND__* m_hWnd;
+    public HDC__* m_hDC;
+    public HGLRC__* m_hRC;
+    public int m_enum_render_mode;
+    public GLPainter m_painter;
+}
+
+// Form1.2.cs reads m_Left_Push_Flag as the byte at offset 304, so the layout is fixed.
+[StructLayout(LayoutKind.Explicit)]
+internal unsafe struct WinGraphicViewerMerge
+{
+    [FieldOffset(0)] public HWND__* m_hWnd;
+    [FieldOffset(8)] public HDC__* m_hDC;
+    [FieldOffset(16)] public HGLRC__* m_hRC;
+    [FieldOffset(24)] public int m_enum_render_mode;
+    [FieldOffset(28)] public int m_iAreaSize;
+    [FieldOffset(32)] public MeshCoordinate m_mesh_position;
+    [FieldOffset(56)] public bool m_Frist_Render_Flag;
+    [FieldOffset(304)] public bool m_Left_Push_Flag;
+    [FieldOffset(312)] public MeshEditor m_editor;
+    [FieldOffset(320)] public GLPainterMerge m_painter;
+}
+
+internal unsafe partial class Module1
+{
+    internal enum LANG_ID
+    {
+        LANG_ENGLISH,
+        LANG_ESPANOL,
+        LANG_日本語,
+        LANG_Traditional,
+        LANG_Simple,
+        LANG_Italiano,
+        LANG_Francais,
+        LANG_Deutsch,
+        LANG_Korean,
+        LANG_END,
+    }
+
+    // Columns of the language table (string[9, 273]) that the code names.
+    internal enum Lang_Tag
+    {
+        FORM_MAIN_MULTISCAN_TITLE = 206,
+        FORM_MAIN_TIPS_MUTILSCAN,
+        FORM_MAIN_RESCAN,
+        FORM_MAIN_RESTSTSR,
+        FORM_REFUSION_BUTTON_CANCEL,
+        FORM_REFUSION_BUTTON_01,
+        FORM_MAIN_NORMAL,
+        FORM_MAIN_BRIGHT,
+        FORM_MAIN_DARK,
+        FORM_MAIN_AUTO,
+    }
+
+    // Device states that ShowConnectStatusUI shows; a port number at SW_HW_NOT_READY means none.
+    internal enum SYN3DWARERR
+    {
+        SW_DEVICE_PIN_OK = 0,
+        SW_HW_NOT_READY = 4097,
+        SW_DEVICE_PIN_NO_TURNTABLE,
+        SW_DEVICE_PIN_FW_NOT_MATCH,
+        SW_DEVICE_OPEN_NOT_READY,
+        SW_DEVICE_PIN_WIN7,
+    }
+
+    internal const int SW_NEW_DEVICE_NO_TURN_TABLE = 4103;
+
+    internal enum SWARE_DEF
+    {
+        BDC_TIMEOUT = 3000,
+        SW_HW_NOT_READY = 4097,
+    }
+
+    // The scan colour types, numbered as Form1.DrawColorTypeButton numbers its buttons.
+    internal enum SCAN_COLOR_TYPE_DEF
+    {
+        FORM_SCAN_AUTO_COLOR = 0,
+        FORM_SCAN_BRIGHT_COLOR = 1,
+        FORM_SCAN_NORMAL_COLOR = 3,
+        FORM_SCAN_DARK_COLOR = 5,
+    }
+
+    internal static WinGraphicViewerMerge* graphic_3d_viewer;
+    internal static WinGraphicViewer* graphic_3d_video;
+    internal static WinGraphicViewer* graphic_3d_sample;
+    internal static XYZMesh* mesh_1;
+    internal static XYZMesh* mesh_1_select;
+    internal static XYZMesh* mesh_sample;
+    internal static MeshMerge* mesh_Merge;
+    internal static byte* pcDisplayImg;
+    internal static byte* pcImageGray;
+    internal static int now_scrolling_index;
+    internal static bool bScanDebug;
+    internal static int iScanThreshold;
+    internal static uint ModelMerge_list_name_1;
+}
+
+namespace g
+{
+    // A path of at most 260 wide characters, the terminator included.
+    internal unsafe struct gr
+    {
+        public fixed char text[260];
+    }
+}
