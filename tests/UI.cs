@@ -1,0 +1,10 @@
+using System.Reflection;
+
+// Reads a form's private control fields by name.
+static class UI
+{
+    public static T Field<T>(object owner, string name)
+    {
+        return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+    }
+}
