@@ -45,7 +45,12 @@ internal partial class Module1
 			// The splash form runs its own message loop, so the main window is created only after
 			// the splash closes.
 			Application.Run(new ScanWare_UI.Form_Logo());
+			// The device choice: the all-in-one scanner (OK) or a handheld one (Abort); closing the
+			// chooser ends the program.
+			DialogResult choice = new ScanWare_UI.Form_Selector().ShowDialog();
 			form1_Renamed = new ScanWare_UI.Form1();
+			form1_Renamed.bGoAiO = choice == DialogResult.OK;
+			form1_Renamed.bGoHH = choice == DialogResult.Abort;
 
 			// Only the first argument is used; any others are ignored.
 			if (args.Length != 0)
@@ -53,7 +58,10 @@ internal partial class Module1
 				form1_Renamed.strArgument = args[0];
 				Console.WriteLine("File Argument: {0}", form1_Renamed.strArgument);
 			}
-			Application.Run(form1_Renamed);
+			if (choice != DialogResult.Cancel)
+			{
+				Application.Run(form1_Renamed);
+			}
 		}
 		retval = 0;
 		return retval;

@@ -25,6 +25,7 @@ namespace ScanWare_UI
             LoadingThread = new Thread(LoadingThreadStart);
             LoadingThread.IsBackground = true;
             LoadingThread.Start();
+            Device_Start();
         }
 
         private void Form1_Shown(object sender, EventArgs e)

@@ -605,9 +605,28 @@ namespace ScanWare_UI
 
 		private Timer timer_refresh_UI;
 
+		/// <summary>
+		/// Shows the software version, and the model and firmware version the scanner reports; a
+		/// busy scanner is not asked and keeps what the main window read. The firmware button shows
+		/// when the release in Key_Info has another version.
+		/// </summary>
 		private void Form_About_Load(object sender, EventArgs e)
 		{
-			throw new NotImplementedException();
+			string str_msg;
+
+			label_SoftwareVer.Text = Application.ProductVersion;
+			if (CheckMachineBusy(iTurnTablePortNum) == false)
+			{
+				str_msg = ReceiveCmdMsg(iTurnTablePortNum);
+				if (str_msg.IndexOf("MCH") != -1)
+				{
+					StrMachineType = SerialCtl.StatusField(str_msg, "NAME");
+					StrFWVersion = SerialCtl.StatusField(str_msg, "FW");
+				}
+			}
+			SetPrintModelString(StrMachineType);
+			SetPrintVersionString(StrFWVersion);
+			button_Print.Visible = StrFWVersion != null && Key_Info != null && Key_Info[0] != null && CheckFWver(StrFWVersion, Key_Info[0]) == false;
 		}
 
 		private void button_Online_Click(object sender, EventArgs e)
@@ -615,14 +634,16 @@ namespace ScanWare_UI
 			throw new NotImplementedException();
 		}
 
+		// Yes tells the main window to update the firmware.
 		private void button_Print_Click(object sender, EventArgs e)
 		{
-			throw new NotImplementedException();
+			timer_refresh_UI.Stop();
+			DialogResult = DialogResult.Yes;
 		}
 
 		private void button_Software_Click(object sender, EventArgs e)
 		{
-			throw new NotImplementedException();
+			System.Diagnostics.Process.Start(StrSW_URL);
 		}
 	}
 }

@@ -459,44 +459,170 @@ namespace ScanWare_UI
             Form_CalibrationStep(iCali_Step);
         }
 
+		// The run: the right camera watches the board while the turntable makes one full turn,
+		// timed from the start of the run (CalibrateTimeEnd).
+		private WebCamManagement.ClassWebCamManagement WebCam = new WebCamManagement.ClassWebCamManagement();
+		private System.Diagnostics.Stopwatch swCalibration = new System.Diagnostics.Stopwatch();
+
 		private void Cal_CameraClose()
 		{
-			throw new NotImplementedException();
+			WebCam.CloseCapture();
 		}
 
+		/// <summary>
+		/// Seconds since the calibration run started.
+		/// </summary>
 		private double CalibrateTimeEnd()
 		{
-			throw new NotImplementedException();
+			return swCalibration.Elapsed.TotalSeconds;
 		}
 
+		/// <summary>
+		/// The end page: 0 done, 1 cancelled, 2 failed with iCali_ErrCode (20510-20516: right
+		/// camera, left camera, turntable, right laser, left laser, calibration, SD card).
+		/// </summary>
 		private void Form_CalibrationEnd(int iEndType)
 		{
-			throw new NotImplementedException();
+			string[] StrErr = { StrErrCameraR, StrErrCameraL, StrErrTurntable, StrErrLaserR, StrErrLaserL, StrErrCalibration, StrErrSD };
+
+			panel_Cali_Prepare.Visible = false;
+			panel_Step.Visible = false;
+			panel_Turntable.Visible = false;
+			panel_Calibrating.Visible = false;
+			panel_End.Visible = true;
+			if (iEndType == 0)
+			{
+				label_End.Text = StrTitle_CaliEnd + "\r\n\r\n" + StrContent_CaliEnd + "\r\n" + StrContent_ScanFinish;
+			}
+			else if (iEndType == 1)
+			{
+				label_End.Text = StrTitle_CaliCanceled + "\r\n\r\n" + StrContent_CaliCanceled;
+			}
+			else
+			{
+				label_End.Text = StrTitle_CaliFail + "\r\n\r\n" + StrContent_CaliFail + "\r\n" + iCali_ErrCode + " " + StrErr[iCali_ErrCode - 20510];
+			}
 		}
 
+		/// <summary>
+		/// Steps 1-4 show how to place the board, 5 asks for the turntable, 6 runs the calibration.
+		/// </summary>
 		private void Form_CalibrationStep(int iStep)
 		{
-			throw new NotImplementedException();
+			string[] StrTip = { StrContent_Tip1, (iModelIndex == 0 || iModelIndex == 3) ? StrContent_Tip2 : StrContent_R_Tip2, StrContent_Tip3, StrContent_Tip4 };
+
+			iCali_Step = iStep;
+			panel_Cali_Prepare.Visible = false;
+			panel_End.Visible = false;
+			panel_Step.Visible = iStep <= 4;
+			panel_Turntable.Visible = iStep == 5;
+			panel_Calibrating.Visible = iStep >= 6;
+			if (iStep <= 4)
+			{
+				iCali_Mode = 0;
+				label_Step.Text = StrTitle_Step + "\r\n\r\n" + StrTip[iStep - 1];
+				// Models other than 0 and 3 take the "-jr" pictures of steps 2-4.
+				pictureBox_Info.BackgroundImage = imageList_CaliBoard.Images[(iStep == 1 || iModelIndex == 0 || iModelIndex == 3) ? iStep - 1 : iStep + 2];
+				button_Back.Visible = iStep > 1;
+			}
+			else if (iStep == 5)
+			{
+				label_Turntable.Text = StrContent_TurnTable;
+			}
+			else
+			{
+				iCali_Mode = 3;
+				iCalibrationTime = 150;
+				bCali_Cancel = false;
+				bCali_Complete = false;
+				label_Calibrating.Text = StrTitle_Cali_ing + "\r\n\r\n" + StrContent_Scan;
+				button_CaliingCancel.Enabled = true;
+				progressBar_Calib.Value = 0;
+				swCalibration.Restart();
+				timer_Calibration.Enabled = true;
+				backgroundWorker_Calibration.RunWorkerAsync();
+			}
 		}
 
 		private void Form_Calibrate_Load(object sender, EventArgs e)
 		{
-			throw new NotImplementedException();
+			iCali_Mode = 0;
+			iCali_ErrCount = 0;
+			bCali_Cancel = false;
+			label_Prepare.Text = StrTitle_Prepare + "\r\n\r\n" + StrContent_Prepare;
 		}
 
+		/// <summary>
+		/// Locks the scanner's panel and homes the print plate or the laser (Cal_CalbrationPrepare)
+		/// on the worker; Cancel stays at hand meanwhile.
+		/// </summary>
 		private void button_Run_Click(object sender, EventArgs e)
 		{
-			throw new NotImplementedException();
+			iCali_Mode = 1;
+			label_Prepare.Text = StrTitle_Prepare + "\r\n\r\n" + ((iModelIndex == 1 || iModelIndex == 2 || iModelIndex == 5) ? StrContent_PrintBed : StrTurntable_Cali_ing);
+			button_Run.Enabled = false;
+			checkBox_Skip.Visible = false;
+			button_Cancel.Visible = true;
+			progressBar_PrintBed.Visible = true;
+			Cal_CalbrationLCM_Lock(true);
+			backgroundWorker_Calibration.RunWorkerAsync();
 		}
 
 		private void backgroundWorker_Calibration_DoWork(object sender, DoWorkEventArgs e)
 		{
-			throw new NotImplementedException();
+			SerialCtl TurnTableCtrl;
+
+			if (iCali_Mode == 1)
+			{
+				e.Result = Cal_CalbrationPrepare();
+				return;
+			}
+
+			dTurntableCorrectTime = 0;
+			if (iCameraIndR < Touchless.Vision.Camera.CameraService.AvailableCameras.Count)
+			{
+				WebCam.StartCapture(Touchless.Vision.Camera.CameraService.AvailableCameras[iCameraIndR], 640, 480);
+			}
+			TurnTableCtrl = new SerialCtl(iDevicePort);
+			if (TurnTableCtrl.Command_Send(15, 0, 0, (int)Module1.SWARE_DEF.BDC_TIMEOUT, "SF"))
+			{
+				double dStart = CalibrateTimeEnd();
+				TurnTableCtrl.Command_Send(13, 360, 0, 0, null);
+				// The turn's reply is polled so that a cancel stops the turntable where it is.
+				while (bCali_Cancel == false && CalibrateTimeEnd() < iCalibrationTime)
+				{
+					Module1.Sleep(10);
+					if (SerialCtl.StrReceiveMsg.IndexOf("SF") != -1)
+					{
+						dTurntableCorrectTime = CalibrateTimeEnd() - dStart;
+						break;
+					}
+				}
+			}
+			TurnTableCtrl.Dispose();
+			Cal_TurntableClose();
+			Cal_CameraClose();
 		}
 
+		/// <summary>
+		/// After the homing: the steps, or the end page; after the run the timer shows the result.
+		/// </summary>
 		private void backgroundWorker_Calibration_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
-			throw new NotImplementedException();
+			if (iCali_Mode != 1)
+			{
+				bCali_Complete = true;
+			}
+			else if ((bool)e.Result)
+			{
+				Form_CalibrationStep(1);
+			}
+			else
+			{
+				Cal_CalbrationLCM_Lock(false);
+				iCali_ErrCode = 20513;
+				Form_CalibrationEnd(bCali_Cancel ? 1 : 2);
+			}
 		}
 	}
 }

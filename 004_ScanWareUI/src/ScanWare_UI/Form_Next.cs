@@ -288,14 +288,34 @@ namespace ScanWare_UI
 			progressBar_PrintBed.Value = e.ProgressPercentage;
 		}
 
+		/// <summary>
+		/// Homes the print bed on the worker, one progress step per 200 ms poll for its "GO" (at
+		/// most 450 polls, 90 s); false on a cancel, a timeout or a port that does not open.
+		/// </summary>
 		private bool Next_ScanPrepare()
 		{
-			throw new NotImplementedException();
+			SerialCtl PrintBedCtrl = new SerialCtl(iDevicePort);
+			int iCtrolTime = 0;
+			bool br = false;
+
+			if (PrintBedCtrl._opened) {
+				PrintBedCtrl.Command_Send((byte)SerialCtl.PELVILIA_Cmd.CMD_ZERO_PRINTING_PLATE, 0, 0, 90000, null);
+				while (bNext_Cancel == false && br == false && iCtrolTime < 450) {
+					Module1.Sleep(200);
+					iCtrolTime += 1;
+					backgroundWorker_PrintBed.ReportProgress(iCtrolTime);
+					br = SerialCtl.StrReceiveMsg.IndexOf("GO") != -1;
+				}
+			}
+			PrintBedCtrl.Dispose();
+			return br && bNext_Cancel == false;
 		}
 
+		// Retry: scan a preview first.
 		private void button_Next_PreScan_Click(object sender, EventArgs e)
 		{
-			throw new NotImplementedException();
+			this.DialogResult = DialogResult.Retry;
+			Close();
 		}
 	}
 }

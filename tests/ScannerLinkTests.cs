@@ -1,0 +1,251 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.InteropServices;
+using System.Security.Cryptography;
+using System.Threading;
+using System.Windows.Forms;
+using ScanWare_UI;
+using Xunit;
+
+// The forms of one test class draw while another's do: libgdiplus is not safe for that.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+// The scanner link: the scanner stand-in on COM7 of the test folder, reached through SerialCtl,
+// the WMI stand-in and the forms as the program joins them.
+public class ScannerLinkTests
+{
+    // The scanner stand-in (stubs/scanner.c, built beside the tests); SIGTERM unplugs it.
+    sealed class Scanner : IDisposable
+    {
+        [DllImport("libc")]
+        static extern int kill(int pid, int sig);
+
+        readonly Process process;
+        readonly string state;
+
+        public Scanner(int port = 7, string options = "")
+        {
+            state = "COM" + port + ".state";
+            process = Process.Start(new ProcessStartInfo("./scanner", "-p " + port + " " + options) { UseShellExecute = false, RedirectStandardOutput = true });
+            process.StandardOutput.ReadLine();   // printed once the port is there
+        }
+
+        public string State(string key)
+        {
+            return File.ReadAllLines(state).First(l => l.StartsWith(key + "=")).Substring(key.Length + 1);
+        }
+
+        public void Dispose()
+        {
+            kill(process.Id, 15);
+            process.WaitForExit(5000);
+        }
+    }
+
+    // The forms' workers report through the message loop, as under Application.Run.
+    public ScannerLinkTests()
+    {
+        SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+    }
+
+    static object Call(object owner, string name, params object[] args)
+    {
+        return owner.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(owner, args);
+    }
+
+    // Runs the message loop until done() or the time is up.
+    static bool Until(Func<bool> done, int ms)
+    {
+        Stopwatch sw = Stopwatch.StartNew();
+        while (!done() && sw.ElapsedMilliseconds < ms)
+        {
+            Application.DoEvents();
+            Thread.Sleep(10);
+        }
+        return done();
+    }
+
+    static Form1 MainWindow(bool aio)
+    {
+        Form1 form = new Form1();
+        form.Form_TipsFirstShow = false;
+        form.bGoAiO = aio;
+        form.bGoHH = !aio;
+        form.Show();
+        Application.DoEvents();
+        return form;
+    }
+
+    static bool Shown(Form1 form, string label)
+    {
+        return UI.Field<Panel>(form, "panel_Connect").Visible && UI.Field<Label>(form, label).Visible;
+    }
+
+    [Fact]
+    public void ConnectFindsTheScannerAndTellsWhyNot()
+    {
+        Form1 form;
+        using (new Scanner())
+        {
+            form = MainWindow(true);
+            Assert.False(UI.Field<Panel>(form, "panel_Connect").Visible);
+            Assert.True(UI.Field<Button>(form, "button_Scan").Enabled);
+            Assert.Equal(7, UI.Field<int>(form, "iTurnTablePortNum"));
+            Assert.Equal("1.0.0", UI.Field<string>(form, "SDeviceVer"));
+            using (new Scanner(8))
+            {
+                Call(form, "button_Connect_Click", null, EventArgs.Empty);
+                Assert.True(Shown(form, "label_ConTitleMulti"));
+            }
+        }
+        Call(form, "pictureBox_Connect_Click", null, EventArgs.Empty);
+        Assert.True(Shown(form, "label_ConTitle"));
+        Assert.Equal(4097, UI.Field<int>(form, "iTurnTablePortNum"));
+        using (new Scanner(7, "-b"))
+        {
+            Call(form, "button_Connect_Click", null, EventArgs.Empty);
+            Assert.True(Shown(form, "label_ConTitleBusy"));
+        }
+        using (new Scanner())
+        {
+            Call(form, "button_Connect_Click", null, EventArgs.Empty);
+            Assert.False(UI.Field<Panel>(form, "panel_Connect").Visible);
+        }
+        form.Close();
+    }
+
+    [Fact]
+    public void HandheldKeepsImportEditSaveAndPrint()
+    {
+        Form1 form = MainWindow(false);
+        Assert.False(UI.Field<Button>(form, "button_Scan").Enabled);
+        Assert.True(UI.Field<Button>(form, "button_Import").Enabled);
+        Assert.False(UI.Field<Panel>(form, "panel_Connect").Visible);
+        form.Close();
+    }
+
+    [Fact]
+    public void AboutShowsTheScannersModelAndFirmware()
+    {
+        using (new Scanner(7, "-f 2.3.4"))
+        using (Form_About about = new Form_About())
+        {
+            about.iTurnTablePortNum = 7;
+            about.Key_Info = new[] { "2.3.5" };
+            about.Show();
+            Assert.Equal("3D Scanner stand-in", UI.Field<Label>(about, "label_PrintModel").Text);
+            Assert.Equal("2.3.4", UI.Field<Label>(about, "label_PrintVer").Text);
+            Assert.True(UI.Field<Button>(about, "button_Print").Visible);
+        }
+    }
+
+    [Fact]
+    public void FirmwareUpdateRaisesTheVersionAndRefusesADamagedImage()
+    {
+        string dir = Path.Combine(Path.GetTempPath(), "fw-" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(dir);
+        byte[] image = new byte[1000];
+        new Random(1).NextBytes(image);
+        Array.Copy(new byte[] { (byte)'F', (byte)'W', (byte)' ', (byte)'1', (byte)'.', (byte)'1', (byte)'.', (byte)'0', (byte)'\n' }, image, 9);
+        string sha = string.Concat(SHA256.Create().ComputeHash(image).Select(b => b.ToString("x2")));
+        File.WriteAllText(Path.Combine(dir, "release.txt"), "1.1.0\nfirmware-1.1.0.bin\n" + sha + "\n");
+
+        using (Scanner scanner = new Scanner())
+        {
+            Form1 form = MainWindow(true);
+            typeof(Form1).GetField("strFW_URL", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, new Uri(Path.Combine(dir, "release.txt")).AbsoluteUri);
+            Call(form, "FW_Fetch");
+
+            image[500] ^= 1;
+            File.WriteAllBytes(Path.Combine(dir, "firmware-1.1.0.bin"), image);
+            Assert.False((bool)Call(form, "FW_Update"));
+            Assert.Equal("1.0.0", scanner.State("firmware"));
+
+            image[500] ^= 1;
+            File.WriteAllBytes(Path.Combine(dir, "firmware-1.1.0.bin"), image);
+            Assert.True((bool)Call(form, "FW_Update"));
+            Assert.Equal("1.1.0", scanner.State("firmware"));
+            Assert.Equal("1.1.0", UI.Field<string>(form, "SDeviceVer"));
+            form.Close();
+        }
+        Directory.Delete(dir, true);
+    }
+
+    [Fact]
+    public void CalibrationFailsTwiceWithRetryThenForGoodWhenTheTurntableRunsOffTime()
+    {
+        // A step of 10 ms: the full turn takes 2 s, not the 144 s of a sound turntable.
+        using (Scanner scanner = new Scanner(7, "-s 10"))
+        using (Form_Calibrate cal = new Form_Calibrate())
+        {
+            cal.iDevicePort = 7;
+            cal.Show();
+            Call(cal, "button_Run_Click", null, EventArgs.Empty);
+            Assert.Equal("1", scanner.State("lcm_locked"));
+            Assert.True(Until(() => UI.Field<Panel>(cal, "panel_Step").Visible, 10000));
+            Assert.Equal("1", scanner.State("laser_homed"));
+            for (int i = 0; i < 4; i++)
+            {
+                UI.Field<Button>(cal, "button_Next").PerformClick();
+            }
+            Assert.True(UI.Field<Panel>(cal, "panel_Turntable").Visible);
+            UI.Field<Button>(cal, "button_TB_Next").PerformClick();
+            for (int run = 0; run < 3; run++)
+            {
+                Assert.True(Until(() => UI.Field<Panel>(cal, "panel_End").Visible, 15000));
+                Assert.Equal(run < 2, UI.Field<Button>(cal, "button_EndReCali").Visible);
+                Assert.Equal(20515, UI.Field<int>(cal, "iCali_ErrCode"));
+                if (run < 2)
+                {
+                    UI.Field<Button>(cal, "button_EndReCali").PerformClick();
+                }
+            }
+            Assert.True(UI.Field<Button>(cal, "button_End").Visible);
+            Assert.Equal("0", scanner.State("lcm_locked"));
+            Assert.Equal("0.00", scanner.State("turntable_angle"));
+        }
+    }
+
+    [Fact]
+    public void PrescanHomesThePrintBedThenClosesWithThePreviewChoice()
+    {
+        using (Scanner scanner = new Scanner())
+        using (Form_Next next = new Form_Next())
+        {
+            next.iDevicePort = 7;
+            next.bSkipInfo = true;
+            next.Show();
+            Button preScan = UI.Field<Button>(next, "button_Next_PreScan");
+            Assert.True(Until(() => preScan.Visible, 15000));
+            Assert.Equal("1", scanner.State("print_bed_homed"));
+            preScan.PerformClick();
+            Assert.Equal(DialogResult.Retry, next.DialogResult);
+        }
+    }
+
+    [Fact]
+    public void SerialCtlRefusesTimeoutsBadChecksumsAndPortsThatWillNotOpen()
+    {
+        using (new Scanner())
+        {
+            SerialCtl ctl = new SerialCtl(7);
+            Assert.True(ctl._opened);
+            // The print bed takes 5 s to home.
+            Assert.False(ctl.Command_Send(18, 0, 0, 100, "GO"));
+            byte[] block = { 1, 2, 3, 250 };
+            Assert.False(ctl.Command_Send(20, 0, 255, block, 1000, "SF"));
+            Assert.True(ctl.Command_Send(20, 0, 256, block, 1000, "SF"));
+            ctl.Dispose();
+        }
+        File.Delete("COM9");
+        File.WriteAllText("COM9", "not a serial port");
+        SerialCtl none = new SerialCtl(9);
+        Assert.False(none._opened);
+        Assert.False(none.Command_Send(4, 0, 0, 100, "SF"));
+        none.Dispose();
+        File.Delete("COM9");
+    }
+}
