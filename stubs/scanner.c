@@ -23,8 +23,8 @@
  *
  * -m gives the model index, -f the firmware version (default 1.0.0), -b a print running (busy).
  * Its state, for the camera stand-in and the WMI stand-in, is rewritten on each change in
- * DIR/COM<PORT>.state, one key=value a line (see write_state). SIGTERM/SIGINT remove the link
- * and the state file: the scanner is unplugged. */
+ * DIR/COM<PORT>.state, one key=value a line (see write_state). SIGTERM/SIGINT, or the end of the
+ * process that started it, remove the link and the state file: the scanner is unplugged. */
 #define _DEFAULT_SOURCE
 #define _XOPEN_SOURCE 700
 #include <errno.h>
@@ -34,6 +34,7 @@
 #include <stdio.h>
 #include <stdlib.h>
 #include <string.h>
+#include <sys/prctl.h>
 #include <sys/select.h>
 #include <termios.h>
 #include <time.h>
@@ -285,6 +286,7 @@ int main(int argc, char **argv)
     sa.sa_handler = on_signal;
     sigaction(SIGTERM, &sa, NULL);
     sigaction(SIGINT, &sa, NULL);
+    prctl(PR_SET_PDEATHSIG, SIGTERM);   /* unplugged too when the one who started it ends */
     printf("scanner: %s -> %s\n", link_path, tty_name);
     fflush(stdout);
 

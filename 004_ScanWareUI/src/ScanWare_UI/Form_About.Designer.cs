@@ -614,7 +614,7 @@ namespace ScanWare_UI
 		{
 			string str_msg;
 
-			label_SoftwareVer.Text = Application.ProductVersion;
+			label_SoftwareVer.Text = typeof(Form_About).Assembly.GetName().Version.ToString();
 			if (CheckMachineBusy(iTurnTablePortNum) == false)
 			{
 				str_msg = ReceiveCmdMsg(iTurnTablePortNum);
