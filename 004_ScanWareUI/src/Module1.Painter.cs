@@ -1,282 +1,644 @@
 using System;
+using System.Collections.Generic;
 
-// The painters and viewers behind the 3D views: set up, draw, move and release.
+// The painters and viewers behind the 3D views: create, set up, draw, move and release. The single
+// viewer (WinGraphicViewer) and the merge viewer (WinGraphicViewerMerge) paint with the same
+// painter, GLPainterMerge; the single viewer's painter functions (em*..ep*) are the merge ones
+// (eq*..es*) under their own names. Every function that touches GL makes its painter's context
+// current first, so viewers can draw in turn.
 internal unsafe partial class Module1
 {
-    internal static void emx(GLPainter* painter)
+    // Degrees a pixel of drag turns the model: 450 make a quarter turn, as the preset views move.
+    private const float ROTATE_DEGREE_PER_PIXEL = 0.2f;
+    // Degrees one step of eqh..eqk turns the model.
+    private const float ROTATE_STEP_DEGREE = 15f;
+
+    #region creation and GL context
+
+    /// <summary>
+    /// A merge viewer drawing in a GL context of its own on the window: double-buffered (eux),
+    /// shown by a swap, or single-buffered (euy), shown by a flush.
+    /// </summary>
+    internal static WinGraphicViewerMerge* GraphicViewerMergeCreate(HWND__* hWnd, Boolean bSingleBuffer)
     {
-        throw new NotImplementedException();
+        WinGraphicViewerMerge* viewer = New<WinGraphicViewerMerge>();
+        if (bSingleBuffer)
+        {
+            euy(&viewer->m_hWnd, &viewer->m_hDC, &viewer->m_hRC, hWnd);
+        }
+        else
+        {
+            eux(&viewer->m_hWnd, &viewer->m_hDC, &viewer->m_hRC, hWnd);
+        }
+        viewer->m_painter.m_hDC = viewer->m_hDC;
+        viewer->m_painter.m_hRC = viewer->m_hRC;
+        viewer->m_editor.m_painter = &viewer->m_painter;
+        emx(&viewer->m_painter);
+        return viewer;
     }
-    internal static void enh(GLPainter* painter, int panel_width)
+
+    /// <summary>
+    /// A single viewer on the window: double-buffered (etn) or single-buffered (eto), as above.
+    /// </summary>
+    internal static WinGraphicViewer* GraphicViewerCreate(HWND__* hWnd, Boolean bSingleBuffer)
     {
-        throw new NotImplementedException();
+        WinGraphicViewer* viewer = New<WinGraphicViewer>();
+        if (bSingleBuffer)
+        {
+            eto(&viewer->m_hWnd, &viewer->m_hDC, &viewer->m_hRC, hWnd);
+        }
+        else
+        {
+            etn(&viewer->m_hWnd, &viewer->m_hDC, &viewer->m_hRC, hWnd);
+        }
+        viewer->m_painter.m_hDC = viewer->m_hDC;
+        viewer->m_painter.m_hRC = viewer->m_hRC;
+        etg(viewer);
+        return viewer;
     }
-    internal static void eni(GLPainter* painter, int panel_height)
+
+    // Sets an RGB pixel format with a depth buffer on the device context.
+    private static Boolean GLSetPixelFormat(HDC__* hDC, uint dwFlags)
     {
-        throw new NotImplementedException();
+        PIXELFORMATDESCRIPTOR pfd = default(PIXELFORMATDESCRIPTOR);
+        pfd.nSize = (ushort)sizeof(PIXELFORMATDESCRIPTOR);
+        pfd.nVersion = 1;
+        pfd.dwFlags = PFD_DRAW_TO_WINDOW | PFD_SUPPORT_OPENGL | dwFlags;
+        pfd.iPixelType = PFD_TYPE_RGBA;
+        pfd.cColorBits = 24;
+        pfd.cDepthBits = 16;
+        int format = ChoosePixelFormat(hDC, &pfd);
+        return format != 0 && SetPixelFormat(hDC, format, &pfd);
     }
-    internal static void eno(GLPainter* painter)
+
+    // Double-buffered pixel format.
+    internal static Boolean eut(HDC__** p_hDC)
     {
-        throw new NotImplementedException();
+        return GLSetPixelFormat(*p_hDC, PFD_DOUBLEBUFFER);
     }
-    internal static void enp(GLPainter* painter)
+
+    // Single-buffered pixel format.
+    internal static Boolean euu(HDC__** p_hDC)
     {
-        throw new NotImplementedException();
+        return GLSetPixelFormat(*p_hDC, 0);
     }
-    internal static void enq(GLPainter* painter)
+
+    // Creates the rendering context and makes it current.
+    internal static Boolean euv(HDC__** p_hDC, HGLRC__** p_hRC)
     {
-        throw new NotImplementedException();
+        *p_hRC = wglCreateContext(*p_hDC);
+        return *p_hRC != null && wglMakeCurrent(*p_hDC, *p_hRC);
     }
-    internal static void enr(GLPainter* painter)
+
+    // Releases the rendering context and the device context.
+    internal static void euw(HWND__* hWnd, HDC__* hDC, HGLRC__* hRC)
     {
-        throw new NotImplementedException();
+        wglMakeCurrent(null, null);
+        wglDeleteContext(hRC);
+        ReleaseDC(hWnd, hDC);
     }
-    internal static void ens(GLPainter* painter)
-    {
-        throw new NotImplementedException();
-    }
-    internal static void ent(GLPainter* painter)
-    {
-        throw new NotImplementedException();
-    }
-    internal static void eob(GLPainter* painter, int iColor)
-    {
-        throw new NotImplementedException();
-    }
-    internal static void eob(GLPainter* painter, int iColorR, int iColorG, int iColorB)
-    {
-        throw new NotImplementedException();
-    }
-    internal static void eoe(GLPainter* painter, XYZMesh* now_mesh)
-    {
-        throw new NotImplementedException();
-    }
-    internal static void eof(GLPainter* painter, XYZMesh* now_mesh)
-    {
-        throw new NotImplementedException();
-    }
-    internal static void eog(GLPainter* painter)
-    {
-        throw new NotImplementedException();
-    }
-    internal static void eol(GLPainter* painter, XYZMesh* now_mesh)
-    {
-        throw new NotImplementedException();
-    }
-    internal static void eon(GLPainter* painter, XYZMesh* now_mesh, ENUM_RENGER_MODE render_mode)
-    {
-        throw new NotImplementedException();
-    }
-    internal static void eoo(GLPainter* painter)
-    {
-        throw new NotImplementedException();
-    }
-    internal static void eop(GLPainter* painter, XYZMesh* now_mesh)
-    {
-        throw new NotImplementedException();
-    }
-    internal static void eoq(GLPainter* painter, XYZMesh* now_mesh, ENUM_RENGER_MODE render_mode)
-    {
-        throw new NotImplementedException();
-    }
-    internal static void eor(GLPainter* painter, XYZMesh* now_mesh, ENUM_RENGER_MODE render_mode)
-    {
-        throw new NotImplementedException();
-    }
-    internal static void eos(GLPainter* painter, int x, int y)
-    {
-        throw new NotImplementedException();
-    }
-    internal static void eot(GLPainter* painter, int x, int y)
-    {
-        throw new NotImplementedException();
-    }
-    internal static void eou(GLPainter* painter, int x, int y)
-    {
-        throw new NotImplementedException();
-    }
-    internal static void eoz(GLPainter* painter, float R, float G, float B, float Alpha)
-    {
-        throw new NotImplementedException();
-    }
-    internal static void epa(GLPainter* painter, int iWidth, int iHeight)
-    {
-        throw new NotImplementedException();
-    }
-    internal static void epb(GLPainter* painter)
-    {
-        throw new NotImplementedException();
-    }
-    internal static void epc(GLPainter* painter)
-    {
-        throw new NotImplementedException();
-    }
-    internal static void euh(WinGraphicViewer* viewer, MeshCoordinate mesh_position)
-    {
-        throw new NotImplementedException();
-    }
+
     internal static Boolean etj(HDC__** p_hDC)
     {
-        throw new NotImplementedException();
+        return eut(p_hDC);
     }
     internal static Boolean etk(HDC__** p_hDC)
     {
-        throw new NotImplementedException();
+        return euu(p_hDC);
     }
     internal static Boolean etl(HDC__** p_hDC, HGLRC__** p_hRC)
     {
-        throw new NotImplementedException();
+        return euv(p_hDC, p_hRC);
     }
     internal static void etm(HWND__* hWnd, HDC__* hDC, HGLRC__* hRC)
     {
-        throw new NotImplementedException();
+        euw(hWnd, hDC, hRC);
     }
+
+    // Deleting destructor of the single viewer (its context goes with etx): bit 0 of flags frees it.
     internal static void fzb(WinGraphicViewer* viewer, uint flags)
     {
-        throw new NotImplementedException();
+        if ((flags & 1) != 0)
+            delete(viewer);
     }
-    internal static void epy(GLPainterMerge* painter, int panel_width)
+
+    #endregion
+
+    #region GLPainterMerge
+
+    /// <summary>
+    /// Starts a frame in the painter's context: the viewport, the cleared buffers, and a view that
+    /// fits the box mesh_position in the panel at the current zoom, then translates and turns it.
+    /// </summary>
+    internal static void esj(GLPainterMerge* painter, MeshCoordinate mesh_position)
     {
-        throw new NotImplementedException();
+        wglMakeCurrent(painter->m_hDC, painter->m_hRC);
+        esi(painter, mesh_position);
+        int w = Math.Max(painter->m_width, 1);
+        int h = Math.Max(painter->m_height, 1);
+        float r = GLViewRadius(mesh_position);
+        // Zoom level 3, where esd starts, shows the whole box; each level is a tenth closer.
+        float half = (float)(r * 1.1 / Math.Pow(1.1, painter->m_zoom_level - 3));
+        painter->m_pixel_size = 2 * half / h;
+
+        glViewport(0, 0, w, h);
+        glClear(GL_COLOR_BUFFER_BIT | GL_DEPTH_BUFFER_BIT);
+        glMatrixMode(GL_PROJECTION);
+        glLoadIdentity();
+        glOrtho(-half * w / h, half * w / h, -half, half, -2 * r, 2 * r);
+        glMatrixMode(GL_MODELVIEW);
+        glLoadIdentity();
+        glTranslatef(painter->m_move_x, painter->m_move_y, 0);
+        glMultMatrixf(painter->m_rotate);
+        glTranslatef(-(mesh_position.vertex_position_x_0 + mesh_position.vertex_position_x_1) / 2,
+                     -(mesh_position.vertex_position_y_0 + mesh_position.vertex_position_y_1) / 2,
+                     -(mesh_position.vertex_position_z_0 + mesh_position.vertex_position_z_1) / 2);
     }
-    internal static void epz(GLPainterMerge* painter, int panel_height)
+
+    // Half the diagonal of the box; 1 for an empty box.
+    private static float GLViewRadius(MeshCoordinate box)
     {
-        throw new NotImplementedException();
+        float dx = box.vertex_position_x_1 - box.vertex_position_x_0;
+        float dy = box.vertex_position_y_1 - box.vertex_position_y_0;
+        float dz = box.vertex_position_z_1 - box.vertex_position_z_0;
+        float r = sqrtf(dx * dx + dy * dy + dz * dz) / 2;
+        return r > 0 ? r : 1;
     }
+
+    /// <summary>
+    /// One white light from the viewer's side, fixed to the view, lighting both sides of a face;
+    /// the colour drawn is the material.
+    /// </summary>
+    internal static void eri(GLPainterMerge* painter)
+    {
+        float* v = stackalloc float[4];
+        glEnable(GL_LIGHTING);
+        glEnable(GL_LIGHT0);
+        glMatrixMode(GL_MODELVIEW);
+        glPushMatrix();
+        glLoadIdentity();
+        v[0] = 0.3f; v[1] = 0.5f; v[2] = 1.0f; v[3] = 0.0f;
+        glLightfv(GL_LIGHT0, GL_POSITION, v);
+        glPopMatrix();
+        v[0] = 0.75f; v[1] = 0.75f; v[2] = 0.75f; v[3] = 1.0f;
+        glLightfv(GL_LIGHT0, GL_DIFFUSE, v);
+        v[0] = 0.3f; v[1] = 0.3f; v[2] = 0.3f;
+        glLightModelfv(GL_LIGHT_MODEL_AMBIENT, v);
+        v[0] = 1.0f;
+        glLightModelfv(GL_LIGHT_MODEL_TWO_SIDE, v);
+        glEnable(GL_COLOR_MATERIAL);
+        glColorMaterial(GL_FRONT_AND_BACK, GL_AMBIENT_AND_DIFFUSE);
+    }
+
+    // Lighting on (the overlays turn it off) and the plain mesh colour.
+    internal static void erl(GLPainterMerge* painter, XYZMesh* now_mesh)
+    {
+        glEnable(GL_LIGHTING);
+        glColor3f(painter->m_color_r, painter->m_color_g, painter->m_color_b);
+    }
+
+    // Builds display list ListNum of the mesh in the render mode.
+    internal static void eru(GLPainterMerge* painter, XYZMesh* now_mesh, ENUM_RENGER_MODE render_mode, int ListNum, MeshCoordinate mesh_position)
+    {
+        wglMakeCurrent(painter->m_hDC, painter->m_hRC);
+        glNewList((uint)ListNum, GL_COMPILE);
+        MeshGLDraw(painter, now_mesh, render_mode);
+        glEndList();
+    }
+
+    internal static void erv(GLPainterMerge* painter, XYZMesh* now_mesh, ENUM_RENGER_MODE render_mode, MeshCoordinate mesh_position, int ListNum)
+    {
+        glCallList((uint)ListNum);
+    }
+
+    /// <summary>
+    /// Sends the mesh: its faces, as lines in wireframe mode, or its vertices in point mode, each
+    /// vertex with its normal, and with its own colour when the painter draws vertex colours and the
+    /// mesh has them.
+    /// </summary>
+    private static void MeshGLDraw(GLPainterMerge* painter, XYZMesh* mesh, ENUM_RENGER_MODE render_mode)
+    {
+        bool bColor = painter->m_bVertexColor && mesh->m_bColor;
+        glPolygonMode(GL_FRONT_AND_BACK, render_mode == ENUM_RENGER_MODE.ENUM_RENGER_MODE_WIREFRAME ? GL_LINE : GL_FILL);
+        bool bPoint = render_mode == ENUM_RENGER_MODE.ENUM_RENGER_MODE_POINT;
+        int n = bPoint ? mesh->m_vertex_num : mesh->m_face_num * 3;
+        glBegin(bPoint ? GL_POINTS : GL_TRIANGLES);
+        for (int k = 0; k < n; k++)
+        {
+            int i = bPoint ? k : mesh->m_triangle[k];
+            if (bColor)
+            {
+                glColor3ub(mesh->m_color[i * 3], mesh->m_color[i * 3 + 1], mesh->m_color[i * 3 + 2]);
+            }
+            glNormal3f(mesh->m_normal[i * 3], mesh->m_normal[i * 3 + 1], mesh->m_normal[i * 3 + 2]);
+            glVertex3f(mesh->m_vertex[i * 3], mesh->m_vertex[i * 3 + 1], mesh->m_vertex[i * 3 + 2]);
+        }
+        glEnd();
+        glPolygonMode(GL_FRONT_AND_BACK, GL_FILL);
+    }
+
+    /// <summary>
+    /// The selection drawn over the mesh, unlit, by erq.
+    /// </summary>
+    internal static void erp(GLPainterMerge* painter, XYZMesh* now_mesh, XYZMesh* select_mesh, int iType)
+    {
+        glDisable(GL_LIGHTING);
+        erq(painter, now_mesh, select_mesh, iType);
+    }
+
+    // The selected points.
+    internal static void eqv(XYZMesh* now_mesh, XYZMesh* select_mesh)
+    {
+        glPointSize(4);
+        glColor3f(1.0f, 0.3f, 0.2f);
+        glBegin(GL_POINTS);
+        for (int i = 0; i < select_mesh->m_vertex_num; i++)
+        {
+            float* v = select_mesh->m_vertex + i * 3;
+            glVertex3f(v[0], v[1], v[2]);
+        }
+        glEnd();
+    }
+
+    // The selected faces, then the selected points.
+    internal static void equ(XYZMesh* now_mesh, XYZMesh* select_mesh)
+    {
+        glColor3f(1.0f, 0.3f, 0.2f);
+        glBegin(GL_TRIANGLES);
+        for (int k = 0; k < select_mesh->m_face_num * 3; k++)
+        {
+            float* v = select_mesh->m_vertex + select_mesh->m_triangle[k] * 3;
+            glVertex3f(v[0], v[1], v[2]);
+        }
+        glEnd();
+        eqv(now_mesh, select_mesh);
+    }
+
+    // The colour the mesh lists are built with: its vertex colours, or plain grey.
+    internal static void erc(GLPainterMerge* painter, int iColor)
+    {
+        painter->m_bVertexColor = iColor == (int)ENUM_GL_DRAW_COLOR.ENUM_GL_DRAW_COLOR_VERTEX;
+        if (iColor == (int)ENUM_GL_DRAW_COLOR.ENUM_GL_DRAW_COLOR_GRAY)
+        {
+            painter->m_color_r = painter->m_color_g = painter->m_color_b = 0.75f;
+        }
+    }
+
+    // A plain colour, 0 to 255 each.
+    internal static void erc(GLPainterMerge* painter, int iColorR, int iColorG, int iColorB)
+    {
+        painter->m_bVertexColor = false;
+        painter->m_color_r = iColorR / 255f;
+        painter->m_color_g = iColorG / 255f;
+        painter->m_color_b = iColorB / 255f;
+    }
+
+    internal static void ere(GLPainterMerge* painter, XYZMesh* now_mesh)
+    {
+        painter->m_MeshPosition = now_mesh->m_MeshPosition;
+    }
+
+    internal static void esi(GLPainterMerge* painter, MeshCoordinate mesh_position)
+    {
+        painter->m_view_position = mesh_position;
+    }
+
+    // Takes the box and turns and moves the view back to the front.
+    internal static void ert(GLPainterMerge* painter, MeshCoordinate mesh_position)
+    {
+        esi(painter, mesh_position);
+        for (int i = 0; i < 16; i++)
+            painter->m_rotate[i] = (i % 5 == 0) ? 1 : 0;
+        painter->m_move_x = 0;
+        painter->m_move_y = 0;
+    }
+
+    // The whole view back to the start: front, unmoved, zoom of esd.
+    internal static void esg(GLPainterMerge* painter)
+    {
+        ert(painter, painter->m_view_position);
+        esd(painter);
+    }
+
+    // The viewer's box for the next frames, seen whole again.
+    internal static void evv(WinGraphicViewerMerge* viewer, MeshCoordinate mesh_position)
+    {
+        viewer->m_mesh_position = mesh_position;
+        esd(&viewer->m_painter);
+    }
+
+    /// <summary>
+    /// Turns the view by the drag from the stored point to (x, y), which is stored next: across
+    /// turns about the vertical screen axis, down about the horizontal one.
+    /// </summary>
+    internal static void erz(GLPainterMerge* painter, int x, int y)
+    {
+        float x_angle = (y - painter->m_mouse_y) * ROTATE_DEGREE_PER_PIXEL;
+        float y_angle = (x - painter->m_mouse_x) * ROTATE_DEGREE_PER_PIXEL;
+        erw(painter, x, y);
+        GLRotate(painter->m_rotate, x_angle, 1, 0);
+        GLRotate(painter->m_rotate, y_angle, 0, 1);
+    }
+
+    // Turns the rotation m (column-major) by degree about the screen axis (ax, ay, 0).
+    private static void GLRotate(float* m, float degree, float ax, float ay)
+    {
+        double a = degree * Math.PI / 180;
+        float c = (float)Math.Cos(a), s = (float)Math.Sin(a);
+        // The rotation about the unit axis (ax, ay, 0), row by row.
+        float* r = stackalloc float[9];
+        r[0] = c + ax * ax * (1 - c); r[1] = ax * ay * (1 - c);     r[2] = ay * s;
+        r[3] = ax * ay * (1 - c);     r[4] = c + ay * ay * (1 - c); r[5] = -ax * s;
+        r[6] = -ay * s;               r[7] = ax * s;                r[8] = c;
+        for (int col = 0; col < 3; col++)
+        {
+            float m0 = m[col * 4], m1 = m[col * 4 + 1], m2 = m[col * 4 + 2];
+            for (int row = 0; row < 3; row++)
+                m[col * 4 + row] = r[row * 3] * m0 + r[row * 3 + 1] * m1 + r[row * 3 + 2] * m2;
+        }
+    }
+
+    // Moves the view with the drag from the stored point to (x, y), which is stored next.
+    internal static void esb(GLPainterMerge* painter, int x, int y)
+    {
+        painter->m_move_x += (x - painter->m_mouse_x) * painter->m_pixel_size;
+        painter->m_move_y -= (y - painter->m_mouse_y) * painter->m_pixel_size;
+        erw(painter, x, y);
+    }
+
+    // One zoom step closer, and one further, within esd's limits.
     internal static void eqf(GLPainterMerge* painter)
     {
-        throw new NotImplementedException();
+        if (painter->m_zoom_level < painter->m_zoom_level_level_max)
+            painter->m_zoom_level += 1;
     }
     internal static void eqg(GLPainterMerge* painter)
     {
-        throw new NotImplementedException();
+        if (painter->m_zoom_level > painter->m_zoom_level_level_min)
+            painter->m_zoom_level -= 1;
     }
+
+    // One turning step each way: left, right, up, down.
     internal static void eqh(GLPainterMerge* painter)
     {
-        throw new NotImplementedException();
+        GLRotate(painter->m_rotate, -ROTATE_STEP_DEGREE, 0, 1);
     }
     internal static void eqi(GLPainterMerge* painter)
     {
-        throw new NotImplementedException();
+        GLRotate(painter->m_rotate, ROTATE_STEP_DEGREE, 0, 1);
     }
     internal static void eqj(GLPainterMerge* painter)
     {
-        throw new NotImplementedException();
+        GLRotate(painter->m_rotate, -ROTATE_STEP_DEGREE, 1, 0);
     }
     internal static void eqk(GLPainterMerge* painter)
     {
-        throw new NotImplementedException();
+        GLRotate(painter->m_rotate, ROTATE_STEP_DEGREE, 1, 0);
     }
-    internal static void equ(XYZMesh* now_mesh, XYZMesh* select_mesh)
+
+    // The panel size.
+    internal static void epy(GLPainterMerge* painter, int panel_width)
     {
-        throw new NotImplementedException();
+        painter->m_width = panel_width;
     }
-    internal static void eqv(XYZMesh* now_mesh, XYZMesh* select_mesh)
+    internal static void epz(GLPainterMerge* painter, int panel_height)
     {
-        throw new NotImplementedException();
+        painter->m_height = panel_height;
     }
-    internal static void erc(GLPainterMerge* painter, int iColor)
-    {
-        throw new NotImplementedException();
-    }
-    internal static void erc(GLPainterMerge* painter, int iColorR, int iColorG, int iColorB)
-    {
-        throw new NotImplementedException();
-    }
-    internal static void ere(GLPainterMerge* painter, XYZMesh* now_mesh)
-    {
-        throw new NotImplementedException();
-    }
-    internal static void eri(GLPainterMerge* painter)
-    {
-        throw new NotImplementedException();
-    }
-    internal static void erl(GLPainterMerge* painter, XYZMesh* now_mesh)
-    {
-        throw new NotImplementedException();
-    }
-    internal static void erp(GLPainterMerge* painter, XYZMesh* now_mesh, XYZMesh* select_mesh, int iType)
-    {
-        throw new NotImplementedException();
-    }
-    internal static void ert(GLPainterMerge* painter, MeshCoordinate mesh_position)
-    {
-        throw new NotImplementedException();
-    }
-    internal static void eru(GLPainterMerge* painter, XYZMesh* now_mesh, ENUM_RENGER_MODE render_mode, int ListNum, MeshCoordinate mesh_position)
-    {
-        throw new NotImplementedException();
-    }
-    internal static void erv(GLPainterMerge* painter, XYZMesh* now_mesh, ENUM_RENGER_MODE render_mode, MeshCoordinate mesh_position, int ListNum)
-    {
-        throw new NotImplementedException();
-    }
-    internal static void erz(GLPainterMerge* painter, int x, int y)
-    {
-        throw new NotImplementedException();
-    }
-    internal static void esb(GLPainterMerge* painter, int x, int y)
-    {
-        throw new NotImplementedException();
-    }
-    internal static void esg(GLPainterMerge* painter)
-    {
-        throw new NotImplementedException();
-    }
-    internal static void esi(GLPainterMerge* painter, MeshCoordinate mesh_position)
-    {
-        throw new NotImplementedException();
-    }
-    internal static void esj(GLPainterMerge* painter, MeshCoordinate mesh_position)
-    {
-        throw new NotImplementedException();
-    }
-    internal static void evv(WinGraphicViewerMerge* viewer, MeshCoordinate mesh_position)
-    {
-        throw new NotImplementedException();
-    }
-    internal static Boolean eut(HDC__** p_hDC)
-    {
-        throw new NotImplementedException();
-    }
-    internal static Boolean euu(HDC__** p_hDC)
-    {
-        throw new NotImplementedException();
-    }
-    internal static Boolean euv(HDC__** p_hDC, HGLRC__** p_hRC)
-    {
-        throw new NotImplementedException();
-    }
-    internal static void euw(HWND__* hWnd, HDC__* hDC, HGLRC__* hRC)
-    {
-        throw new NotImplementedException();
-    }
+
+    #endregion
+
+    #region MeshEditor
+
     internal static void ejk(MeshEditor* editor, int panel_width)
     {
-        throw new NotImplementedException();
+        editor->m_width = panel_width;
     }
     internal static void ejl(MeshEditor* editor, int panel_height)
     {
-        throw new NotImplementedException();
+        editor->m_height = panel_height;
     }
+
+    /// <summary>
+    /// The model point drawn at panel point (x, y) in the last frame, from the depth there; where
+    /// nothing is drawn, the point on the far side of the view.
+    /// </summary>
     internal static void ejo(MeshEditor* editor, Vector3f* out_vector, int x, int y)
     {
-        throw new NotImplementedException();
+        GLPainterMerge* painter = editor->m_painter;
+        MeshCoordinate box = painter->m_view_position;
+        float depth = 1;
+        wglMakeCurrent(painter->m_hDC, painter->m_hRC);
+        glReadPixels(x, editor->m_height - 1 - y, 1, 1, GL_DEPTH_COMPONENT, GL_FLOAT, &depth);
+        // Undo esj's view: the orthographic frame, the translation, the rotation (its transpose),
+        // and the centring.
+        float ex = (x - editor->m_width / 2f) * painter->m_pixel_size - painter->m_move_x;
+        float ey = (editor->m_height / 2f - y) * painter->m_pixel_size - painter->m_move_y;
+        float ez = -(2 * depth - 1) * 2 * GLViewRadius(box);
+        float* m = painter->m_rotate;
+        out_vector->x = m[0] * ex + m[1] * ey + m[2] * ez + (box.vertex_position_x_0 + box.vertex_position_x_1) / 2;
+        out_vector->y = m[4] * ex + m[5] * ey + m[6] * ez + (box.vertex_position_y_0 + box.vertex_position_y_1) / 2;
+        out_vector->z = m[8] * ex + m[9] * ey + m[10] * ez + (box.vertex_position_z_0 + box.vertex_position_z_1) / 2;
     }
+
+    /// <summary>
+    /// Erases the selection from the mesh: every vertex at a point the selection mesh holds goes,
+    /// with the faces on it, and the selection is emptied.
+    /// </summary>
     internal static void ejt(MeshEditor* editor, XYZMesh* now_mesh, XYZMesh* select_mesh)
     {
-        throw new NotImplementedException();
+        HashSet<(float, float, float)> erase = new HashSet<(float, float, float)>();
+        for (int i = 0; i < select_mesh->m_vertex_num; i++)
+        {
+            float* v = select_mesh->m_vertex + i * 3;
+            erase.Add((v[0], v[1], v[2]));
+        }
+        int* map = (int*)malloc((nuint)now_mesh->m_vertex_num * sizeof(int));
+        int n = 0;
+        for (int i = 0; i < now_mesh->m_vertex_num; i++)
+        {
+            float* v = now_mesh->m_vertex + i * 3;
+            map[i] = erase.Contains((v[0], v[1], v[2])) ? -1 : n;
+            if (map[i] < 0)
+                continue;
+            for (int k = 0; k < 3; k++)
+            {
+                now_mesh->m_vertex[n * 3 + k] = v[k];
+                now_mesh->m_normal[n * 3 + k] = now_mesh->m_normal[i * 3 + k];
+                now_mesh->m_color[n * 3 + k] = now_mesh->m_color[i * 3 + k];
+            }
+            n++;
+        }
+        int faces = 0;
+        for (int f = 0; f < now_mesh->m_face_num; f++)
+        {
+            int* t = now_mesh->m_triangle + f * 3;
+            if (map[t[0]] < 0 || map[t[1]] < 0 || map[t[2]] < 0)
+                continue;
+            int* kept = now_mesh->m_triangle + faces++ * 3;
+            kept[0] = map[t[0]]; kept[1] = map[t[1]]; kept[2] = map[t[2]];
+        }
+        free(map);
+        now_mesh->m_vertex_num = n;
+        now_mesh->m_face_num = faces;
+        MeshUpdateBound(now_mesh);
+        ewn(select_mesh);
     }
+
+    #endregion
+
+    #region the single viewer's painter
+
+    // The painter's start: the whole view, grey mesh colour, and the context's clear colour and
+    // depth test (era).
+    internal static void emx(GLPainterMerge* painter)
+    {
+        esg(painter);
+        erc(painter, (int)ENUM_GL_DRAW_COLOR.ENUM_GL_DRAW_COLOR_GRAY);
+        wglMakeCurrent(painter->m_hDC, painter->m_hRC);
+        era(painter, 1);
+    }
+    internal static void enh(GLPainterMerge* painter, int panel_width)
+    {
+        epy(painter, panel_width);
+    }
+    internal static void eni(GLPainterMerge* painter, int panel_height)
+    {
+        epz(painter, panel_height);
+    }
+    internal static void eno(GLPainterMerge* painter)
+    {
+        eqf(painter);
+    }
+    internal static void enp(GLPainterMerge* painter)
+    {
+        eqg(painter);
+    }
+    internal static void enq(GLPainterMerge* painter)
+    {
+        eqh(painter);
+    }
+    internal static void enr(GLPainterMerge* painter)
+    {
+        eqi(painter);
+    }
+    internal static void ens(GLPainterMerge* painter)
+    {
+        eqj(painter);
+    }
+    internal static void ent(GLPainterMerge* painter)
+    {
+        eqk(painter);
+    }
+    internal static void eob(GLPainterMerge* painter, int iColor)
+    {
+        erc(painter, iColor);
+    }
+    internal static void eob(GLPainterMerge* painter, int iColorR, int iColorG, int iColorB)
+    {
+        erc(painter, iColorR, iColorG, iColorB);
+    }
+    internal static void eoe(GLPainterMerge* painter, XYZMesh* now_mesh)
+    {
+        ere(painter, now_mesh);
+    }
+    // Starts a frame fitted to the mesh.
+    internal static void eof(GLPainterMerge* painter, XYZMesh* now_mesh)
+    {
+        esj(painter, now_mesh->m_mesh_position);
+    }
+    internal static void eog(GLPainterMerge* painter)
+    {
+        eri(painter);
+    }
+    internal static void eol(GLPainterMerge* painter, XYZMesh* now_mesh)
+    {
+        erl(painter, now_mesh);
+    }
+    internal static void eoq(GLPainterMerge* painter, XYZMesh* now_mesh, ENUM_RENGER_MODE render_mode)
+    {
+        eru(painter, now_mesh, render_mode, (int)ModelMerge_list_name_1, now_mesh->m_mesh_position);
+    }
+    // Draws the mesh list, built first if the context has none (epc deletes it).
+    internal static void eor(GLPainterMerge* painter, XYZMesh* now_mesh, ENUM_RENGER_MODE render_mode)
+    {
+        if (glIsList(ModelMerge_list_name_1) == 0)
+        {
+            eoq(painter, now_mesh, render_mode);
+        }
+        erv(painter, now_mesh, render_mode, now_mesh->m_mesh_position, (int)ModelMerge_list_name_1);
+    }
+    // A whole frame in one call, the mesh sent directly rather than through a list.
+    internal static void eon(GLPainterMerge* painter, XYZMesh* now_mesh, ENUM_RENGER_MODE render_mode)
+    {
+        eof(painter, now_mesh);
+        eog(painter);
+        eol(painter, now_mesh);
+        MeshGLDraw(painter, now_mesh, render_mode);
+    }
+    internal static void eoo(GLPainterMerge* painter)
+    {
+        esg(painter);
+    }
+    // The scan sample as it grows: its faces, or its points while it has none, shown by a flush.
+    internal static void eop(GLPainterMerge* painter, XYZMesh* now_mesh)
+    {
+        eon(painter, now_mesh, now_mesh->m_face_num == 0 ? ENUM_RENGER_MODE.ENUM_RENGER_MODE_POINT : ENUM_RENGER_MODE.ENUM_RENGER_MODE_SOLID);
+        glFlush();
+    }
+    internal static void eos(GLPainterMerge* painter, int x, int y)
+    {
+        erw(painter, x, y);
+    }
+    internal static void eot(GLPainterMerge* painter, int x, int y)
+    {
+        erz(painter, x, y);
+    }
+    internal static void eou(GLPainterMerge* painter, int x, int y)
+    {
+        esb(painter, x, y);
+    }
+    // Clears the frame to the colour, which later frames keep.
+    internal static void eoz(GLPainterMerge* painter, float R, float G, float B, float Alpha)
+    {
+        wglMakeCurrent(painter->m_hDC, painter->m_hRC);
+        glClearColor(R, G, B, Alpha);
+        glClear(GL_COLOR_BUFFER_BIT | GL_DEPTH_BUFFER_BIT);
+    }
+    internal static void epa(GLPainterMerge* painter, int iWidth, int iHeight)
+    {
+        epy(painter, iWidth);
+        epz(painter, iHeight);
+    }
+    internal static void epb(GLPainterMerge* painter)
+    {
+        wglMakeCurrent(painter->m_hDC, painter->m_hRC);
+        glClear(GL_COLOR_BUFFER_BIT | GL_DEPTH_BUFFER_BIT);
+    }
+    internal static void epc(GLPainterMerge* painter)
+    {
+        esk(painter);
+    }
+    // The viewer's box for the next frames, seen whole from the front.
+    internal static void euh(WinGraphicViewer* viewer, MeshCoordinate mesh_position)
+    {
+        esd(&viewer->m_painter);
+        ert(&viewer->m_painter, mesh_position);
+    }
+
+    #endregion
+
     internal static double ess(GraphicMath* math, Vector3f v1, Vector3f v2)
     {
-        throw new NotImplementedException();
+        double dx = v1.x - v2.x, dy = v1.y - v2.y, dz = v1.z - v2.z;
+        return Math.Sqrt(dx * dx + dy * dy + dz * dz);
     }
     internal static double Vector_Length(Vertex vector)
     {
-        throw new NotImplementedException();
+        return Math.Sqrt((double)vector.x * vector.x + (double)vector.y * vector.y + (double)vector.z * vector.z);
     }
     internal static double VectorInnerProduct(Vertex vector1, Vertex vector2)
     {
-        throw new NotImplementedException();
+        return (double)vector1.x * vector2.x + (double)vector1.y * vector2.y + (double)vector1.z * vector2.z;
     }
 }

@@ -4,13 +4,19 @@ using System.Runtime.InteropServices;
 // The program's own types that Module1 and the forms share: the viewers, the painter, the
 // meshes, the capture records and the enums. Pointers sit in pointer-sized fields.
 
+// How a viewer draws the mesh: filled, as lines, or as its points.
 internal enum ENUM_RENGER_MODE
 {
+    ENUM_RENGER_MODE_SOLID = 0,
     ENUM_RENGER_MODE_WIREFRAME = 1,
+    ENUM_RENGER_MODE_POINT = 2,
 }
 
+// The mesh colour a painter draws with: the vertices' own colours (the texture), or plain grey.
 internal enum ENUM_GL_DRAW_COLOR
 {
+    ENUM_GL_DRAW_COLOR_VERTEX = 0,
+    ENUM_GL_DRAW_COLOR_GRAY = 1,
 }
 
 internal enum ENUM_AREA_SIZE
@@ -21,8 +27,14 @@ internal enum ENUM_SOURCE_TYPE
 {
 }
 
+// What a file to import holds, as ezq finds it.
 internal enum ENUM_FILE_TYPE
 {
+    ENUM_FILE_TYPE_NONE = 0,
+    ENUM_FILE_TYPE_STL_ASCII,
+    ENUM_FILE_TYPE_STL_BINARY,
+    ENUM_FILE_TYPE_PLY,
+    ENUM_FILE_TYPE_OBJ,
 }
 
 // Opaque handles of the window system and the camera library.
@@ -67,13 +79,16 @@ internal struct MeshCoordinate
     public float vertex_position_x_1, vertex_position_y_1, vertex_position_z_1;
 }
 
-// The range a mesh covers: its lowest corner and its extent on each axis.
+// The range a mesh covers: its lowest and its highest corner.
 internal struct EleRange
 {
     public float m_fEleXOrgMin, m_fEleYOrgMin, m_fEleZOrgMin;
     public float m_fEleXMax, m_fEleYMax, m_fEleZMax;
 }
 
+// A triangle mesh in unmanaged memory. The arrays grow together (MeshAddVertex, MeshAddTriangle);
+// ewn frees them. vertex_position_*, m_mesh_position and m_MeshPosition hold the lowest and highest
+// corner, box_*_max the size on each axis (MeshUpdateBound); lengths are in mm.
 internal unsafe struct XYZMesh
 {
     public float vertex_position_x_0, vertex_position_y_0, vertex_position_z_0;
@@ -84,25 +99,48 @@ internal unsafe struct XYZMesh
     public float box_x_max, box_y_max, box_z_max;
     public EleRange m_MeshPosition;
     public int stl_source;
+    public float* m_vertex;         // x, y, z of each vertex
+    public float* m_normal;         // unit normal of each vertex (MeshCalculateNormal)
+    public byte* m_color;           // r, g, b of each vertex
+    public int* m_triangle;         // three vertex indices a face, counter-clockwise seen from outside
+    public int m_vertex_num, m_vertex_max;
+    public int m_face_num, m_face_max;
+    public Boolean m_bColor;        // the vertices carry colours of their own
+    public g.gr m_file_path;        // the file the mesh was named after (ezq)
 }
 
-// The working model that a scan or an import fills and the edits act on.
-internal unsafe struct MeshMerge { }
-
-// The painter of a single viewer (the result preview and the live scan view).
-internal struct GLPainter { }
-
-// The painter of the merge viewer (the main 3D view and the two views of the alignment).
-internal struct GLPainterMerge
+// The working model that a scan or an import fills and the edits act on; Form1's
+// GraphicCalculateModelFace makes mesh_1, the mesh drawn, from it.
+internal unsafe struct MeshMerge
 {
+    public XYZMesh m_mesh;
+}
+
+// The painter of a viewer: the GL context it draws in, the view (zoom, rotation, translation,
+// panel size) and the mesh colour.
+internal unsafe struct GLPainterMerge
+{
+    public HDC__* m_hDC;
+    public HGLRC__* m_hRC;
     public MeshCoordinate MeshPosition;
     public EleRange m_MeshPosition;
+    public MeshCoordinate m_view_position;   // the box the last frame was fitted to
     public int m_mouse_x, m_mouse_y;
     public float m_zoom_level, m_save_zoom_level, m_zoom_level_level_max, m_zoom_level_level_min;
+    public int m_width, m_height;
+    public fixed float m_rotate[16];          // column-major, rotation only
+    public float m_move_x, m_move_y;          // translation in model units
+    public float m_pixel_size;                // model units a pixel in the last frame
+    public Boolean m_bVertexColor;
+    public float m_color_r, m_color_g, m_color_b;
 }
 
-// The selection editor of the merge viewer.
-internal struct MeshEditor { }
+// The selection editor of the merge viewer: maps the panel to the model through the painter.
+internal unsafe struct MeshEditor
+{
+    public int m_width, m_height;
+    public GLPainterMerge* m_painter;
+}
 
 internal unsafe struct WinGraphicViewer
 {
@@ -110,10 +148,11 @@ internal unsafe struct WinGraphicViewer
     public HDC__* m_hDC;
     public HGLRC__* m_hRC;
     public int m_enum_render_mode;
-    public GLPainter m_painter;
+    public GLPainterMerge m_painter;
 }
 
-// Form1.2.cs reads m_Left_Push_Flag as the byte at offset 304, so the layout is fixed.
+// Form1.2.cs reads m_Left_Push_Flag as the byte at offset 304, so the layout is fixed: the editor
+// has the room before it, the painter comes after it.
 [StructLayout(LayoutKind.Explicit)]
 internal unsafe struct WinGraphicViewerMerge
 {
@@ -124,9 +163,9 @@ internal unsafe struct WinGraphicViewerMerge
     [FieldOffset(28)] public int m_iAreaSize;
     [FieldOffset(32)] public MeshCoordinate m_mesh_position;
     [FieldOffset(56)] public bool m_Frist_Render_Flag;
+    [FieldOffset(64)] public MeshEditor m_editor;
     [FieldOffset(304)] public bool m_Left_Push_Flag;
-    [FieldOffset(312)] public MeshEditor m_editor;
-    [FieldOffset(320)] public GLPainterMerge m_painter;
+    [FieldOffset(312)] public GLPainterMerge m_painter;
 }
 
 internal unsafe partial class Module1
@@ -200,7 +239,8 @@ internal unsafe partial class Module1
     internal static int now_scrolling_index;
     internal static bool bScanDebug;
     internal static int iScanThreshold;
-    internal static uint ModelMerge_list_name_1;
+    // The display list of the model in each viewer's context (eru builds it, esk deletes it).
+    internal static uint ModelMerge_list_name_1 = 1;
 }
 
 namespace g
