@@ -155,7 +155,7 @@ namespace ScanWare_UI
         /// <summary>
         /// Sets MODE_EXITING first, so handlers that check the form mode stop drawing. If a scan is
         /// running, the scan flag is cleared and the UI thread is blocked for 5 seconds before the
-        /// form closes.
+        /// form closes. The 3D views and meshes are freed last.
         /// </summary>
         private void Form1_FormClosing(object sender, FormClosingEventArgs e)
         {
@@ -167,6 +167,7 @@ namespace ScanWare_UI
                 iDisplayImageType = 3;
                 Module1.Sleep(5000);
             }
+            GraphicRelease();
             return;
         }
 

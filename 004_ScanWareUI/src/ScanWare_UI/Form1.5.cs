@@ -25,6 +25,8 @@ namespace ScanWare_UI
             LoadingThread = new Thread(LoadingThreadStart);
             LoadingThread.IsBackground = true;
             LoadingThread.Start();
+
+            GraphicInitialize();
         }
 
         private void Form1_Shown(object sender, EventArgs e)
@@ -36,6 +38,11 @@ namespace ScanWare_UI
                 {
                     tips.ShowDialog(this);
                 }
+            }
+            // The file named on the command line opens once the window shows.
+            if (strArgument != null)
+            {
+                GraphicImportFile(strArgument);
             }
         }
 
