@@ -10,9 +10,6 @@ using System.Windows.Forms;
 using ScanWare_UI;
 using Xunit;
 
-// The forms of one test class draw while another's do: libgdiplus is not safe for that.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 // The scanner link: the scanner stand-in on COM7 of the test folder, reached through SerialCtl,
 // the WMI stand-in and the forms as the program joins them.
 public class ScannerLinkTests

@@ -25,6 +25,8 @@ namespace ScanWare_UI
             LoadingThread = new Thread(LoadingThreadStart);
             LoadingThread.IsBackground = true;
             LoadingThread.Start();
+
+            GraphicInitialize();
             Device_Start();
         }
 
@@ -37,6 +39,11 @@ namespace ScanWare_UI
                 {
                     tips.ShowDialog(this);
                 }
+            }
+            // The file named on the command line opens once the window shows.
+            if (strArgument != null)
+            {
+                GraphicImportFile(strArgument);
             }
         }
 
