@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Windows.Forms;
 
@@ -12,8 +13,14 @@ namespace ScanWare_UI
         private const int SCANNER_VID = 0x0483;
         private const int SCANNER_PID = 0x5740;
 
-        // The address of the firmware release: a text file whose lines fill FW_Info (FW_Fetch).
+        // The address of the firmware release: a text file whose lines fill FW_Info (FW_Fetch);
+        // a relative one is in the program folder.
         private string strFW_URL;
+
+        private Uri FW_Address(string strFile)
+        {
+            return new Uri(new Uri(new Uri(AppDomain.CurrentDomain.BaseDirectory), strFW_URL), strFile);
+        }
 
         /// <summary>
         /// The device part of the start, as chosen in Form_Selector: the all-in-one scanner, or a
@@ -128,8 +135,9 @@ namespace ScanWare_UI
 
         /// <summary>
         /// Reads the firmware release at strFW_URL into FW_Info: [0] its version, [1] the image's
-        /// address (relative to strFW_URL), [2] the image's SHA-256 in lower-case hex. Without an
-        /// address or a release there, FW_Info stays as it was.
+        /// address (relative to strFW_URL), [2] the image's SHA-256 in lower-case hex; lines
+        /// starting with '#' are comments. Without an address or a release there, FW_Info stays
+        /// as it was.
         /// </summary>
         private void FW_Fetch()
         {
@@ -138,7 +146,7 @@ namespace ScanWare_UI
             {
                 using (WebClient web = new WebClient())
                 {
-                    lines = web.DownloadString(strFW_URL).Split('\n');
+                    lines = web.DownloadString(FW_Address("")).Split('\n').Where(line => !line.StartsWith("#")).ToArray();
                 }
             }
             catch (Exception)
@@ -170,7 +178,7 @@ namespace ScanWare_UI
             {
                 using (WebClient web = new WebClient())
                 {
-                    web.DownloadFile(new Uri(new Uri(strFW_URL), FW_Info[1]), strFile);
+                    web.DownloadFile(FW_Address(FW_Info[1]), strFile);
                 }
             }
             catch (Exception)
