@@ -1,9 +1,14 @@
 namespace ScanWare_UI
 {
-    using System.Windows.Forms;
-
-    // The help panel of the erase tool, shown beside the 3D area like SmoothHelpInfo.
-    public class EraseHelpInfo : UserControl
+    // The help panel of the erase tool: SmoothHelpInfo's panel, look and OK button, with the erase
+    // strings (columns 265 and 266) in place of the smoothing ones.
+    public class EraseHelpInfo : SmoothHelpInfo
     {
+        public void EraseHelpInfoSetString(int iIndex)
+        {
+            this.label1.Text = this.SmoothStringSetting[iIndex, 266];
+            this.button_ok.Text = this.SmoothStringSetting[iIndex, 17];
+            this.label_title.Text = this.SmoothStringSetting[iIndex, 265];
+        }
     }
 }

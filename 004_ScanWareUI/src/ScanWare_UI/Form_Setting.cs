@@ -347,19 +347,40 @@ void checkBox_Feedback_CheckedChanged(object sender, EventArgs e)
 {
 }
 
+        // The controls show the saved profile; the Default button shows the defaults (saved as
+        // the check boxes change, and on Close).
         private void Form_Setting_Load(object sender, EventArgs e)
         {
-            throw new NotImplementedException();
+            Setting_ShowProfile(Module1.cfg_PELVILIAProfile_Read);
         }
 
         private void button_Default_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException();
+            Setting_ShowProfile(Module1.cfg_PELVILIAProfile_Default);
+        }
+
+        // The check boxes come first: a new language index saves them all (SaveSetting2File).
+        private void Setting_ShowProfile(Func<string, string> Read)
+        {
+            checkBox_Tip.Checked = Read("Information") == "1";
+            checkBox_Form_Tip.Checked = Read("Form_Tip") == "1";
+            checkBox_Feedback.Checked = Read("Feedback") == "1";
+            comboBox_Lang.SelectedIndex = int.Parse(Read("Language"));
         }
 
         public void Lang_UpdateSettingFormString(int iIndex)
         {
-            throw new NotImplementedException();
+            label_Title.Text = LangStringSetting[iIndex, 33];
+            groupBox_Lang.Text = LangStringSetting[iIndex, 34];
+            groupBox_Model.Text = LangStringSetting[iIndex, 35];
+            groupBox_Calibrate.Text = LangStringSetting[iIndex, 36];
+            label_Calibrate.Text = LangStringSetting[iIndex, 37];
+            checkBox_Feedback.Text = LangStringSetting[iIndex, 38];
+            button_Close.Text = LangStringSetting[iIndex, 39];
+            checkBox_Tip.Text = LangStringSetting[iIndex, 40];
+            checkBox_Form_Tip.Text = LangStringSetting[iIndex, 44];
+            button_Calibrate.Text = LangStringSetting[iIndex, 45];
+            button_Default.Text = LangStringSetting[iIndex, 52];
         }
     }
 }

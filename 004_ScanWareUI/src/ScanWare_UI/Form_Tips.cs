@@ -293,6 +293,8 @@ namespace ScanWare_UI
             this.label_Video.Size = new System.Drawing.Size(67, 25);
             this.label_Video.TabIndex = 13;
             this.label_Video.Text = "Video";
+            this.label_Video.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.label_Video.Click += new System.EventHandler(this.label_Video_Click);
             // 
             // Form_Tips
             // 
@@ -339,19 +341,29 @@ namespace ScanWare_UI
 
         }
 
+        // "See more": the address of each tip comes from the settings profile.
         private void button_go_web_1_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException();
+            Module1.cfg_PELVILIAProfile_Open("Tip1URL");
         }
 
         private void button_go_web_2_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException();
+            Module1.cfg_PELVILIAProfile_Open("Tip2URL");
         }
 
         private void button_go_web_3_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException();
+            Module1.cfg_PELVILIAProfile_Open("Tip3URL");
+        }
+
+        // The tips movie plays in Form_Movie's player.
+        private void label_Video_Click(object sender, EventArgs e)
+        {
+            using (Form_Movie movie = new Form_Movie())
+            {
+                movie.ShowDialog(this);
+            }
         }
     }//end of Form_Tips
 }//end of ScanWare_UI

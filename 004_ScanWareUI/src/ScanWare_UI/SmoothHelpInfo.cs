@@ -10,9 +10,9 @@ namespace ScanWare_UI
     public class SmoothHelpInfo : UserControl
     {
         private Panel panel_line;
-        private Button button_ok;
-        private Label label1;
-        private Label label_title;
+        protected Button button_ok;
+        protected Label label1;
+        protected Label label_title;
         private IContainer components;
         public string[,] SmoothStringSetting;
 
