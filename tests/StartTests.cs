@@ -9,12 +9,12 @@ public class StartTests
     [Fact]
     public void MainWindowLaysItselfOutFromItsResources()
     {
+        UI.ChosenProfile();
         // As Module1.Main does: the splash runs its own loop and closes itself.
         Application.Run(new Form_Logo());
 
         using (Form1 form = new Form1())
         {
-            form.Form_TipsFirstShow = false;
             form.Show();
             Application.DoEvents();
 
