@@ -1,10 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Security.Cryptography;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using ScanWare_UI;
@@ -140,32 +142,50 @@ public class ScannerLinkTests
     }
 
     [Fact]
-    public void FirmwareUpdateRaisesTheVersionAndRefusesADamagedImage()
+    public void FirmwareUpdateFromAboutRefusesADamagedImageThenRaisesTheVersion()
     {
         string dir = Path.Combine(Path.GetTempPath(), "fw-" + Guid.NewGuid().ToString("N"));
-        Directory.CreateDirectory(dir);
+        string file = Path.Combine(dir, "firmware-1.1.0.bin");
         byte[] image = new byte[1000];
         new Random(1).NextBytes(image);
-        Array.Copy(new byte[] { (byte)'F', (byte)'W', (byte)' ', (byte)'1', (byte)'.', (byte)'1', (byte)'.', (byte)'0', (byte)'\n' }, image, 9);
+        Encoding.ASCII.GetBytes("FW 1.1.0\n").CopyTo(image, 0);
         string sha = string.Concat(SHA256.Create().ComputeHash(image).Select(b => b.ToString("x2")));
+        Directory.CreateDirectory(dir);
         File.WriteAllText(Path.Combine(dir, "release.txt"), "1.1.0\nfirmware-1.1.0.bin\n" + sha + "\n");
+        File.WriteAllText(Path.Combine(dir, "Profile.txt"), "FirmwareURL=" + new Uri(Path.Combine(dir, "release.txt")).AbsoluteUri + "\n");
+        Module1.strProfileFolder = dir;
+        image[500] ^= 1;
+        File.WriteAllBytes(file, image);
 
         using (Scanner scanner = new Scanner())
         {
             Form1 form = MainWindow(true);
-            typeof(Form1).GetField("strFW_URL", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, new Uri(Path.Combine(dir, "release.txt")).AbsoluteUri);
-            Call(form, "FW_Fetch");
-
-            image[500] ^= 1;
-            File.WriteAllBytes(Path.Combine(dir, "firmware-1.1.0.bin"), image);
-            Assert.False((bool)Call(form, "FW_Update"));
-            Assert.Equal("1.0.0", scanner.State("firmware"));
-
-            image[500] ^= 1;
-            File.WriteAllBytes(Path.Combine(dir, "firmware-1.1.0.bin"), image);
-            Assert.True((bool)Call(form, "FW_Update"));
+            List<Form_About> seen = new List<Form_About>();
+            List<string> versions = new List<string>();
+            // Each About box the update opens: its version, then Update, and Close on the third.
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (sender, e) =>
+            {
+                Form_About about = Application.OpenForms.OfType<Form_About>().LastOrDefault();
+                if (about == null || !about.Visible || seen.Contains(about))
+                {
+                    return;
+                }
+                seen.Add(about);
+                versions.Add(UI.Field<Label>(about, "label_PrintVer").Text);
+                if (versions.Count == 2)
+                {
+                    image[500] ^= 1;
+                    File.WriteAllBytes(file, image);
+                }
+                UI.Field<Button>(about, versions.Count < 3 ? "button_Print" : "button_Close").PerformClick();
+            };
+            timer.Start();
+            Call(form, "button_About_Click", null, EventArgs.Empty);
+            timer.Stop();
+            // The damaged image is refused, the sound one taken.
+            Assert.Equal(new[] { "1.0.0", "1.0.0", "1.1.0" }, versions);
             Assert.Equal("1.1.0", scanner.State("firmware"));
-            Assert.Equal("1.1.0", UI.Field<string>(form, "SDeviceVer"));
             form.Close();
         }
         Directory.Delete(dir, true);

@@ -14,6 +14,11 @@ using Xunit;
 // files the loaders read or refuse.
 public unsafe class ViewerTests
 {
+    public ViewerTests()
+    {
+        UI.ChosenProfile();
+    }
+
     // A box 10 (x) by 20 (y) by 30 (z) mm: 8 corners, 6 faces wound outwards.
     static readonly int[][] Faces = { new[] { 0, 4, 6, 2 }, new[] { 1, 3, 7, 5 }, new[] { 0, 1, 5, 4 }, new[] { 2, 6, 7, 3 }, new[] { 0, 2, 3, 1 }, new[] { 4, 5, 7, 6 } };
 
@@ -110,7 +115,6 @@ public unsafe class ViewerTests
     static Form1 Open(string file)
     {
         Form1 form = new Form1();
-        form.Form_TipsFirstShow = false;
         form.strArgument = file;
         form.Show();
         Pump(500);

@@ -13,8 +13,8 @@ namespace ScanWare_UI
         private const int SCANNER_VID = 0x0483;
         private const int SCANNER_PID = 0x5740;
 
-        // The address of the firmware release: a text file whose lines fill FW_Info (FW_Fetch);
-        // a relative one is in the program folder.
+        // The address of the firmware release (the setting FirmwareURL): a text file whose lines
+        // fill FW_Info (FW_Fetch); a relative one is in the program folder.
         private string strFW_URL;
 
         private Uri FW_Address(string strFile)
@@ -113,10 +113,12 @@ namespace ScanWare_UI
         {
             DialogResult result;
 
+            strFW_URL = Module1.cfg_PELVILIAProfile_Read("FirmwareURL");
             FW_Fetch();
             using (Form_About about = new Form_About())
             {
-                about.StrSW_URL = strSW_URL;
+                about.Lang_UpdateAboutFormString(pSLanguage, iLangIndex);
+                about.iLagnIndex = iLangIndex;
                 about.Key_Info = FW_Info;
                 about.StrMachineType = SDeviceName;
                 about.StrFWVersion = SDeviceVer;

@@ -631,7 +631,7 @@ namespace ScanWare_UI
 
 		private void button_Online_Click(object sender, EventArgs e)
 		{
-			throw new NotImplementedException();
+			Module1.cfg_PELVILIAProfile_Open("GuideURL");
 		}
 
 		// Yes tells the main window to update the firmware.
@@ -643,7 +643,7 @@ namespace ScanWare_UI
 
 		private void button_Software_Click(object sender, EventArgs e)
 		{
-			System.Diagnostics.Process.Start(StrSW_URL);
+			Module1.cfg_PELVILIAProfile_Open("SoftwareURL");
 		}
 	}
 }
