@@ -207,30 +207,6 @@ internal unsafe partial class Module1
         return Math.Abs(volume);
     }
 
-    internal static void ext(XYZMesh* mesh, MeshCoordinate position, int cutCase)
-    {
-        throw new NotImplementedException();
-    }
-    internal static void ext(XYZMesh* mesh, MeshCoordinate position)
-    {
-        throw new NotImplementedException();
-    }
-    internal static void exs(XYZMesh* mesh)
-    {
-        throw new NotImplementedException();
-    }
-    internal static void hvi(MeshMerge* merge, int iLevel)
-    {
-        throw new NotImplementedException();
-    }
-    internal static void hvu(MeshMerge* merge)
-    {
-        throw new NotImplementedException();
-    }
-    internal static void hvh(MeshMerge* merge, int cutCase, float cut_boundary)
-    {
-        throw new NotImplementedException();
-    }
     internal static void hvs(MeshMerge* merge, bool bFlag)
     {
         throw new NotImplementedException();
@@ -239,14 +215,10 @@ internal unsafe partial class Module1
     {
         throw new NotImplementedException();
     }
-    internal static void hvl(MeshMerge* merge)
-    {
-        throw new NotImplementedException();
-    }
     // Empties the working model before it is freed.
     internal static void hvq(MeshMerge* merge)
     {
-        ewn(&merge->m_mesh);
+        hvl(merge);
     }
     // Deleting destructor: bit 0 of flags frees the object as well.
     internal static void fro(MeshMerge* merge, uint flags)

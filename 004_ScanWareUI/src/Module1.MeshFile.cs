@@ -5,7 +5,7 @@ using System.IO;
 using System.Text;
 
 // The mesh files the program imports: STL (text and binary), PLY (text and binary) and OBJ, the
-// last two with vertex colours.
+// last two with vertex colours; and the ones it saves: binary STL, binary PLY and OBJ.
 internal unsafe partial class Module1
 {
     /// <summary>
@@ -285,9 +285,9 @@ internal unsafe partial class Module1
                 byte r = 255, g = 255, b = 255;
                 if (word.Length >= 7)
                 {
-                    r = (byte)(Math.Min(Math.Max(MeshFloat(word[4]), 0), 1) * 255);
-                    g = (byte)(Math.Min(Math.Max(MeshFloat(word[5]), 0), 1) * 255);
-                    b = (byte)(Math.Min(Math.Max(MeshFloat(word[6]), 0), 1) * 255);
+                    r = (byte)Math.Round(Math.Min(Math.Max(MeshFloat(word[4]), 0), 1) * 255);
+                    g = (byte)Math.Round(Math.Min(Math.Max(MeshFloat(word[5]), 0), 1) * 255);
+                    b = (byte)Math.Round(Math.Min(Math.Max(MeshFloat(word[6]), 0), 1) * 255);
                     mesh->m_bColor = true;
                 }
                 MeshAddVertex(mesh, MeshFloat(word[1]), MeshFloat(word[2]), MeshFloat(word[3]), r, g, b);
@@ -304,5 +304,110 @@ internal unsafe partial class Module1
             }
         }
         return true;
+    }
+
+    /// <summary>
+    /// Writes the mesh to the file in the format its name ends in: .ply (binary) and .obj, both with
+    /// the vertex colours where the mesh has them, and binary STL for any other name. Returns false
+    /// when the mesh has no face (nothing is written) or the file cannot be written.
+    /// </summary>
+    internal static Boolean MeshSaveFile(XYZMesh* mesh, char* wfile_path)
+    {
+        if (mesh == null || mesh->m_face_num == 0)
+            return false;
+        string path = new string(wfile_path);
+        try
+        {
+            using (BinaryWriter w = new BinaryWriter(File.Create(path)))
+            {
+                switch (Path.GetExtension(path).ToLowerInvariant())
+                {
+                    case ".ply":
+                        MeshWritePLY(mesh, w);
+                        break;
+                    case ".obj":
+                        MeshWriteOBJ(mesh, w);
+                        break;
+                    default:
+                        MeshWriteSTL(mesh, w);
+                        break;
+                }
+            }
+        }
+        catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException || ex is ArgumentException || ex is NotSupportedException)
+        {
+            return false;
+        }
+        return true;
+    }
+
+    // Binary STL: an 80-byte header, the face count, and each face as its unit normal, its three
+    // corners and two zero bytes.
+    private static void MeshWriteSTL(XYZMesh* mesh, BinaryWriter w)
+    {
+        w.Write(new byte[80]);
+        w.Write((uint)mesh->m_face_num);
+        for (int f = 0; f < mesh->m_face_num; f++)
+        {
+            int* t = mesh->m_triangle + f * 3;
+            float* a = mesh->m_vertex + t[0] * 3;
+            float* b = mesh->m_vertex + t[1] * 3;
+            float* c = mesh->m_vertex + t[2] * 3;
+            Vertex u = new Vertex { x = b[0] - a[0], y = b[1] - a[1], z = b[2] - a[2] };
+            Vertex v = new Vertex { x = c[0] - a[0], y = c[1] - a[1], z = c[2] - a[2] };
+            Vertex n = new Vertex { x = u.y * v.z - u.z * v.y, y = u.z * v.x - u.x * v.z, z = u.x * v.y - u.y * v.x };
+            float len = (float)Vector_Length(n);
+            w.Write(len > 0 ? n.x / len : 0);
+            w.Write(len > 0 ? n.y / len : 0);
+            w.Write(len > 0 ? n.z / len : 0);
+            for (int k = 0; k < 9; k++)
+                w.Write(mesh->m_vertex[t[k / 3] * 3 + k % 3]);
+            w.Write((ushort)0);
+        }
+    }
+
+    // Binary PLY, little-endian: x, y, z as floats and red, green, blue as bytes, and each face as a
+    // list of three vertex indices.
+    private static void MeshWritePLY(XYZMesh* mesh, BinaryWriter w)
+    {
+        w.Write(Encoding.ASCII.GetBytes("ply\nformat binary_little_endian 1.0\nelement vertex " + mesh->m_vertex_num
+            + "\nproperty float x\nproperty float y\nproperty float z\n"
+            + (mesh->m_bColor ? "property uchar red\nproperty uchar green\nproperty uchar blue\n" : "")
+            + "element face " + mesh->m_face_num + "\nproperty list uchar int vertex_indices\nend_header\n"));
+        for (int i = 0; i < mesh->m_vertex_num; i++)
+        {
+            for (int k = 0; k < 3; k++)
+                w.Write(mesh->m_vertex[i * 3 + k]);
+            for (int k = 0; mesh->m_bColor && k < 3; k++)
+                w.Write(mesh->m_color[i * 3 + k]);
+        }
+        for (int k = 0; k < mesh->m_face_num * 3; k++)
+        {
+            if (k % 3 == 0)
+                w.Write((byte)3);
+            w.Write(mesh->m_triangle[k]);
+        }
+    }
+
+    // OBJ: "v x y z", with "r g b" (0 to 1) after it where the mesh has colours, and "f a b c" with
+    // the vertices counted from 1.
+    private static void MeshWriteOBJ(XYZMesh* mesh, BinaryWriter w)
+    {
+        StringBuilder s = new StringBuilder();
+        for (int i = 0; i < mesh->m_vertex_num; i++)
+        {
+            s.Append('v');
+            for (int k = 0; k < 3; k++)
+                s.Append(' ').Append(mesh->m_vertex[i * 3 + k].ToString("R", CultureInfo.InvariantCulture));
+            for (int k = 0; mesh->m_bColor && k < 3; k++)
+                s.Append(' ').Append((mesh->m_color[i * 3 + k] / 255f).ToString("0.######", CultureInfo.InvariantCulture));
+            s.Append('\n');
+        }
+        for (int f = 0; f < mesh->m_face_num; f++)
+        {
+            int* t = mesh->m_triangle + f * 3;
+            s.Append("f ").Append(t[0] + 1).Append(' ').Append(t[1] + 1).Append(' ').Append(t[2] + 1).Append('\n');
+        }
+        w.Write(Encoding.ASCII.GetBytes(s.ToString()));
     }
 }

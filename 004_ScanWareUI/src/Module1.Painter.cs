@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 
 // The painters and viewers behind the 3D views: create, set up, draw, move and release. The single
 // viewer (WinGraphicViewer) and the merge viewer (WinGraphicViewerMerge) paint with the same
@@ -443,45 +442,12 @@ internal unsafe partial class Module1
 
     /// <summary>
     /// Erases the selection from the mesh: every vertex at a point the selection mesh holds goes,
-    /// with the faces on it, and the selection is emptied.
+    /// with the faces on it and the vertices no face is left on (MeshErasePoints), and the selection
+    /// is emptied.
     /// </summary>
     internal static void ejt(MeshEditor* editor, XYZMesh* now_mesh, XYZMesh* select_mesh)
     {
-        HashSet<(float, float, float)> erase = new HashSet<(float, float, float)>();
-        for (int i = 0; i < select_mesh->m_vertex_num; i++)
-        {
-            float* v = select_mesh->m_vertex + i * 3;
-            erase.Add((v[0], v[1], v[2]));
-        }
-        int* map = (int*)malloc((nuint)now_mesh->m_vertex_num * sizeof(int));
-        int n = 0;
-        for (int i = 0; i < now_mesh->m_vertex_num; i++)
-        {
-            float* v = now_mesh->m_vertex + i * 3;
-            map[i] = erase.Contains((v[0], v[1], v[2])) ? -1 : n;
-            if (map[i] < 0)
-                continue;
-            for (int k = 0; k < 3; k++)
-            {
-                now_mesh->m_vertex[n * 3 + k] = v[k];
-                now_mesh->m_normal[n * 3 + k] = now_mesh->m_normal[i * 3 + k];
-                now_mesh->m_color[n * 3 + k] = now_mesh->m_color[i * 3 + k];
-            }
-            n++;
-        }
-        int faces = 0;
-        for (int f = 0; f < now_mesh->m_face_num; f++)
-        {
-            int* t = now_mesh->m_triangle + f * 3;
-            if (map[t[0]] < 0 || map[t[1]] < 0 || map[t[2]] < 0)
-                continue;
-            int* kept = now_mesh->m_triangle + faces++ * 3;
-            kept[0] = map[t[0]]; kept[1] = map[t[1]]; kept[2] = map[t[2]];
-        }
-        free(map);
-        now_mesh->m_vertex_num = n;
-        now_mesh->m_face_num = faces;
-        MeshUpdateBound(now_mesh);
+        MeshErasePoints(now_mesh, select_mesh->m_vertex, select_mesh->m_vertex_num);
         ewn(select_mesh);
     }
 

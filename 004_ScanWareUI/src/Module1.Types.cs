@@ -110,10 +110,20 @@ internal unsafe struct XYZMesh
 }
 
 // The working model that a scan or an import fills and the edits act on; Form1's
-// GraphicCalculateModelFace makes mesh_1, the mesh drawn, from it.
+// GraphicCalculateModelFace makes mesh_1, the mesh drawn, from it. m_mesh is m_mesh_org reduced to
+// m_iResolution and smoothed m_iSmooth times (MeshMergeUpdate); erasing and filling holes change
+// m_mesh_org, so they last through later reductions and smoothing. While erasing, m_erase_org keeps
+// m_mesh_org as it was when erasing began, and m_erase the points each stroke took from it.
 internal unsafe struct MeshMerge
 {
     public XYZMesh m_mesh;
+    public XYZMesh m_mesh_org;      // full resolution, unsmoothed
+    public int m_iResolution;       // 0 (lowest) to 2 (full)
+    public int m_iSmooth;
+    public XYZMesh m_erase_org;
+    public XYZMesh m_erase;         // the points of every stroke, stroke after stroke
+    public int* m_erase_end;        // where each stroke's points end in m_erase
+    public int m_erase_num, m_erase_max;
 }
 
 // The painter of a viewer: the GL context it draws in, the view (zoom, rotation, translation,
