@@ -7,7 +7,8 @@ using System.Windows.Forms;
 using ScanWare_UI;
 using Xunit;
 
-// The mesh rules beneath the edits of the model: the writers, and filling holes.
+// The edits of the model (resolution, smoothing, erasing, the edit flow with its hole filling) and
+// saving, through the main window; and the mesh rules beneath them.
 public unsafe class EditTests
 {
     const int Rings = 24, Segments = 48;
@@ -41,6 +42,19 @@ public unsafe class EditTests
         return path;
     }
 
+    static object Call(object form, string method, params object[] args)
+    {
+        return ViewerTests.Call(form, method, args);
+    }
+
+    static float[] Vertices(XYZMesh* mesh)
+    {
+        float[] v = new float[mesh->m_vertex_num * 3];
+        for (int i = 0; i < v.Length; i++)
+            v[i] = mesh->m_vertex[i];
+        return v;
+    }
+
     // The edges that only one face has: the holes' rims.
     static int OpenEdges(XYZMesh* mesh)
     {
@@ -51,6 +65,170 @@ public unsafe class EditTests
         foreach ((int a, int b) in edge)
             open += edge.Contains((b, a)) ? 0 : 1;
         return open;
+    }
+
+    // A short erase stroke with the left button at (x, y) in the window.
+    static void Stroke(Form1 form, int x, int y)
+    {
+        Call(form, "Form1_MouseDown", null, new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
+        Call(form, "Form1_MouseMove", null, new MouseEventArgs(MouseButtons.Left, 0, x + 6, y, 0));
+        Call(form, "Form1_MouseUp", null, new MouseEventArgs(MouseButtons.Left, 1, x + 6, y, 0));
+    }
+
+    // Closes the window without the question about the edited model.
+    static void Close(Form1 form)
+    {
+        typeof(Form1).GetField("bModelSaved", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(form, true);
+        form.Close();
+    }
+
+    [Fact]
+    public void ResolutionGivesFewerTrianglesAtLowerLevelsAndHighGivesTheModelBack()
+    {
+        using (Form1 form = ViewerTests.Open(Sphere()))
+        {
+            float[] original = Vertices(Module1.mesh_1);
+            int[] faces = new int[3];
+            foreach (int level in new[] { 1, 0, 2 })
+            {
+                Call(form, new[] { "button_ResoS_Click", "button_ResoM_Click", "button_ResoL_Click" }[level], null, EventArgs.Empty);
+                faces[level] = Module1.mesh_1->m_face_num;
+                Assert.Equal(faces[level].ToString(), UI.Field<Label>(form, "label_Face").Text);
+                Assert.InRange(Module1.mesh_1->box_y_max, 18, 20);
+                Assert.Equal(0, OpenEdges(Module1.mesh_1));
+            }
+            Assert.True(faces[0] < faces[1] && faces[1] < faces[2], string.Join(",", faces));
+            Assert.Equal(original, Vertices(Module1.mesh_1));
+            Assert.True(UI.Field<bool>(form, "bModelSaved"));
+            Close(form);
+        }
+    }
+
+    [Fact]
+    public void SmoothingDraggedOnTheSliderKeepsTheCountsAndRestoreBringsTheModelBack()
+    {
+        using (Form1 form = ViewerTests.Open(Sphere()))
+        {
+            float[] original = Vertices(Module1.mesh_1);
+            PictureBox dot = UI.Field<PictureBox>(form, "pictureBox_SmoothDot");
+            float radius = 10;
+            // The bar is 250 px and the dot 16: 46.8 px a level.
+            foreach (int level in new[] { 2, 4 })
+            {
+                Call(form, "pictureBox_SmoothDot_MouseDown", dot, new MouseEventArgs(MouseButtons.Left, 1, 8, 8, 0));
+                Call(form, "pictureBox_SmoothDot_MouseMove", dot, new MouseEventArgs(MouseButtons.Left, 0, 8 + 94, 8, 0));
+                Call(form, "pictureBox_SmoothDot_MouseUp", dot, new MouseEventArgs(MouseButtons.Left, 1, 8 + 94, 8, 0));
+                Assert.Equal(level.ToString(), UI.Field<Label>(form, "label_SmoothIdx").Text);
+                Assert.Equal(SphereVertices, Module1.mesh_1->m_vertex_num);
+                Assert.Equal(SphereFaces, Module1.mesh_1->m_face_num);
+                // Smoothing draws the sphere in, the more the higher the level.
+                Assert.True(Module1.mesh_1->box_y_max / 2 < radius, level + ": " + Module1.mesh_1->box_y_max);
+                radius = Module1.mesh_1->box_y_max / 2;
+            }
+            Assert.False(UI.Field<bool>(form, "bModelSaved"));
+
+            Call(form, "button_Return_Click", null, EventArgs.Empty);
+            Assert.Equal(original, Vertices(Module1.mesh_1));
+            Assert.Equal("0", UI.Field<Label>(form, "label_SmoothIdx").Text);
+            Assert.True(UI.Field<bool>(form, "bModelSaved"));
+            Close(form);
+        }
+    }
+
+    [Fact]
+    public void EraseStrokesRemoveTheTrianglesUnderThemAndUndoRedoWalkThem()
+    {
+        using (Form1 form = ViewerTests.Open(Sphere()))
+        {
+            int x = form.ClientSize.Width / 2, y = form.ClientSize.Height / 2;
+            Call(form, "button_Erase_Click", null, EventArgs.Empty);
+            Assert.True(UI.Field<Button>(form, "button_EraseUndo").Visible);
+            int[] faces = new int[4];
+            faces[0] = Module1.mesh_1->m_face_num;
+            Stroke(form, x, y);
+            faces[1] = Module1.mesh_1->m_face_num;
+            Stroke(form, x + 60, y);
+            faces[2] = Module1.mesh_1->m_face_num;
+            Assert.True(faces[0] > faces[1] && faces[1] > faces[2], string.Join(",", faces));
+            Assert.Equal(0, Module1.mesh_1_select->m_vertex_num);
+            Assert.Equal(faces[2], Module1.mesh_Merge->m_mesh.m_face_num);
+
+            // Undo and redo walk the strokes, and stop at either end.
+            foreach (int expect in new[] { 1, 0, 0 })
+            {
+                Call(form, "button_EraseUndo_Click", null, EventArgs.Empty);
+                Assert.Equal(faces[expect], Module1.mesh_1->m_face_num);
+            }
+            foreach (int expect in new[] { 1, 2, 2 })
+            {
+                Call(form, "button_EraseRedo_Click", null, EventArgs.Empty);
+                Assert.Equal(faces[expect], Module1.mesh_1->m_face_num);
+            }
+            // A stroke after an undo takes the place of the steps undone.
+            Call(form, "button_EraseUndo_Click", null, EventArgs.Empty);
+            Stroke(form, x - 60, y);
+            faces[3] = Module1.mesh_1->m_face_num;
+            Call(form, "button_EraseRedo_Click", null, EventArgs.Empty);
+            Assert.Equal(faces[3], Module1.mesh_1->m_face_num);
+            Assert.NotEqual(faces[2], faces[3]);
+
+            // The erased model lasts through a change of resolution.
+            Call(form, "button_EraseDone_Click", null, EventArgs.Empty);
+            Assert.False(UI.Field<bool>(form, "bEditEraseOpen"));
+            Assert.True(UI.Field<Button>(form, "button_Erase").Visible);
+            Assert.True(UI.Field<Button>(form, "button_View").Enabled);
+            Call(form, "button_ResoL_Click", null, EventArgs.Empty);
+            Assert.Equal(faces[3], Module1.mesh_1->m_face_num);
+            Close(form);
+        }
+    }
+
+    [Fact]
+    public void EditFlowStepsThroughSmoothingAndErasingThenFillsTheHoles()
+    {
+        using (Form1 form = ViewerTests.Open(Sphere()))
+        {
+            Call(form, "button_FlowNext_Click", null, EventArgs.Empty);
+            Assert.True(UI.Field<Panel>(form, "panel_SmoothPanel").Visible);
+            Assert.False(UI.Field<Button>(form, "button_Save").Enabled);
+            Assert.False(UI.Field<Button>(form, "button_Info").Visible);
+
+            Call(form, "button_FlowNext_Click", null, EventArgs.Empty);
+            Assert.False(UI.Field<Panel>(form, "panel_SmoothPanel").Visible);
+            Assert.True(UI.Field<bool>(form, "bEditEraseOpen"));
+            Stroke(form, form.ClientSize.Width / 2, form.ClientSize.Height / 2);
+            Assert.NotEqual(0, OpenEdges(Module1.mesh_1));
+
+            Call(form, "button_FlowNext_Click", null, EventArgs.Empty);
+            Assert.Equal(0, form.iFormStep);
+            Assert.False(UI.Field<bool>(form, "bEditEraseOpen"));
+            Assert.Equal(0, OpenEdges(Module1.mesh_1));
+            Assert.True(UI.Field<Button>(form, "button_Save").Enabled);
+            Assert.True(UI.Field<Button>(form, "button_Info").Visible);
+            Assert.True(UI.Field<Button>(form, "button_View").Enabled);
+            Assert.False(UI.Field<Button>(form, "button_FlowNext").Visible);
+            Close(form);
+        }
+    }
+
+    [Fact]
+    public void SaveWritesTheModelAtEachSizeAndItImportsAgainWithTheCountsShown()
+    {
+        using (Form1 form = ViewerTests.Open(Sphere()))
+        {
+            foreach ((int size, string kind) in new[] { (1, "stl"), (2, "ply"), (3, "obj") })
+            {
+                string file = Path.Combine(Path.GetTempPath(), "edit-test-save." + kind);
+                File.Delete(file);
+                Call(form, "GraphicModelSaveAs", size, file);
+                Assert.True(UI.Field<bool>(form, "bModelSaved"));
+                string vertices = UI.Field<Label>(form, "label_Vertice").Text, faces = UI.Field<Label>(form, "label_Face").Text;
+                Call(form, "GraphicImportFile", file);
+                Assert.Equal(vertices, UI.Field<Label>(form, "label_Vertice2").Text);
+                Assert.Equal(faces, UI.Field<Label>(form, "label_Face2").Text);
+            }
+            form.Close();
+        }
     }
 
     [Fact]

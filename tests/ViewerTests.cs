@@ -91,7 +91,7 @@ public unsafe class ViewerTests
         return path;
     }
 
-    static void Pump(int ms)
+    internal static void Pump(int ms)
     {
         Stopwatch watch = Stopwatch.StartNew();
         while (watch.ElapsedMilliseconds < ms)
@@ -101,13 +101,13 @@ public unsafe class ViewerTests
         }
     }
 
-    static object Call(object form, string method, params object[] args)
+    internal static object Call(object form, string method, params object[] args)
     {
         return form.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, args);
     }
 
     // The main window with the file named on its command line, shown.
-    static Form1 Open(string file)
+    internal static Form1 Open(string file)
     {
         Form1 form = new Form1();
         form.Form_TipsFirstShow = false;

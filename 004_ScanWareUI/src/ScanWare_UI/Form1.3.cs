@@ -208,6 +208,7 @@ namespace ScanWare_UI
 			label_ViewRestore.Visible = false;
 			label_SmoothStr.Visible = false;
 			trackBar_Smooth.Visible = false;
+			panel_SmoothPanel.Visible = false;
 			label_SmoothIdx.Visible = false;
 			button_SmoothRestore.Visible = false;
 			label_SmoothRestore.Visible = false;
@@ -631,6 +632,8 @@ namespace ScanWare_UI
 
 		private void Visible_3DModel_UI([MarshalAs(UnmanagedType.U1)] bool bEnable)
 		{
+			button_Smooth.Visible = bEnable;
+			button_Erase.Visible = bEnable;
 			button_View.Visible = bEnable;
 			label_View.Visible = false;
 			button_Info.Visible = bEnable;
@@ -646,6 +649,8 @@ namespace ScanWare_UI
 		/// </summary>
 		private void Enable_3DModel_UI([MarshalAs(UnmanagedType.U1)] bool bEnable)
 		{
+			button_Smooth.Enabled = bEnable;
+			button_Erase.Enabled = bEnable;
 			button_View.Enabled = bEnable;
 			label_View.Enabled = false;
 			button_Info.Enabled = bEnable;

@@ -159,6 +159,11 @@ namespace ScanWare_UI
         /// </summary>
         private void Form1_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (GraphicModelMayGo() == false)
+            {
+                e.Cancel = true;
+                return;
+            }
             iFormMode = eFormMode.MODE_EXITING;
 
             if (bScanStartFlag == true)
@@ -457,6 +462,7 @@ namespace ScanWare_UI
                 DisableEditMode_SubUI();
                 this.label_SmoothStr.Visible = true;
                 this.trackBar_Smooth.Visible = false;
+                this.panel_SmoothPanel.Visible = true;
                 this.label_SmoothIdx.Visible = true;
                 this.button_SmoothRestore.Visible = true;
                 this.label_SmoothRestore.Visible = true;

@@ -54,7 +54,8 @@ namespace ScanWare_UI
 
         /// <summary>
         /// A press on the model starts a drag: GraphicMouseDown stores the point that Form1_MouseMove
-        /// rotates (left button) or translates (other buttons) from.
+        /// rotates (left button) or translates (other buttons) from. While erasing, the left button
+        /// strokes over the model instead, selecting what it passes over.
         /// </summary>
         private void Form1_MouseDown(object sender, MouseEventArgs e)
         {
@@ -64,6 +65,10 @@ namespace ScanWare_UI
                 iMouseDown_X = e.X;
                 iMouseDown_Y = e.Y;
                 GraphicMouseDown(0, e.X, e.Y);
+                if (bEditEraseOpen && e.Button == MouseButtons.Left)
+                {
+                    GraphicEraseSelect(e.X, e.Y);
+                }
             }
         }
 
@@ -71,7 +76,11 @@ namespace ScanWare_UI
         {
             if (bMouseDown == true)
             {
-                if (e.Button == MouseButtons.Left)
+                if (bEditEraseOpen && e.Button == MouseButtons.Left)
+                {
+                    GraphicEraseSelect(e.X, e.Y);
+                }
+                else if (e.Button == MouseButtons.Left)
                 {
                     GraphicMouseRotate(e.X, e.Y);
                 }

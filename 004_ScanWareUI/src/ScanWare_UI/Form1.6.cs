@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 
@@ -73,8 +74,7 @@ namespace ScanWare_UI
         /// </summary>
         private unsafe void GraphicImportFile(string strFile)
         {
-            if (iFormMode == eFormMode.NODE_GRAPHIC_SHOW && bModelSaved == false
-                && Lang_MsgDialogShow(iLangIndex, 3, 2, 281) != Module1.ErrMessageResultParse(DialogResult.Yes))
+            if (GraphicModelMayGo() == false)
             {
                 return;
             }
@@ -90,6 +90,10 @@ namespace ScanWare_UI
                 Lang_MsgDialogShow(iLangIndex, 3, 3, 280);
                 return;
             }
+            // The edits start from the new model: full resolution, unsmoothed.
+            Module1.MeshMergeNew(Module1.mesh_Merge);
+            iResolution = 2;
+            SmoothSliderSet(0);
             // The model was made when its file was written.
             DateTime time = File.GetLastWriteTime(strFile);
             iYear = time.Year;
@@ -104,10 +108,22 @@ namespace ScanWare_UI
             ColorShowSwitch();
             Visible_3DModel_UI(true);
             Enable_3DModel_UI(true);
+            // An imported model can be saved and printed.
+            button_Save.Enabled = true;
+            button_Print.Enabled = true;
+            button_Save.BackgroundImage = imageList_Type.Images[12];
+            button_Print.BackgroundImage = imageList_Type.Images[16];
             button_objColor.BackgroundImage = imageList_Type.Images[bOBJcolor ? 66 : 67];
             button_objColor.Visible = true;
             pictureBox_Scan.Visible = false;
             Refresh();
+        }
+
+        // True when the model shown may go: it is saved, or the user agrees to lose it (message 281).
+        private bool GraphicModelMayGo()
+        {
+            return iFormMode != eFormMode.NODE_GRAPHIC_SHOW || bModelSaved
+                || Lang_MsgDialogShow(iLangIndex, 3, 2, 281) == Module1.ErrMessageResultParse(DialogResult.Yes);
         }
 
         private void Form1_DragDrop(object sender, DragEventArgs e)
@@ -200,64 +216,296 @@ namespace ScanWare_UI
             GraphicSetMeshColor(bOBJcolor ? ENUM_GL_DRAW_COLOR.ENUM_GL_DRAW_COLOR_VERTEX : ENUM_GL_DRAW_COLOR.ENUM_GL_DRAW_COLOR_GRAY);
         }
 
+        // The smoothing slider back to 0: the model unsmoothed, as a release at 0 leaves it.
         private void button_Return_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException();
+            SmoothSliderSet(0);
+            trackBar_Smooth_MouseUp(sender, null);
         }
 
+        // The smoothing level: on trackBar_Smooth (which the smoothing reads), its label, and the dot
+        // of the custom slider, which sits at the bar's start for 0 and at its end for the most.
+        private void SmoothSliderSet(int iValue)
+        {
+            trackBar_Smooth.Value = iValue;
+            trackBar_Smooth_Scroll(null, null);
+            pictureBox_SmoothDot.Left = pictureBox_SmoothBar.Left + iValue * (pictureBox_SmoothBar.Width - pictureBox_SmoothDot.Width) / trackBar_Smooth.Maximum;
+        }
+
+        /// <summary>
+        /// Dragging the dot (pictureBox_SmoothDot_MouseDown starts it) moves it along the bar, from
+        /// iLeftMost to the bar's end, and shows the level nearest to it.
+        /// </summary>
         private void pictureBox_SmoothDot_MouseMove(object sender, MouseEventArgs e)
         {
-            throw new NotImplementedException();
+            if (b_smdot_Move)
+            {
+                iLeftMost = pictureBox_SmoothBar.Left;
+                int iRange = pictureBox_SmoothBar.Width - pictureBox_SmoothDot.Width;
+                int x = Math.Min(Math.Max(pictureBox_SmoothDot.Left + e.X - i_smdot_CurX, iLeftMost), iLeftMost + iRange);
+                pictureBox_SmoothDot.Left = x;
+                trackBar_Smooth.Value = (int)Math.Round((double)(x - iLeftMost) * trackBar_Smooth.Maximum / iRange);
+                trackBar_Smooth_Scroll(sender, e);
+            }
         }
 
+        // Releasing the dot settles it on its level and smooths the model, as the slider's release does.
         private void pictureBox_SmoothDot_MouseUp(object sender, MouseEventArgs e)
         {
-            throw new NotImplementedException();
+            if (b_smdot_Move)
+            {
+                b_smdot_Move = false;
+                SmoothSliderSet(trackBar_Smooth.Value);
+                trackBar_Smooth_MouseUp(sender, e);
+            }
         }
 
         private void pictureBox_smoothHelp_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException();
-        }
-
-        private void button_Erase_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void button_EraseDo_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void button_EraseRedo_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void button_EraseDone_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
+            smoothDlg.Visible = true;
+            smoothDlg.BringToFront();
         }
 
         private void pictureBox_EraseHelp_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException();
+            eraseDlg.Visible = true;
+            eraseDlg.BringToFront();
         }
 
+        /// <summary>
+        /// Erase mode from the edit buttons: the view, undo and redo take their place, and Done shows
+        /// beside Erase. Each stroke over the model selects (Form1_MouseDown/MouseMove) and its release
+        /// erases (Form1_MouseUp).
+        /// </summary>
+        private void button_Erase_Click(object sender, EventArgs e)
+        {
+            DisableEditMode_SubUI();
+            Visible_3DModel_UI(false);
+            GraphicEraseMode(true);
+            button_FlowNext.Visible = false;
+            button_EraseDone.Visible = true;
+        }
+
+        private void button_EraseDone_Click(object sender, EventArgs e)
+        {
+            GraphicEraseMode(false);
+            button_EraseDone.Visible = false;
+            Visible_3DModel_UI(true);
+            Enable_3DModel_UI(true);
+        }
+
+        // Erase mode on or off: its buttons, the erase cursor, and the strokes that undo and redo walk.
+        private unsafe void GraphicEraseMode(bool bOpen)
+        {
+            VisibleEraseModeUI(bOpen);
+            EnableEraseModeUI(bOpen);
+            VisableEraseModeUI(bOpen);
+            LoadEditModeGUI(true);
+            iMouseDrawIndex = 0;
+            GraphicModelSelectionClean();
+            Module1.MeshMergeEraseHistory(Module1.mesh_Merge, bOpen);
+        }
+
+        /// <summary>
+        /// Selects the model's vertices under the panel point (x, y): those in a box around the model
+        /// point drawn there, a thirtieth of the model's size each way.
+        /// </summary>
+        private unsafe void GraphicEraseSelect(int x, int y)
+        {
+            Vector3f point;
+            MeshCoordinate region;
+            Module1.ewi(Module1.graphic_3d_viewer, &point, x, y);
+            MouseDownPoint3f_x = point.x;
+            MouseDownPoint3f_y = point.y;
+            MouseDownPoint3f_z = point.z;
+            GraphicGetMeshRegion(&region);
+            float dx = region.vertex_position_x_1 - region.vertex_position_x_0;
+            float dy = region.vertex_position_y_1 - region.vertex_position_y_0;
+            float dz = region.vertex_position_z_1 - region.vertex_position_z_0;
+            float r = (float)Math.Sqrt(dx * dx + dy * dy + dz * dz) / 30;
+            region.vertex_position_x_0 = point.x - r;
+            region.vertex_position_y_0 = point.y - r;
+            region.vertex_position_z_0 = point.z - r;
+            region.vertex_position_x_1 = point.x + r;
+            region.vertex_position_y_1 = point.y + r;
+            region.vertex_position_z_1 = point.z + r;
+            GraphicSetSelectedRegion(region);
+            GraphicShow();
+        }
+
+        // The stroke just drawn becomes erase step iMouseDrawIndex + 1 (the steps undone before it go)
+        // and is erased.
+        private unsafe void button_EraseDo_Click(object sender, EventArgs e)
+        {
+            if (GraphicIsModelPointSelection() && Module1.MeshMergeEraseStroke(Module1.mesh_Merge, Module1.mesh_1_select, iMouseDrawIndex + 1))
+            {
+                iMouseDrawIndex = iMouseDrawIndex + 1;
+                GraphicSetPointbySelection(iMouseDrawIndex, false);
+            }
+            GraphicModelSelectionClean();
+            GraphicShow();
+        }
+
+        // Erases again the step after the last one in force, while there is one (the inverse of Undo).
+        private unsafe void button_EraseRedo_Click(object sender, EventArgs e)
+        {
+            button_EraseRedo.Enabled = false;
+            button_EraseUndo.Enabled = false;
+            GraphicModelSelectionClean();
+            if (iMouseDrawIndex < Module1.mesh_Merge->m_erase_num)
+            {
+                iMouseDrawIndex = iMouseDrawIndex + 1;
+                GraphicSetPointbySelection(iMouseDrawIndex, false);
+            }
+            button_EraseRedo.Enabled = true;
+            button_EraseUndo.Enabled = true;
+        }
+
+        // A stroke drawn and not erased yet.
+        private unsafe bool GraphicIsModelPointSelection()
+        {
+            return Module1.mesh_1_select->m_vertex_num != 0;
+        }
+
+        // The model goes back to its first iIndex erase steps.
+        private unsafe void GraphicBacktoSelectionPointbyIndex(int iIndex)
+        {
+            Module1.MeshMergeEraseStep(Module1.mesh_Merge, iIndex);
+        }
+
+        // Erase step iIndex put back (bSelect) or erased again: the model with the steps before it, or
+        // up to it, erased, and shown.
+        private unsafe void GraphicSetPointbySelection(int iIndex, bool bSelect)
+        {
+            Module1.MeshMergeEraseStep(Module1.mesh_Merge, bSelect ? iIndex - 1 : iIndex);
+            Module1.MeshMergeUpdate(Module1.mesh_Merge);
+            GraphicModelUpdate();
+            bModelSaved = false;
+        }
+
+        // After the working model changed: the mesh drawn, the information, the view's list and the
+        // picture.
+        private void GraphicModelUpdate()
+        {
+            GraphicCalculateModelFace();
+            GraphicUpdateInformation();
+            GraphicReloadMeshListOnly();
+            GraphicShow();
+        }
+
+        /// <summary>
+        /// The edit flow after a scan, a step a click from step 0: 1 smoothing, 2 erasing, then its end
+        /// (label_skipall_Click).
+        /// </summary>
         private void button_FlowNext_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException();
+            iFormStep = iFormStep + 1;
+            switch (iFormStep)
+            {
+                case 1:
+                    DisableEditMode_SubUI();
+                    Visible_3DModel_UI(false);
+                    VisibleEditButton_CSA(false);
+                    EnableFinalButton(false);
+                    VisibleSmoothModeUI(true);
+                    EnabledSmoothModeUI(true);
+                    label_skipall.Visible = true;
+                    break;
+                case 2:
+                    VisibleSmoothModeUI(false);
+                    GraphicEraseMode(true);
+                    label_skipall.Visible = true;
+                    break;
+                default:
+                    label_skipall_Click(sender, e);
+                    break;
+            }
         }
 
+        /// <summary>
+        /// Ends the edit flow from any step: erasing closes, the model's holes are filled, the edit
+        /// buttons come back and the main menu is on. Outside the flow there is no step to skip.
+        /// </summary>
         private void label_skipall_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException();
+            if (iFormStep == 0)
+            {
+                return;
+            }
+            VisibleSmoothModeUI(false);
+            if (bEditEraseOpen)
+            {
+                GraphicEraseMode(false);
+            }
+            Form_LoadingMaskEnable();
+            GraphicFillHole(iFormStep);
+            GraphicModelUpdate();
+            Form_LoadingMaskDisable();
+            iFormStep = 0;
+            bModelSaved = false;
+            VisibleEditButton_CSA(true);
+            EnableEditButton_CSA(true);
+            Visible_3DModel_UI(true);
+            if (bGoHH || bHandscan)
+            {
+                EnableFinalButton_HH();
+            }
+            else
+            {
+                EnableFinalButton(true);
+            }
         }
 
+        // Save: the size (Form_Save), then the file the model goes to (saveFileDialog_Mesh).
         private void button_Save_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException();
+            int iImageSize;
+            using (Form_Save form = new Form_Save())
+            {
+                if (form.ShowDialog(this) != DialogResult.OK)
+                {
+                    return;
+                }
+                iImageSize = form.iImageSize;
+            }
+            if (saveFileDialog_Mesh.ShowDialog(this) == DialogResult.OK)
+            {
+                GraphicModelSaveAs(iImageSize, saveFileDialog_Mesh.FileName);
+            }
+        }
+
+        /// <summary>
+        /// The model at the size chosen, applied as the resolution buttons apply theirs (Small, Medium
+        /// and Large are resolutions 0, 1 and 2; no choice keeps the model's), written to the file. It
+        /// then counts as saved.
+        /// </summary>
+        private void GraphicModelSaveAs(int iImageSize, string strFile)
+        {
+            if (iImageSize != 0)
+            {
+                iResolution = iImageSize - 1;
+            }
+            new EventHandler[] { button_ResoS_Click, button_ResoM_Click, button_ResoL_Click }[iResolution](this, EventArgs.Empty);
+            if (GraphicModelSave(strFile))
+            {
+                bModelSaved = true;
+            }
+        }
+
+        // Writes the model drawn to the file; a model that cannot be written (none, or a file the user
+        // may not write) gets message 276.
+        private unsafe bool GraphicModelSave(string strFile)
+        {
+            bool bSaved;
+            fixed (char* wfile_path = strFile)
+            {
+                bSaved = Module1.MeshSaveFile(Module1.mesh_1, wfile_path);
+            }
+            if (bSaved == false)
+            {
+                Lang_MsgDialogShow(iLangIndex, 3, 3, 276);
+            }
+            return bSaved;
         }
 
         private void button_Print_Click(object sender, EventArgs e)
@@ -265,34 +513,33 @@ namespace ScanWare_UI
             throw new NotImplementedException();
         }
 
+        // The inverse of Form_LoadingMaskDisable: the mask over the window, the window dimmed, and
+        // bAlgProcessing set, so the loading thread keeps it painted while the work runs.
         private void Form_LoadingMaskEnable()
         {
-            throw new NotImplementedException();
+            panel_Loading.Visible = true;
+            panel_Loading.BringToFront();
+            base.Opacity = 0.8;
+            BackColor = SystemColors.ControlDark;
+            bAlgProcessing = true;
+            Refresh();
         }
 
+        // The edit controls on or off around a long edit, so that none starts another meanwhile.
         private void EnableeEditModeUI(bool bEnable)
         {
-            throw new NotImplementedException();
+            Enable_3DModel_UI(bEnable);
+            button_ResoS.Enabled = bEnable;
+            button_ResoM.Enabled = bEnable;
+            button_ResoL.Enabled = bEnable;
+            panel_SmoothPanel.Enabled = bEnable;
+            button_FlowNext.Enabled = bEnable;
         }
 
-        private void GraphicModelReduce()
+        // The model at iResolution (0 to 2), unsmoothed.
+        private unsafe void GraphicModelReduce()
         {
-            throw new NotImplementedException();
-        }
-
-        private bool GraphicIsModelPointSelection()
-        {
-            throw new NotImplementedException();
-        }
-
-        private void GraphicBacktoSelectionPointbyIndex(int iIndex)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void GraphicSetPointbySelection(int iIndex, bool bSelect)
-        {
-            throw new NotImplementedException();
+            Module1.MeshMergeReduce(Module1.mesh_Merge, iResolution);
         }
     }
 }
