@@ -14,6 +14,11 @@ public unsafe class EditTests
     const int Rings = 24, Segments = 48;
     const int SphereVertices = 2 + (Rings - 1) * Segments, SphereFaces = 2 * Segments * (Rings - 1);
 
+    public EditTests()
+    {
+        UI.ChosenProfile();
+    }
+
     // A sphere of radius 10 mm around the origin, coloured from red (top) to blue, as a text PLY.
     static string Sphere()
     {

@@ -9,9 +9,6 @@ namespace ScanWare_UI
     // The model: import, view, information, edit, save and print.
     public partial class Form1 : Form
     {
-        // The language row of the message boxes.
-        private int iLangIndex = 0;
-
         /// <summary>
         /// Creates the 3D views and meshes that are not there: at the start, and again after
         /// Scan_MeshMemoryClean or Video_Delete freed theirs. The model view draws on the window,
