@@ -105,7 +105,21 @@ public unsafe class EditTests
             Assert.True(faces[0] < faces[1] && faces[1] < faces[2], string.Join(",", faces));
             Assert.Equal(original, Vertices(Module1.mesh_1));
             Assert.True(UI.Field<bool>(form, "bModelSaved"));
-            Close(form);
+
+            // A changed model is not lost on closing unless the user agrees (message 281).
+            Call(form, "button_ResoM_Click", null, EventArgs.Empty);
+            foreach (string answer in new[] { "button_No", "button_Yes" })
+            {
+                string text = null;
+                LanguageTests.WhenOpen<MessageBoxForm>(form, box =>
+                {
+                    text = UI.Field<TextBox>(box, "textBox_Context").Text;
+                    UI.Field<Button>(box, answer).PerformClick();
+                });
+                form.Close();
+                Assert.Equal(Module1.StrMessage(281), text);
+                Assert.Equal(answer == "button_No", form.Visible);
+            }
         }
     }
 
@@ -232,7 +246,56 @@ public unsafe class EditTests
                 Assert.Equal(vertices, UI.Field<Label>(form, "label_Vertice2").Text);
                 Assert.Equal(faces, UI.Field<Label>(form, "label_Face2").Text);
             }
-            form.Close();
+            // A file that cannot be written leaves the model unsaved, with message 276.
+            string text = null;
+            LanguageTests.WhenOpen<MessageBoxForm>(form, box =>
+            {
+                text = UI.Field<TextBox>(box, "textBox_Context").Text;
+                UI.Field<Button>(box, "button_single_OK").PerformClick();
+            });
+            Call(form, "GraphicModelSaveAs", 1, Path.Combine(Path.GetTempPath(), "edit-test-missing", "model.stl"));
+            Assert.Equal(Module1.StrMessage(276), text);
+            Assert.False(UI.Field<bool>(form, "bModelSaved"));
+            Close(form);
+        }
+    }
+
+    [Fact]
+    public void SaveDialogStartsAtTheDefaultSizeAndKeepsANewOne()
+    {
+        foreach (string expect in new[] { "2", "3" })
+        {
+            using (Form_Save save = new Form_Save())
+            {
+                save.Show();
+                Assert.Equal(expect, save.iImageSize.ToString());
+                Call(save, "pictureBox_Large_Click", null, EventArgs.Empty);
+                UI.Field<CheckBox>(save, "checkBox_Default").Checked = true;
+                UI.Field<Button>(save, "button_Save").PerformClick();
+            }
+        }
+        Assert.Equal("3", Module1.cfg_PELVILIAProfile_Read("ImageFormat"));
+    }
+
+    [Fact]
+    public void PrintHandsTheModelToThePrintingProgram()
+    {
+        string log = Path.Combine(Module1.strProfileFolder, "print.log");
+        Environment.SetEnvironmentVariable("PRINT_LOG", log);
+        using (Form1 form = ViewerTests.Open(Sphere()))
+        {
+            Call(form, "button_ResoM_Click", null, EventArgs.Empty);
+            Call(form, "button_Print_Click", null, EventArgs.Empty);
+            for (int i = 0; i < 50 && !File.Exists(log); i++)
+                ViewerTests.Pump(100);
+            string file = File.ReadAllText(log).Trim();
+            XYZMesh* mesh = Module1.New<XYZMesh>();
+            fixed (char* path = file)
+                Assert.True(Module1.MeshLoadFile(mesh, path, Module1.ezq(mesh, path)));
+            Assert.Equal(Module1.mesh_1->m_face_num, mesh->m_face_num);
+            Module1.fmq(mesh, 1u);
+            Assert.False(UI.Field<bool>(form, "bModelSaved"));
+            Close(form);
         }
     }
 

@@ -29,7 +29,7 @@ public class LanguageTests : IDisposable
     }
 
     // Runs act on the newest open T once the caller's modal loop shows it.
-    static void WhenOpen<T>(Control owner, Action<T> act) where T : Form
+    internal static void WhenOpen<T>(Control owner, Action<T> act) where T : Form
     {
         owner.BeginInvoke(new Action(() =>
         {

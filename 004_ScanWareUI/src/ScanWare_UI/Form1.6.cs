@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
@@ -505,9 +506,27 @@ namespace ScanWare_UI
             return bSaved;
         }
 
+        /// <summary>
+        /// Print: the model drawn goes to a file that the 3D printing program the settings name
+        /// (PrintProgram; a relative path is taken from the program's folder) is started with. A
+        /// program that cannot be started gets message 276, as a model that cannot be written does.
+        /// </summary>
         private void button_Print_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException();
+            string strFile = Path.Combine(Path.GetTempPath(), "ScanWare_UI-print.stl");
+            if (GraphicModelSave(strFile) == false)
+            {
+                return;
+            }
+            string strProgram = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Module1.cfg_PELVILIAProfile_Read("PrintProgram") ?? "");
+            try
+            {
+                Process.Start(new ProcessStartInfo(strProgram, "\"" + strFile + "\"") { UseShellExecute = false });
+            }
+            catch (Exception ex) when (ex is Win32Exception || ex is InvalidOperationException)
+            {
+                Lang_MsgDialogShow(iLangIndex, 3, 3, 276);
+            }
         }
 
         // The inverse of Form_LoadingMaskDisable: the mask over the window, the window dimmed, and

@@ -401,9 +401,21 @@ namespace ScanWare_UI
             this.DrawFormatPicttue(1);
         }
 
+        // The dialog opens with the size the profile keeps as the default (ImageFormat, 1 to 3) chosen.
         private void Form_Save_Load(object sender, EventArgs e)
         {
-            throw new NotImplementedException();
+            switch (Module1.cfg_PELVILIAProfile_Read("ImageFormat"))
+            {
+                case "1":
+                    this.pictureBox_Small_Click(sender, e);
+                    break;
+                case "2":
+                    this.pictureBox_Medium_Click(sender, e);
+                    break;
+                case "3":
+                    this.pictureBox_Large_Click(sender, e);
+                    break;
+            }
         }
     }
 }
