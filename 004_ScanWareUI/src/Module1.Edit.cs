@@ -405,6 +405,7 @@ internal unsafe partial class Module1
         ewn(&merge->m_mesh_org);
         ewn(&merge->m_erase_org);
         ewn(&merge->m_erase);
+        ewn(&merge->m_merge);
         free(merge->m_erase_end);
         memset(merge, 0, (nuint)sizeof(MeshMerge));
     }

@@ -17,6 +17,7 @@ internal unsafe partial class Module1
     internal const uint GL_LIGHT_MODEL_AMBIENT = 0x0B53;
     internal const uint GL_COLOR_MATERIAL = 0x0B57;
     internal const uint GL_DEPTH_TEST = 0x0B71;
+    internal const uint GL_SCISSOR_TEST = 0x0C11;
     internal const uint GL_NORMALIZE = 0x0BA1;
     internal const uint GL_PERSPECTIVE_CORRECTION_HINT = 0x0C50;
     internal const uint GL_AUTO_NORMAL = 0x0D80;
@@ -61,6 +62,7 @@ internal unsafe partial class Module1
     [DllImport("opengl32.dll")] internal static extern void glFlush();
     [DllImport("opengl32.dll")] internal static extern void glClear(uint mask);
     [DllImport("opengl32.dll")] internal static extern void glViewport(int x, int y, int width, int height);
+    [DllImport("opengl32.dll")] internal static extern void glScissor(int x, int y, int width, int height);
     [DllImport("opengl32.dll")] internal static extern void glLoadIdentity();
     [DllImport("opengl32.dll")] internal static extern void glOrtho(double left, double right, double bottom, double top, double zNear, double zFar);
     [DllImport("opengl32.dll")] internal static extern void glTranslatef(float x, float y, float z);

@@ -168,6 +168,16 @@ internal unsafe partial class Module1
     internal static void MeshCopy(XYZMesh* dst, XYZMesh* src)
     {
         ewn(dst);
+        MeshAppend(dst, src);
+        dst->m_bColor = src->m_bColor;
+        dst->stl_source = src->stl_source;
+        dst->m_file_path = src->m_file_path;
+    }
+
+    // Adds src's vertices, colours and faces to dst, and works out dst's normals and bounds again.
+    internal static void MeshAppend(XYZMesh* dst, XYZMesh* src)
+    {
+        int n = dst->m_vertex_num;
         for (int i = 0; i < src->m_vertex_num; i++)
         {
             float* v = src->m_vertex + i * 3;
@@ -177,11 +187,8 @@ internal unsafe partial class Module1
         for (int f = 0; f < src->m_face_num; f++)
         {
             int* t = src->m_triangle + f * 3;
-            MeshAddTriangle(dst, t[0], t[1], t[2]);
+            MeshAddTriangle(dst, t[0] + n, t[1] + n, t[2] + n);
         }
-        dst->m_bColor = src->m_bColor;
-        dst->stl_source = src->stl_source;
-        dst->m_file_path = src->m_file_path;
         MeshCalculateNormal(dst);
         MeshUpdateBound(dst);
     }
@@ -207,14 +214,6 @@ internal unsafe partial class Module1
         return Math.Abs(volume);
     }
 
-    internal static void hvs(MeshMerge* merge, bool bFlag)
-    {
-        throw new NotImplementedException();
-    }
-    internal static bool hvr(MeshMerge* merge, int iType)
-    {
-        throw new NotImplementedException();
-    }
     // Empties the working model before it is freed.
     internal static void hvq(MeshMerge* merge)
     {

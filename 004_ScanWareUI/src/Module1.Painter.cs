@@ -140,7 +140,10 @@ internal unsafe partial class Module1
         float half = (float)(r * 1.1 / Math.Pow(1.1, painter->m_zoom_level - 3));
         painter->m_pixel_size = 2 * half / h;
 
-        glViewport(0, 0, w, h);
+        // The frame, and what it clears, is the painter's panel of the window.
+        glViewport(painter->m_left, 0, w, h);
+        glScissor(painter->m_left, 0, w, h);
+        glEnable(GL_SCISSOR_TEST);
         glClear(GL_COLOR_BUFFER_BIT | GL_DEPTH_BUFFER_BIT);
         glMatrixMode(GL_PROJECTION);
         glLoadIdentity();
@@ -211,15 +214,15 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Sends the mesh: its faces, as lines in wireframe mode, or its vertices in point mode, each
-    /// vertex with its normal, and with its own colour when the painter draws vertex colours and the
-    /// mesh has them.
+    /// Sends the mesh: its faces, as lines in wireframe mode, or its vertices in point mode or when
+    /// it has no faces (a point cloud), each vertex with its normal, and with its own colour when
+    /// the painter draws vertex colours and the mesh has them.
     /// </summary>
     private static void MeshGLDraw(GLPainterMerge* painter, XYZMesh* mesh, ENUM_RENGER_MODE render_mode)
     {
         bool bColor = painter->m_bVertexColor && mesh->m_bColor;
         glPolygonMode(GL_FRONT_AND_BACK, render_mode == ENUM_RENGER_MODE.ENUM_RENGER_MODE_WIREFRAME ? GL_LINE : GL_FILL);
-        bool bPoint = render_mode == ENUM_RENGER_MODE.ENUM_RENGER_MODE_POINT;
+        bool bPoint = render_mode == ENUM_RENGER_MODE.ENUM_RENGER_MODE_POINT || mesh->m_face_num == 0;
         int n = bPoint ? mesh->m_vertex_num : mesh->m_face_num * 3;
         glBegin(bPoint ? GL_POINTS : GL_TRIANGLES);
         for (int k = 0; k < n; k++)
@@ -245,9 +248,10 @@ internal unsafe partial class Module1
         erq(painter, now_mesh, select_mesh, iType);
     }
 
-    // The selected points.
+    // The selected points, unlit.
     internal static void eqv(XYZMesh* now_mesh, XYZMesh* select_mesh)
     {
+        glDisable(GL_LIGHTING);
         glPointSize(4);
         glColor3f(1.0f, 0.3f, 0.2f);
         glBegin(GL_POINTS);
@@ -317,6 +321,12 @@ internal unsafe partial class Module1
     {
         ert(painter, painter->m_view_position);
         esd(painter);
+    }
+
+    // The viewer's panel starts panel_left pixels from its window's left edge (viewers side by side).
+    internal static void GraphicViewerMergeMove(WinGraphicViewerMerge* viewer, int panel_left)
+    {
+        viewer->m_painter.m_left = panel_left;
     }
 
     // The viewer's box for the next frames, seen whole again.
@@ -428,7 +438,7 @@ internal unsafe partial class Module1
         MeshCoordinate box = painter->m_view_position;
         float depth = 1;
         wglMakeCurrent(painter->m_hDC, painter->m_hRC);
-        glReadPixels(x, editor->m_height - 1 - y, 1, 1, GL_DEPTH_COMPONENT, GL_FLOAT, &depth);
+        glReadPixels(painter->m_left + x, editor->m_height - 1 - y, 1, 1, GL_DEPTH_COMPONENT, GL_FLOAT, &depth);
         // Undo esj's view: the orthographic frame, the translation, the rotation (its transpose),
         // and the centring.
         float ex = (x - editor->m_width / 2f) * painter->m_pixel_size - painter->m_move_x;

@@ -124,6 +124,8 @@ internal unsafe struct MeshMerge
     public XYZMesh m_erase;         // the points of every stroke, stroke after stroke
     public int* m_erase_end;        // where each stroke's points end in m_erase
     public int m_erase_num, m_erase_max;
+    public XYZMesh m_merge;         // a merge of two scans, for hvr to make the model of
+    public bool m_bMergeKeep;       // hvr adds m_merge to the model rather than replacing it (hvs)
 }
 
 // The painter of a viewer: the GL context it draws in, the view (zoom, rotation, translation,
@@ -141,6 +143,7 @@ internal unsafe struct GLPainterMerge
     public fixed float m_rotate[16];          // column-major, rotation only
     public float m_move_x, m_move_y;          // translation in model units
     public float m_pixel_size;                // model units a pixel in the last frame
+    public int m_left;                        // the panel's left edge in the window, in pixels
     public Boolean m_bVertexColor;
     public float m_color_r, m_color_g, m_color_b;
 }

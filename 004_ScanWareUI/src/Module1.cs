@@ -273,7 +273,8 @@ internal unsafe partial class Module1
         internal static void esk(GLPainterMerge* painter)
         {
             // The display list is deleted only if it exists, so calling this twice, or before the
-            // list is built, does nothing.
+            // list is built, does nothing. It is the list of the painter's own context.
+            wglMakeCurrent(painter->m_hDC, painter->m_hRC);
             if (glIsList(ModelMerge_list_name_1) != 0)
             {
                 glDeleteLists(ModelMerge_list_name_1, 1);
