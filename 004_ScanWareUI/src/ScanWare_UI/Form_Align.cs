@@ -57,6 +57,11 @@ namespace ScanWare_UI
         public static string[,] pSLanguageForAlign;
         public bool bFormMax;
         public static bool bFirstRescan = true;
+        // The two scans, set before the window shows: the first (left) and the second (right).
+        internal unsafe dImageXYZ* PointCloud1;
+        internal unsafe dImageXYZ* PointCloud2;
+        internal uint uiPointNum1;
+        internal uint uiPointNum2;
 
         public Form_Align()
         {
@@ -588,7 +593,6 @@ namespace ScanWare_UI
 
         private void Form_Align_Shown(object sender, EventArgs e)
         {
-            bFirstRescan = false;
             if (bFirstRescan)
             {
                 Align_MaskDialogShow(1);
@@ -894,64 +898,192 @@ namespace ScanWare_UI
         }
         #endregion
 
-        private void Aling_ViewCreation()
+        /// <summary>
+        /// Both views made again for the meshes they show: each viewer's list of its mesh, in the
+        /// viewer's render mode, seen whole from the front on its half of the window; then shown.
+        /// </summary>
+        private unsafe void Aling_ViewCreation()
         {
-            throw new NotImplementedException();
+            Align_ViewResize(ClientSize.Width, ClientSize.Height);
+            Module1.evv(win_graphic_SelectViewer1, meshLeft->m_mesh_position);
+            Module1.ewf(win_graphic_SelectViewer1);
+            Module1.evk(win_graphic_SelectViewer1, meshLeft, 1);
+            Module1.evv(win_graphic_SelectViewer2, meshRight->m_mesh_position);
+            Module1.ewf(win_graphic_SelectViewer2);
+            Module1.evk(win_graphic_SelectViewer2, meshRight, 2);
+            Align_ViewMeshShow();
         }
 
-        private void Align_ViewInitialize()
+        /// <summary>
+        /// The two viewers draw on this window, single-buffered (ewg shows a frame by a flush), side
+        /// by side (Align_ViewResize). The meshes are the two scans, with no picks yet.
+        /// </summary>
+        private unsafe void Align_ViewInitialize()
         {
-            throw new NotImplementedException();
+            win_graphic_SelectViewer1 = Module1.GraphicViewerMergeCreate((HWND__*)Handle, true);
+            win_graphic_SelectViewer2 = Module1.GraphicViewerMergeCreate((HWND__*)Handle, true);
+            meshLeft = Module1.New<XYZMesh>();
+            meshLeft_Image1Select = Module1.New<XYZMesh>();
+            meshRight = Module1.New<XYZMesh>();
+            meshRight_Image2Select = Module1.New<XYZMesh>();
+            Align_ImportPointData(MergePointAddr1, MergePointAddr2, uiMergePointNum1, uiMergePointNum2);
         }
 
-        private void Align_ViewResize(int w, int h)
+        // Each viewer takes half the window: the left one from its left edge, the right one from the
+        // middle, where the mouse handlers start its coordinates.
+        private unsafe void Align_ViewResize(int w, int h)
         {
-            throw new NotImplementedException();
+            Module1.evb(win_graphic_SelectViewer1, w / 2, h);
+            Module1.evb(win_graphic_SelectViewer2, w - w / 2, h);
+            Module1.GraphicViewerMergeMove(win_graphic_SelectViewer2, w / 2);
         }
 
-        private void Align_MemoryClean()
+        // Frees the viewers, the meshes and the merge points; the scans are the main window's.
+        private unsafe void Align_MemoryClean()
         {
-            throw new NotImplementedException();
+            if (win_graphic_SelectViewer1 != null)
+            {
+                Module1.evi(win_graphic_SelectViewer1);
+                Module1.evi(win_graphic_SelectViewer2);
+                Module1.delete(win_graphic_SelectViewer1);
+                Module1.delete(win_graphic_SelectViewer2);
+                Module1.fmq(meshLeft, 1u);
+                Module1.fmq(meshLeft_Image1Select, 1u);
+                Module1.fmq(meshRight, 1u);
+                Module1.fmq(meshRight_Image2Select, 1u);
+                win_graphic_SelectViewer1 = win_graphic_SelectViewer2 = null;
+            }
+            Module1.delete(MergePointAddr1);
+            Module1.delete(MergePointAddr2);
+            MergePointAddr1 = MergePointAddr2 = null;
         }
 
+        // Tip iType in a message box until the user closes it: 1, how to pick the pairs (message 283).
         private void Align_MaskDialogShow(int iType)
         {
-            throw new NotImplementedException();
+            Lang_MsgDialogShow(iLangIdx, 1, 3, 282 + iType);
         }
 
-        private void Align_MeshSelectionClean()
+        private unsafe void Align_MeshSelectionClean()
         {
-            throw new NotImplementedException();
+            Module1.ewn(meshLeft_Image1Select);
+            Module1.ewn(meshRight_Image2Select);
+            Align_ViewMeshShow();
         }
 
-        private unsafe void Align_ImportPointData(dImageXYZ* PointData1, dImageXYZ* PointData2, uint uiPointNum1, uint uiPointNum2)
+        // The scans as the left and right meshes, and the picks on them: uiDataNum1 points PointData1
+        // on the left, uiDataNum2 points PointData2 on the right, in the order they were picked.
+        private unsafe void Align_ImportPointData(dImageXYZ* PointData1, dImageXYZ* PointData2, uint uiDataNum1, uint uiDataNum2)
         {
-            throw new NotImplementedException();
+            Module1.MeshPointCloudLoad(meshLeft, PointCloud1, uiPointNum1);
+            Module1.MeshPointCloudLoad(meshRight, PointCloud2, uiPointNum2);
+            Module1.MeshPointCloudLoad(meshLeft_Image1Select, PointData1, uiDataNum1);
+            Module1.MeshPointCloudLoad(meshRight_Image2Select, PointData2, uiDataNum2);
         }
 
-        private void Form_Align_MouseDown(object sender, MouseEventArgs e)
+        /// <summary>
+        /// In the half of the window pressed: the left or middle button starts a drag of that view; the
+        /// right button picks the point of that mesh drawn there as its next merge point (not once the
+        /// merge is done).
+        /// </summary>
+        private unsafe void Form_Align_MouseDown(object sender, MouseEventArgs e)
         {
-            throw new NotImplementedException();
+            if (bAlgProcess)
+            {
+                return;
+            }
+            int iHalf = this.Size.Width / 2;
+            bool bLeft = e.X <= iHalf;
+            WinGraphicViewerMerge* viewer = bLeft ? win_graphic_SelectViewer1 : win_graphic_SelectViewer2;
+            int x = bLeft ? e.X : e.X - iHalf;
+            if (e.Button == MouseButtons.Right)
+            {
+                XYZMesh* mesh = bLeft ? meshLeft : meshRight;
+                int i = Module1.MeshPickVertex(viewer, mesh, x, e.Y);
+                if (!bMergeComplete && i >= 0)
+                {
+                    float* v = mesh->m_vertex + i * 3;
+                    Module1.MeshAddVertex(bLeft ? meshLeft_Image1Select : meshRight_Image2Select, v[0], v[1], v[2], 255, 0, 0);
+                    Align_ViewMeshShow();
+                }
+                return;
+            }
+            this.bView1_mouse_down = bLeft;
+            this.bView2_mouse_down = !bLeft;
+            Module1.evq(viewer, x, e.Y);
         }
 
+        // Leaves the merge; the main window keeps the second scan.
         private void button_Cancel_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException();
+            this.DialogResult = DialogResult.Cancel;
         }
 
-        private void button_Save_Click(object sender, EventArgs e)
+        // The merged model goes to the working model, for the main window to make its model
+        // (GraphicDoModelMerge); the button's OK then closes the window.
+        private unsafe void button_Save_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException();
+            Module1.MeshCopy(&Module1.mesh_Merge->m_merge, meshRight);
         }
 
-        private void backgroundWorker_Merge_DoWork(object sender, DoWorkEventArgs e)
+        /// <summary>
+        /// The picks become the merge points, pair by pair in the order picked (Retry brings them
+        /// back). The motion that best carries the right ones onto the left ones moves the right mesh
+        /// and its picks, and the left mesh joins it: the merged model, in the right view. Without one
+        /// motion (message 284: not as many picks on each side, fewer than three, or on one line)
+        /// nothing moves.
+        /// </summary>
+        private unsafe void backgroundWorker_Merge_DoWork(object sender, DoWorkEventArgs e)
         {
-            throw new NotImplementedException();
+            Module1.delete(MergePointAddr1);
+            Module1.delete(MergePointAddr2);
+            uiMergePointNum1 = (uint)meshLeft_Image1Select->m_vertex_num;
+            uiMergePointNum2 = (uint)meshRight_Image2Select->m_vertex_num;
+            MergePointAddr1 = Module1.MeshPointCloud(meshLeft_Image1Select);
+            MergePointAddr2 = Module1.MeshPointCloud(meshRight_Image2Select);
+            double* m = stackalloc double[12];
+            if (uiMergePointNum1 != uiMergePointNum2 || !Module1.MeshRigidFit(MergePointAddr2, MergePointAddr1, (int)uiMergePointNum1, m))
+            {
+                iMergeErrHandle = 284;
+                return;
+            }
+            iMergeErrHandle = 0;
+            Module1.MeshMove(meshRight, m);
+            Module1.MeshMove(meshRight_Image2Select, m);
+            Module1.MeshAppend(meshRight, meshLeft);
         }
 
+        /// <summary>
+        /// The window back as it was before the merge. A merge refused is told (iMergeErrHandle) and
+        /// the picking goes on, as after Retry; a merge done shows the original beside the merged
+        /// model, with Save and Retry.
+        /// </summary>
         private void backgroundWorker_Merge_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            throw new NotImplementedException();
+            this.panel_Merging.Visible = false;
+            this.panel_LabImageMerge.Visible = true;
+            this.panel_BtnImageMerge.Visible = true;
+            base.Opacity = 1.0;
+            this.BackColor = Color.White;
+            this.bAlgProcess = false;
+            if (iMergeErrHandle != 0)
+            {
+                Lang_MsgDialogShow(iLangIdx, 3, 3, iMergeErrHandle);
+                button_Retry_Click(sender, e);
+                return;
+            }
+            this.bMergeComplete = true;
+            this.label_DoingMerge.Visible = false;
+            this.label_ImageMerge1.Visible = false;
+            this.label_MergeComplete.Visible = true;
+            this.label_MergeAfter.Visible = true;
+            this.label_Original.Visible = true;
+            this.label_AfterMerge.Visible = true;
+            this.button_Merge.Visible = false;
+            this.button_Clear.Visible = false;
+            this.button_Save.Visible = true;
+            this.button_Retry.Visible = true;
+            Align_ImportModel_AfterMerge();
         }
     }
 }
