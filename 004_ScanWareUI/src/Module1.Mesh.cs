@@ -226,8 +226,9 @@ internal unsafe partial class Module1
         if ((flags & 1) != 0)
             delete(merge);
     }
+    // Frees the block behind a smoothing handle (Smooth, esv/esw), which holds what malloc gave.
     internal static void FreeMemory(int handle)
     {
-        throw new NotImplementedException();
+        free((void*)(nint)handle);
     }
 }

@@ -435,9 +435,12 @@ namespace ScanWare_UI
 			this.Close();
 		}
 
-		private void VideoInitialize()
+		// The preview viewer on pictureBox_Image; a viewer left from before is released first.
+		private unsafe void VideoInitialize()
 		{
-			throw new NotImplementedException();
+			this.VideoDelete();
+			Module1.graphic_3d_video = Module1.GraphicViewerCreate((HWND__*)this.pictureBox_Image.Handle, false);
+			Module1.etq(Module1.graphic_3d_video, this.pictureBox_Image.Width, this.pictureBox_Image.Height);
 		}
 	}
 }
