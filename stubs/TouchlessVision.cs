@@ -4,10 +4,10 @@
 // CaptureHeight, Fps, Dispose; CameraFrameSource(Camera), .Camera, .NewFrame,
 // .StartFrameCapture; Frame.Image; IFrameSource.
 //
-// The cameras present are the ones registered with CameraService.Register (none until the
-// scanner stand-in registers its two). A Camera gets its pictures from the function it was
-// made with; capturing runs a background thread that asks for one picture of
-// CaptureWidth x CaptureHeight every 1/Fps seconds and raises NewFrame with it.
+// The cameras present are the ones registered with CameraService.Register: the scanner's two
+// (ScannerCameras.cs) while the scanner stand-in runs, none otherwise. A Camera gets its pictures
+// from the function it was made with; capturing runs a background thread that asks for one
+// picture of CaptureWidth x CaptureHeight every 1/Fps seconds and raises NewFrame with it.
 
 using System;
 using System.Collections.Generic;
@@ -47,7 +47,7 @@ namespace Touchless.Vision.Contracts
 namespace Touchless.Vision.Camera
 {
     /// <summary>
-    /// The cameras present. Empty until a camera is registered.
+    /// The cameras present: the scanner's while it is plugged in (ScannerCameras.Plug).
     /// </summary>
     public static class CameraService
     {
@@ -58,6 +58,7 @@ namespace Touchless.Vision.Camera
         {
             get
             {
+                ScannerCameras.Plug();
                 lock (cameras)
                 {
                     return new ReadOnlyCollection<Camera>(cameras.ToArray());

@@ -1,6 +1,6 @@
 /* Scanner stand-in: plays the scanner on its USB serial port (a device: see README.md).
  *
- *   scanner [-p PORT] [-d DIR] [-m MODEL] [-f VERSION] [-s STEP_MS] [-b]
+ *   scanner [-p PORT] [-d DIR] [-m MODEL] [-f VERSION] [-s STEP_MS] [-o OBJECT] [-b]
  *
  * It opens a pseudo-terminal and links DIR/COM<PORT> (default ./COM7) to it: the program opens
  * "COM7" as a path relative to its folder, so that is its port (Mono also needs ../ptyfix.c).
@@ -21,7 +21,9 @@
  *   720 ms, a full turn in 144 s; laser home 3 s; print bed home 5 s) and run one at a time;
  *   the rest is answered at once. A firmware image starts with a line "FW <version>".
  *
- * -m gives the model index, -f the firmware version (default 1.0.0), -b a print running (busy).
+ * -m gives the model index, -f the firmware version (default 1.0.0), -b a print running (busy),
+ * -o the virtual object on the turntable that its cameras see (ScannerCameras.cs):
+ * sphere:R (a ball of radius R mm) or box:WxHxD (W wide, H high, D deep, in mm); none by default.
  * Its state, for the camera stand-in and the WMI stand-in, is rewritten on each change in
  * DIR/COM<PORT>.state, one key=value a line (see write_state). SIGTERM/SIGINT, or the end of the
  * process that started it, remove the link and the state file: the scanner is unplugged. */
@@ -46,6 +48,7 @@
 static char link_path[4096], state_path[4096], tty_name[256], port_name[32];
 static int master, model, busy_printing, step_ms = 720;
 static char firmware[64] = "1.0.0";
+static char object[64];
 static int laser_l, laser_r, led, ae_l, ae_r, lcm_locked, laser_homed, bed_homed, moving;
 static double angle;
 static unsigned char fw_image[FW_MAX];
@@ -76,7 +79,7 @@ static void write_state(void)
     fprintf(f, "model=%d\nname=3D Scanner stand-in\nserial=SN0001\nfirmware=%s\n", model, firmware);
     fprintf(f, "busy=%d\nturntable_angle=%.2f\nturntable_moving=%d\n", busy_printing || move_cmd >= 0, angle, moving);
     fprintf(f, "laser_left=%d\nlaser_right=%d\nled=%d\nae_light_left=%d\nae_light_right=%d\n", laser_l, laser_r, led, ae_l, ae_r);
-    fprintf(f, "lcm_locked=%d\nlaser_homed=%d\nprint_bed_homed=%d\n", lcm_locked, laser_homed, bed_homed);
+    fprintf(f, "lcm_locked=%d\nlaser_homed=%d\nprint_bed_homed=%d\nobject=%s\n", lcm_locked, laser_homed, bed_homed, object);
     fclose(f);
     rename(tmp, state_path);
 }
@@ -244,16 +247,17 @@ int main(int argc, char **argv)
     struct termios tio;
     struct sigaction sa;
 
-    while ((opt = getopt(argc, argv, "p:d:m:f:s:b")) != -1) {
+    while ((opt = getopt(argc, argv, "p:d:m:f:s:o:b")) != -1) {
         switch (opt) {
         case 'p': port = atoi(optarg); break;
         case 'd': dir = optarg; break;
         case 'm': model = atoi(optarg); break;
         case 'f': snprintf(firmware, sizeof firmware, "%s", optarg); break;
         case 's': step_ms = atoi(optarg); break;
+        case 'o': snprintf(object, sizeof object, "%s", optarg); break;
         case 'b': busy_printing = 1; break;
         default:
-            fprintf(stderr, "usage: %s [-p PORT] [-d DIR] [-m MODEL] [-f VERSION] [-s STEP_MS] [-b]\n", argv[0]);
+            fprintf(stderr, "usage: %s [-p PORT] [-d DIR] [-m MODEL] [-f VERSION] [-s STEP_MS] [-o OBJECT] [-b]\n", argv[0]);
             return 2;
         }
     }
