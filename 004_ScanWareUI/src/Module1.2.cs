@@ -197,43 +197,6 @@ partial class Module1
         *(int*)((byte*)a + (int)28) = *(int*)((byte*)a + (int)32) - (int)step + (int)num1;
         return a;
     }
-    /// <summary>
-    /// Copies a locked bitmap into pcRaw as tightly packed rows. pcRaw must hold width * height * 3
-    /// bytes when iDimension is 3, otherwise width * height bytes.
-    /// </summary>
-    internal unsafe static void convert_Bitmap_to_Raw(System.Drawing.Bitmap bit, byte* pcRaw, int iDimension)
-    {
-        System.Drawing.Rectangle rectangle;
-        byte* pointer;
-        System.Drawing.Imaging.BitmapData bitmapDatum = null;
-        System.IntPtr scan0 = new System.IntPtr();
-        int width = bit.Width;
-        int height = bit.Height;
-        System.Drawing.Rectangle rectangle1 = new System.Drawing.Rectangle(0, 0, width, height);
-        rectangle = rectangle1;
-        // The source is always read at 4 bytes per pixel with no row padding, so the locked pixel
-        // format must be 32 bits per pixel.
-        bitmapDatum = bit.LockBits(rectangle, System.Drawing.Imaging.ImageLockMode.ReadOnly, bit.PixelFormat);
-        scan0 = bitmapDatum.Scan0;
-        pointer = (byte*)(void*)scan0;
-        for (int i = 0; i < height; i = i + 1) {
-            for (int j = 0; j < width; j = j + 1) {
-                // With 3 channels the first three bytes of each pixel are kept in memory order.
-                // Any other iDimension keeps only byte 2 of each pixel as a single channel.
-                if (iDimension == 3) {
-                    *(pcRaw + (i * width * 3 + j * 3)) = *pointer;
-                    *(pcRaw + (i * width * 3 + j * 3 + 1)) = *(pointer + 1);
-                    *(pcRaw + (i * width * 3 + j * 3 + 2)) = *(pointer + 2);
-                }
-                else {
-                    *(pcRaw + (i * width + j)) = *(pointer + 2);
-                }
-                // The fourth byte of every pixel is skipped.
-                pointer = pointer + 4;
-            }
-        }
-        bit.UnlockBits(bitmapDatum);
-    }
     internal unsafe static std.at* dsj(std.at* _Ostr, byte _Ch)
     {
         std.at* atPointer = Module1.dsj(_Ostr, (sbyte)_Ch);

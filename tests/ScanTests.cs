@@ -1,0 +1,100 @@
+using System;
+using System.Collections.Generic;
+using Xunit;
+
+// The rules beneath the scan: the laser line in a row, a line pixel made a point, the sphere fit.
+public unsafe class ScanTests
+{
+    [Fact]
+    public void LaserLineIsFoundInARowOnlyWhereItReachesTheThreshold()
+    {
+        byte[] row = new byte[640];
+        double u;
+        fixed (byte* p = row)
+        {
+            Assert.False(Module1.ScanLaserLine(p, 640, 0, &u));
+            // A line at 100.3, 250 at its brightest, and a weaker glint elsewhere.
+            for (int i = 95; i < 106; i++)
+            {
+                row[i] = (byte)(250 * Math.Exp(-(i + 0.5 - 100.3) * (i + 0.5 - 100.3) / 2));
+            }
+            row[400] = 90;
+            Assert.True(Module1.ScanLaserLine(p, 640, 100, &u));
+            Assert.InRange(u, 100.2, 100.5);
+            Assert.False(Module1.ScanLaserLine(p, 640, 251, &u));
+        }
+    }
+
+    [Fact]
+    public void TriangulationTurnsALinePixelIntoThePointItShows()
+    {
+        ScanGeometry g = Module1.scan_geometry;
+        double focal = g.dFocal / g.dPixel, angle = g.dLaserAngle * Math.PI / 180;
+        // 20 mm from the axis in the right laser's plane, 40 mm up, where the bottom camera sees it.
+        double x = 20 * Math.Sin(angle), y = 40, z = 20 * Math.Cos(angle);
+        double u = g.iWidth / 2.0 + focal * x / (g.dDistance - z), v = g.iHeight / 2.0 - focal * (y - g.dHeightBtm) / (g.dDistance - z);
+        Vector3f point;
+        Assert.True(Module1.ScanTriangulate(1, 1, u, v, 0, &point));
+        Assert.Equal(new[] { x, y, z }, new double[] { point.x, point.y, point.z }, new Within(1e-3));
+        // The turntable turned a quarter: the point is the object's a quarter turn back.
+        Assert.True(Module1.ScanTriangulate(1, 1, u, v, 90, &point));
+        Assert.Equal(new[] { -z, y, x }, new double[] { point.x, point.y, point.z }, new Within(1e-3));
+    }
+
+    [Fact]
+    public void SphereFitFindsTheBallAndHowFarACubeIsFromOne()
+    {
+        XYZMesh* mesh = Module1.New<XYZMesh>();
+        Vector3f centre;
+        double radius, average, square;
+        // 200 points over a ball of radius 12 about (5, 20, -3).
+        for (int i = 0; i < 200; i++)
+        {
+            double y = 1 - (i + 0.5) / 100, r = Math.Sqrt(1 - y * y), a = i * 2.39996;
+            Module1.MeshAddVertex(mesh, (float)(5 + 12 * r * Math.Cos(a)), (float)(20 + 12 * y), (float)(-3 + 12 * r * Math.Sin(a)), 0, 0, 0);
+        }
+        Assert.True(Module1.MeshSphereFit(mesh, &centre, &radius, &average, &square));
+        Assert.Equal(new double[] { 5, 20, -3, 12 }, new double[] { centre.x, centre.y, centre.z, radius }, new Within(1e-3));
+        Assert.True(average < 1e-4 && square < 1e-8);
+        // The faces of a cube 20 mm a side lie millimetres from the ball that fits them best.
+        Module1.ewn(mesh);
+        for (int f = 0; f < 6; f++)
+        {
+            for (int i = 0; i < 100; i++)
+            {
+                float* p = stackalloc float[3];
+                p[f % 3] = f < 3 ? -10 : 10;
+                p[(f + 1) % 3] = i % 10 * 2 - 9;
+                p[(f + 2) % 3] = i / 10 * 2 - 9;
+                Module1.MeshAddVertex(mesh, p[0], p[1], p[2], 0, 0, 0);
+            }
+        }
+        Assert.True(Module1.MeshSphereFit(mesh, &centre, &radius, &average, &square));
+        Assert.True(average > 1, average.ToString());
+        // Three points fit no ball.
+        mesh->m_vertex_num = 3;
+        Assert.False(Module1.MeshSphereFit(mesh, &centre, &radius, &average, &square));
+        Module1.fmq(mesh, 1u);
+    }
+
+    // Doubles equal to within a tolerance.
+    sealed class Within : IEqualityComparer<double>
+    {
+        readonly double tolerance;
+
+        public Within(double tolerance)
+        {
+            this.tolerance = tolerance;
+        }
+
+        public bool Equals(double a, double b)
+        {
+            return Math.Abs(a - b) <= tolerance;
+        }
+
+        public int GetHashCode(double a)
+        {
+            return 0;
+        }
+    }
+}
