@@ -81,7 +81,7 @@ public unsafe class EditTests
     }
 
     // Closes the window without the question about the edited model.
-    static void Close(Form1 form)
+    internal static void Close(Form1 form)
     {
         typeof(Form1).GetField("bModelSaved", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(form, true);
         form.Close();

@@ -1,10 +1,128 @@
 using System;
 using System.Collections.Generic;
+using System.Threading;
+using System.Windows.Forms;
+using ScanWare_UI;
 using Xunit;
+using Scanner = ScannerLinkTests.Scanner;
 
-// The rules beneath the scan: the laser line in a row, a line pixel made a point, the sphere fit.
+// The scan through the main window, the scanner stand-in turning a virtual object before its
+// cameras (10 ms a turntable step, 20 pictures a quick scan); and the rules beneath: the laser line
+// in a row, a line pixel made a point, the sphere fit.
 public unsafe class ScanTests
 {
+    public ScanTests()
+    {
+        UI.ChosenProfile();
+        // No scan tip: the Scan button goes straight to the colour type.
+        Module1.cfg_PELVILIAProfile_Information_Save(0);
+        SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+        Module1.scan_geometry.iQuickSteps = 20;
+    }
+
+    static T Field<T>(Form1 form, string name)
+    {
+        return UI.Field<T>(form, name);
+    }
+
+    static bool Until(Func<bool> done)
+    {
+        return ScannerLinkTests.Until(done, 40000);
+    }
+
+    // The main window, connected to the scanner, with a quick scan started from its Scan button.
+    static Form1 QuickScan()
+    {
+        Form1 form = new Form1();
+        form.Form_TipsFirstShow = false;
+        form.bGoAiO = true;
+        form.Show();
+        Application.DoEvents();
+        Field<Button>(form, "button_Scan").PerformClick();
+        Field<Button>(form, "button_NewColorOK").PerformClick();
+        Field<Button>(form, "button_quick").PerformClick();
+        return form;
+    }
+
+    // The turntable back at 0 and still, the lasers and LEDs off.
+    static void AssertIdle(Scanner scanner)
+    {
+        Assert.Equal("0.00", scanner.State("turntable_angle"));
+        foreach (string key in new[] { "turntable_moving", "ae_light_left", "ae_light_right", "led" })
+        {
+            Assert.Equal("0", scanner.State(key));
+        }
+    }
+
+    [Fact]
+    public void QuickScanOfASphereEndsInAClosedModelOfItsSize()
+    {
+        using (Scanner scanner = new Scanner(7, "-s 10 -o sphere:30"))
+        using (Form1 form = QuickScan())
+        {
+            Assert.True(Until(() => Field<Panel>(form, "panel_InfoGroup").Visible));
+            // The quick scan's mesh has rows two resolutions high: a row may go at either end.
+            double tolerance = 4 * Module1.ScanResolution();
+            foreach (string size in new[] { "dLength", "dHeight", "dWidth" })
+            {
+                Assert.InRange(Field<double>(form, size), 60 - tolerance, 60 + tolerance);
+            }
+            // Closed: each edge of a face is one of another face, the other way round.
+            HashSet<(int, int)> edges = new HashSet<(int, int)>();
+            for (int k = 0; k < Module1.mesh_1->m_face_num * 3; k++)
+            {
+                edges.Add((Module1.mesh_1->m_triangle[k], Module1.mesh_1->m_triangle[k % 3 == 2 ? k - 2 : k + 1]));
+            }
+            Assert.All(edges, edge => Assert.Contains((edge.Item2, edge.Item1), edges));
+            AssertIdle(scanner);
+
+            Field<Button>(form, "button_OK").PerformClick();
+            Assert.False(Field<Panel>(form, "panel_InfoGroup").Visible);
+            Assert.True(Field<Button>(form, "button_FlowNext").Visible);
+            Assert.True(Field<Button>(form, "button_Save").Enabled);
+            EditTests.Close(form);
+        }
+    }
+
+    [Fact]
+    public void CancelMidScanReturnsToTheStartWithTheTurntableIdle()
+    {
+        using (Scanner scanner = new Scanner(7, "-s 10 -o sphere:30"))
+        using (Form1 form = QuickScan())
+        {
+            Assert.True(Until(() => Field<ProgressBar>(form, "progressBar_Scan").Value >= 20));
+            Field<Button>(form, "button_Cancel").PerformClick();
+            Assert.True(Until(() => Field<Button>(form, "button_Scan").Enabled));
+            Assert.Equal(eFormMode.MODE_GRAPHIC_EMPTY, Field<int>(form, "iFormMode"));
+            Assert.Equal(0, Module1.mesh_Merge->m_mesh.m_vertex_num);
+            Assert.False(Field<ProgressBar>(form, "progressBar_Scan").Visible);
+            Assert.False(Field<Panel>(form, "panel_InfoGroup").Visible);
+            AssertIdle(scanner);
+            form.Close();
+        }
+    }
+
+    [Fact]
+    public void QualityCheckPassesForASphereAndFailsForABox()
+    {
+        foreach ((string shape, bool pass) in new[] { ("sphere:30", true), ("box:40x40x40", false) })
+        {
+            using (new Scanner(7, "-s 10 -o " + shape))
+            using (Form1 form = QuickScan())
+            {
+                CheckBox show = Field<CheckBox>(form, "show_quality_result");
+                Assert.True(Until(() => show.Visible));
+                show.Checked = true;
+                Assert.True(Field<Panel>(form, "panel_quality_info").Visible);
+                Assert.Equal(pass, Field<PictureBox>(form, "pictureBox_pass").Visible);
+                Assert.Equal(!pass, Field<PictureBox>(form, "pictureBox_fail").Visible);
+                Field<Button>(form, "button_ScanBall_OK").PerformClick();
+                Assert.False(Field<Panel>(form, "panel_quality_info").Visible);
+                EditTests.Close(form);
+            }
+        }
+    }
+
     [Fact]
     public void LaserLineIsFoundInARowOnlyWhereItReachesTheThreshold()
     {

@@ -17,7 +17,7 @@ using Xunit;
 public class ScannerLinkTests
 {
     // The scanner stand-in (stubs/scanner.c, built beside the tests); SIGTERM unplugs it.
-    sealed class Scanner : IDisposable
+    internal sealed class Scanner : IDisposable
     {
         [DllImport("libc")]
         static extern int kill(int pid, int sig);
@@ -56,7 +56,7 @@ public class ScannerLinkTests
     }
 
     // Runs the message loop until done() or the time is up.
-    static bool Until(Func<bool> done, int ms)
+    internal static bool Until(Func<bool> done, int ms)
     {
         Stopwatch sw = Stopwatch.StartNew();
         while (!done() && sw.ElapsedMilliseconds < ms)

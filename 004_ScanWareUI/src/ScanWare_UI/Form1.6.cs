@@ -88,29 +88,38 @@ namespace ScanWare_UI
                 Lang_MsgDialogShow(iLangIndex, 3, 3, 280);
                 return;
             }
-            // The edits start from the new model: full resolution, unsmoothed.
             Module1.MeshMergeNew(Module1.mesh_Merge);
-            iResolution = 2;
-            SmoothSliderSet(0);
             // The model was made when its file was written.
             DateTime time = File.GetLastWriteTime(strFile);
             iYear = time.Year;
             iMonth = time.Month;
             iDay = time.Day;
             GraphicCalculateModelFace();
-            GraphicUpdateInformation();
-            iFormMode = eFormMode.NODE_GRAPHIC_SHOW;
             bModelSaved = true;
-            GraphicResize(ClientSize.Width, ClientSize.Height);
-            GraphicRotate((int)eCameraView.eRETURN);
-            ColorShowSwitch();
-            Visible_3DModel_UI(true);
-            Enable_3DModel_UI(true);
             // An imported model can be saved and printed.
             button_Save.Enabled = true;
             button_Print.Enabled = true;
             button_Save.BackgroundImage = imageList_Type.Images[12];
             button_Print.BackgroundImage = imageList_Type.Images[16];
+            GraphicModelShow();
+        }
+
+        /// <summary>
+        /// Shows the new model (imported, or scanned), mesh_1 made: its edits start from it at full
+        /// resolution, unsmoothed; its information, the view from the front in its colours, and its
+        /// edit buttons.
+        /// </summary>
+        private void GraphicModelShow()
+        {
+            iResolution = 2;
+            SmoothSliderSet(0);
+            GraphicUpdateInformation();
+            iFormMode = eFormMode.NODE_GRAPHIC_SHOW;
+            GraphicResize(ClientSize.Width, ClientSize.Height);
+            GraphicRotate((int)eCameraView.eRETURN);
+            ColorShowSwitch();
+            Visible_3DModel_UI(true);
+            Enable_3DModel_UI(true);
             button_objColor.BackgroundImage = imageList_Type.Images[bOBJcolor ? 66 : 67];
             button_objColor.Visible = true;
             pictureBox_Scan.Visible = false;

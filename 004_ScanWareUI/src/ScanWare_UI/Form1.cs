@@ -219,6 +219,8 @@ namespace ScanWare_UI
 
         public string FW_AES128;
         private WebCamManagement.ClassWebCamManagement WebCam = new WebCamManagement.ClassWebCamManagement();
+        // The scan captures the top camera (objCameraR) through WebCam, the bottom one (objCameraL) through this.
+        private WebCamManagement.ClassWebCamManagement WebCamBtm = new WebCamManagement.ClassWebCamManagement();
 
         private object objCameraR = null;
         private object objCameraL = null;
