@@ -417,8 +417,8 @@ namespace ScanWare_UI
             return true;
         }
 
-        // A camera's picture after the lasers change: two frames of its 20 a second (ClassWebCamManagement).
-        private const int SCAN_FRAME_WAIT = 100;
+        // A camera's picture after the lasers change: three frames of its 20 a second (ClassWebCamManagement).
+        private const int SCAN_FRAME_WAIT = 150;
 
         /// <summary>
         /// The scan, on backgroundWorker_Scan: the turntable goes round once from 0, iScanTotalFrame
