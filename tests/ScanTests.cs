@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using ScanWare_UI;
@@ -80,6 +81,43 @@ public unsafe class ScanTests
             Assert.False(Field<Panel>(form, "panel_InfoGroup").Visible);
             Assert.True(Field<Button>(form, "button_FlowNext").Visible);
             Assert.True(Field<Button>(form, "button_Save").Enabled);
+            EditTests.Close(form);
+        }
+    }
+
+    // Rescan, merged with this scan: the second scan's end opens Form_Align with both scans;
+    // Cancel there keeps the second scan, which gets its faces and its result.
+    [Fact]
+    public void MergeScanScansAgainAndOpensTheAlignmentWithBothScans()
+    {
+        using (Scanner scanner = new Scanner(7, "-s 10 -o sphere:30"))
+        using (Form1 form = QuickScan())
+        {
+            Assert.True(Until(() => Field<Panel>(form, "panel_InfoGroup").Visible));
+            Field<Button>(form, "button_OK").PerformClick();
+            bool bAlign = false;
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 300 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (f is Form_Align || f is MessageBoxForm)
+                    {
+                        bAlign |= f is Form_Align align && align.uiPointNum1 > 0 && align.uiPointNum2 > 0;
+                        f.DialogResult = DialogResult.Cancel;
+                    }
+                }
+            };
+            timer.Start();
+            Field<Button>(form, "button_Rescan").PerformClick();
+            Field<Button>(form, "button_MergeScan2").PerformClick();
+            Field<Button>(form, "button_NewColorOK").PerformClick();
+            Field<Button>(form, "button_quick").PerformClick();
+            Assert.True(Until(() => Field<Panel>(form, "panel_InfoGroup").Visible));
+            timer.Stop();
+            Assert.True(bAlign);
+            Assert.False(Field<bool>(form, "bIsMergeScan"));
+            Assert.True(Module1.mesh_1->m_face_num > 0);
             EditTests.Close(form);
         }
     }

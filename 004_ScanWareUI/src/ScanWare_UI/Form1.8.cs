@@ -178,6 +178,11 @@ namespace ScanWare_UI
                 }
                 return;
             }
+            // A merge scan's second scan goes with the first to Form_Align before the faces are built.
+            if (bIsMergeScan)
+            {
+                Scan_MergeAlign();
+            }
             (bScanFastFlag ? backgroundWorker_FAST_FACE : backgroundWorker_SHOW_FACE).RunWorkerAsync();
         }
 
@@ -186,6 +191,7 @@ namespace ScanWare_UI
         {
             bScanStartFlag = false;
             bScanTaskCanceling = false;
+            bIsMergeScan = false;
             timer_Scan.Enabled = false;
             GraphicDeleteModel();
             VisibleCancelVideoUI();
