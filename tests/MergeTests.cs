@@ -84,6 +84,8 @@ public unsafe class MergeTests
             fixed (double* m = Motion())
                 Module1.MeshMove(model, m);
 
+            // The tip shows on the first Form_Align of the program only: this one is taken as the first.
+            Form_Align.bFirstRescan = true;
             // Form_Align, step by step: close each message box (the tip, the refusal), pick two pairs
             // and merge (refused), a third pair and merge, then save.
             int[] picks = { 72, 125, 38 };
