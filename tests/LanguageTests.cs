@@ -102,8 +102,14 @@ public class LanguageTests : IDisposable
             form.Close();
         }
         Assert.Equal("7", Module1.cfg_PELVILIAProfile_Read("Language"));
-        using (Form1 form = ShowMain())
+        using (Form1 form = new Form1())
+        using (Form_Selector selector = new Form_Selector())
         {
+            // As Module1.Main does: the device chooser, before the window shows.
+            form.Lang_UpdateSelector(selector);
+            Assert.Equal("oder", UI.Field<Label>(selector, "lb_SelectorOr").Text);
+            form.Show();
+            Application.DoEvents();
             Assert.Equal("Einstellungen", UI.Field<Button>(form, "button_Setting").Text);
             form.Close();
         }

@@ -47,8 +47,10 @@ internal partial class Module1
 			Application.Run(new ScanWare_UI.Form_Logo());
 			// The device choice: the all-in-one scanner (OK) or a handheld one (Abort); closing the
 			// chooser ends the program.
-			DialogResult choice = new ScanWare_UI.Form_Selector().ShowDialog();
 			form1_Renamed = new ScanWare_UI.Form1();
+			ScanWare_UI.Form_Selector selector = new ScanWare_UI.Form_Selector();
+			form1_Renamed.Lang_UpdateSelector(selector);
+			DialogResult choice = selector.ShowDialog();
 			form1_Renamed.bGoAiO = choice == DialogResult.OK;
 			form1_Renamed.bGoHH = choice == DialogResult.Abort;
 

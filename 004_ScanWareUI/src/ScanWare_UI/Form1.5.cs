@@ -41,6 +41,13 @@ namespace ScanWare_UI
             Device_Start();
         }
 
+        // The device chooser, shown before the window loads, in the saved language.
+        internal void Lang_UpdateSelector(Form_Selector selector)
+        {
+            Lang_LoadStringFromFile(AppDomain.CurrentDomain.BaseDirectory);
+            selector.Lang_UpdateSelectorFormString(pSLanguage, int.Parse(Module1.cfg_PELVILIAProfile_Read("Language")));
+        }
+
         private void Form1_Shown(object sender, EventArgs e)
         {
             // The GDPR panel asks until the user has chosen: Feedback and GDPR are both 0 until then.
