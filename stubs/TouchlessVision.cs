@@ -69,10 +69,6 @@ namespace Touchless.Vision.Camera
         /// <summary>Makes a camera present (the stand-in's hook for whoever supplies cameras).</summary>
         public static void Register(Camera camera)
         {
-            if (camera == null)
-            {
-                throw new ArgumentNullException(nameof(camera));
-            }
             lock (cameras)
             {
                 if (!cameras.Contains(camera))
@@ -106,51 +102,23 @@ namespace Touchless.Vision.Camera
     {
         private readonly Func<int, int, Bitmap> takePicture;
         private readonly object sync = new object();
-        private int captureWidth = 640;
-        private int captureHeight = 480;
-        private int fps = 30;
         private Thread captureThread;
         private ManualResetEvent stopCapture;
 
         public Camera(string name, Func<int, int, Bitmap> takePicture)
         {
-            if (takePicture == null)
-            {
-                throw new ArgumentNullException(nameof(takePicture));
-            }
             Name = name;
             this.takePicture = takePicture;
         }
 
         public string Name { get; }
 
-        public int CaptureWidth
-        {
-            get { return captureWidth; }
-            set { captureWidth = Positive(value); }
-        }
+        public int CaptureWidth { get; set; } = 640;
 
-        public int CaptureHeight
-        {
-            get { return captureHeight; }
-            set { captureHeight = Positive(value); }
-        }
+        public int CaptureHeight { get; set; } = 480;
 
         /// <summary>Frames per second asked for while capturing.</summary>
-        public int Fps
-        {
-            get { return fps; }
-            set { fps = Positive(value); }
-        }
-
-        private static int Positive(int value)
-        {
-            if (value <= 0)
-            {
-                throw new ArgumentOutOfRangeException(nameof(value), "The value must be positive.");
-            }
-            return value;
-        }
+        public int Fps { get; set; } = 30;
 
         /// <summary>
         /// Starts delivering pictures to <paramref name="deliver"/> (picture, measured frame
@@ -203,12 +171,12 @@ namespace Touchless.Vision.Camera
         {
             Stopwatch clock = Stopwatch.StartNew();
             double lastFrameAt = -1;
-            while (!stop.WaitOne(1000 / fps))
+            while (!stop.WaitOne(1000 / Fps))
             {
                 Bitmap picture;
                 try
                 {
-                    picture = takePicture(captureWidth, captureHeight);
+                    picture = takePicture(CaptureWidth, CaptureHeight);
                 }
                 catch (Exception error)
                 {
@@ -221,7 +189,7 @@ namespace Touchless.Vision.Camera
                     continue;
                 }
                 double now = clock.Elapsed.TotalSeconds;
-                double rate = lastFrameAt < 0 ? fps : 1.0 / Math.Max(now - lastFrameAt, 0.001);
+                double rate = lastFrameAt < 0 ? Fps : 1.0 / Math.Max(now - lastFrameAt, 0.001);
                 lastFrameAt = now;
                 deliver(picture, rate);
             }
@@ -242,10 +210,6 @@ namespace Touchless.Vision.Camera
     {
         public CameraFrameSource(Camera camera)
         {
-            if (camera == null)
-            {
-                throw new ArgumentNullException(nameof(camera));
-            }
             Camera = camera;
         }
 

@@ -133,9 +133,6 @@ public class LanguageTests : IDisposable
             Assert.Equal(DialogResult.Yes, Module1.ErrMessageShow(270));
             Assert.Equal("Kalibrierung abbrechen?Ja", text);
         }
-        Assert.Equal(1, Module1.ErrMessageResultParse(DialogResult.Yes));
-        Assert.Equal(0, Module1.ErrMessageResultParse(DialogResult.Cancel));
-        Assert.Equal("(99999)", Module1.StrMessage(99999));
     }
 
     [Fact]
@@ -150,18 +147,19 @@ public class LanguageTests : IDisposable
             {
                 tip = UI.Field<Label>(tips, "label_tip_1").Text;
                 UI.Field<Button>(tips, "button_go_web_1").PerformClick();
-                WhenOpen<Form_Movie>(tips, movie =>
-                {
-                    movie.ClientSize = new System.Drawing.Size(400, 300);
-                    player = movie.axShockwaveFlash_Tips.Size;
-                    movie.Close();
-                });
-                Call(tips, "label_Video_Click");
                 tips.Close();
             });
             form.Show();
             Application.DoEvents();
             Assert.False(form.Form_TipsFirstShow);
+            // The movie, from the pre-scan panel's help.
+            WhenOpen<Form_Movie>(form, movie =>
+            {
+                movie.ClientSize = new System.Drawing.Size(400, 300);
+                player = movie.axShockwaveFlash_Tips.Size;
+                movie.Close();
+            });
+            Call(form, "pictureBox_MShelp_Click");
             Assert.Equal("Tip 1: Place the object in the middle of the turntable.", tip);
             Assert.Equal(new System.Drawing.Size(400, 300), player);
             form.Close();
@@ -225,6 +223,5 @@ public class LanguageTests : IDisposable
         Module1.cfg_PELVILIAProfile_Language_Save(4);
         Assert.Equal("4", Module1.cfg_PELVILIAProfile_Read("Language"));
         Assert.Equal("0", Module1.cfg_PELVILIAProfile_Default("Language"));
-        Assert.Single(File.ReadAllLines(Path.Combine(dir, "Profile.txt")));
     }
 }

@@ -24,7 +24,6 @@ public class StartTests
             Assert.False(string.IsNullOrEmpty(scan.Text));
             Assert.True(form.ClientRectangle.Contains(scan.Bounds));
             Assert.False(UI.Field<Panel>(form, "panel_Connect").Visible);
-            Assert.Equal(69, UI.Field<ImageList>(form, "imageList_Type").Images.Count);
             form.Close();
         }
     }

@@ -223,7 +223,8 @@ public unsafe class ViewerTests
     {
         using (Form1 form = Open(Box("stl")))
         {
-            Call(form, "GraphicDeleteModel");
+            LanguageTests.WhenOpen<MessageBoxForm>(form, box => UI.Field<Button>(box, "button_Yes").PerformClick());
+            UI.Field<Button>(form, "button_Delete").PerformClick();
             Assert.Equal(0, Module1.mesh_1->m_vertex_num);
             Assert.Equal(0, Module1.mesh_Merge->m_mesh.m_face_num);
             Assert.Equal(eFormMode.MODE_GRAPHIC_EMPTY, UI.Field<int>(form, "iFormMode"));

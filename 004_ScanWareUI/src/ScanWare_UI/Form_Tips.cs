@@ -293,8 +293,6 @@ namespace ScanWare_UI
             this.label_Video.Size = new System.Drawing.Size(67, 25);
             this.label_Video.TabIndex = 13;
             this.label_Video.Text = "Video";
-            this.label_Video.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.label_Video.Click += new System.EventHandler(this.label_Video_Click);
             // 
             // Form_Tips
             // 
@@ -355,15 +353,6 @@ namespace ScanWare_UI
         private void button_go_web_3_Click(object sender, EventArgs e)
         {
             Module1.cfg_PELVILIAProfile_Open("Tip3URL");
-        }
-
-        // The tips movie plays in Form_Movie's player.
-        private void label_Video_Click(object sender, EventArgs e)
-        {
-            using (Form_Movie movie = new Form_Movie())
-            {
-                movie.ShowDialog(this);
-            }
         }
     }//end of Form_Tips
 }//end of ScanWare_UI
