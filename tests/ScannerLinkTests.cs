@@ -192,7 +192,7 @@ public class ScannerLinkTests
     }
 
     [Fact]
-    public void CalibrationFailsTwiceWithRetryThenForGoodWhenTheTurntableRunsOffTime()
+    public void CalibrationClickedThroughFailsTwiceWithRetryThenForGood()
     {
         // A step of 10 ms: the full turn takes 2 s, not the 144 s of a sound turntable.
         using (Scanner scanner = new Scanner(7, "-s 10"))
@@ -200,27 +200,22 @@ public class ScannerLinkTests
         {
             cal.iDevicePort = 7;
             cal.Show();
-            Call(cal, "button_Run_Click", null, EventArgs.Empty);
+            UI.Click(cal, "button_Run");
             Assert.Equal("1", scanner.State("lcm_locked"));
             Assert.True(Until(() => UI.Field<Panel>(cal, "panel_Step").Visible, 10000));
             Assert.Equal("1", scanner.State("laser_homed"));
-            for (int i = 0; i < 4; i++)
+            foreach (string button in new[] { "button_Next", "button_Back", "button_Next", "button_Next", "button_Next", "button_Next", "button_TB_Next" })
             {
-                UI.Field<Button>(cal, "button_Next").PerformClick();
+                UI.Click(cal, button);
             }
-            Assert.True(UI.Field<Panel>(cal, "panel_Turntable").Visible);
-            UI.Field<Button>(cal, "button_TB_Next").PerformClick();
             for (int run = 0; run < 3; run++)
             {
                 Assert.True(Until(() => UI.Field<Panel>(cal, "panel_End").Visible, 15000));
                 Assert.Equal(run < 2, UI.Field<Button>(cal, "button_EndReCali").Visible);
                 Assert.Equal(20515, UI.Field<int>(cal, "iCali_ErrCode"));
-                if (run < 2)
-                {
-                    UI.Field<Button>(cal, "button_EndReCali").PerformClick();
-                }
+                UI.Click(cal, run < 2 ? "button_EndReCali" : "button_End");
             }
-            Assert.True(UI.Field<Button>(cal, "button_End").Visible);
+            Assert.Equal(DialogResult.OK, cal.DialogResult);
             Assert.Equal("0", scanner.State("lcm_locked"));
             Assert.Equal("0.00", scanner.State("turntable_angle"));
         }

@@ -490,6 +490,8 @@ namespace ScanWare_UI
 			panel_Turntable.Visible = false;
 			panel_Calibrating.Visible = false;
 			panel_End.Visible = true;
+			label_End.SendToBack();
+			this.ClientSize = new Size(504, 192);
 			if (iEndType == 0)
 			{
 				label_End.Text = StrTitle_CaliEnd + "\r\n\r\n" + StrContent_CaliEnd + "\r\n" + StrContent_ScanFinish;
@@ -517,6 +519,7 @@ namespace ScanWare_UI
 			panel_Step.Visible = iStep <= 4;
 			panel_Turntable.Visible = iStep == 5;
 			panel_Calibrating.Visible = iStep >= 6;
+			this.ClientSize = (iStep <= 4) ? new Size(588, 318) : new Size(504, 192);
 			if (iStep <= 4)
 			{
 				iCali_Mode = 0;
