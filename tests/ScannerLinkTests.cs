@@ -192,7 +192,7 @@ public class ScannerLinkTests
     }
 
     [Fact]
-    public void CalibrationClickedThroughFailsTwiceWithRetryThenForGood()
+    public void CalibrationClickedThroughFailsTwiceWithRetryThenForGoodAndWaitsForAnUnpluggedScanner()
     {
         // A step of 10 ms: the full turn takes 2 s, not the 144 s of a sound turntable.
         using (Scanner scanner = new Scanner(7, "-s 10"))
@@ -218,6 +218,17 @@ public class ScannerLinkTests
             Assert.Equal(DialogResult.OK, cal.DialogResult);
             Assert.Equal("0", scanner.State("lcm_locked"));
             Assert.Equal("0.00", scanner.State("turntable_angle"));
+        }
+        // Unplugged: the laser homing has no reply, so the steps wait, and Cancel ends it.
+        using (Form_Calibrate cal = new Form_Calibrate())
+        {
+            cal.iDevicePort = 7;
+            cal.Show();
+            UI.Click(cal, "button_Run");
+            Assert.False(Until(() => UI.Field<Panel>(cal, "panel_Step").Visible, 1000));
+            UI.Click(cal, "button_Cancel");
+            Assert.True(Until(() => UI.Field<Panel>(cal, "panel_End").Visible, 1000));
+            UI.Click(cal, "button_End");
         }
     }
 

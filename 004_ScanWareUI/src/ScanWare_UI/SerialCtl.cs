@@ -39,7 +39,7 @@ namespace ScanWare_UI
 
         /// <summary>
         /// Opens COM<iPort>; on Mono that is the path "COM<iPort>" in the current folder. A port
-        /// that does not open leaves _opened false.
+        /// that does not open leaves _opened false and no earlier reply in StrReceiveMsg.
         /// </summary>
         public SerialCtl(int iPort)
         {
@@ -56,6 +56,7 @@ namespace ScanWare_UI
             catch (Exception)
             {
                 _opened = false;
+                StrReceiveMsg = string.Empty;
             }
         }
 
