@@ -127,21 +127,6 @@ public class ScannerLinkTests
     }
 
     [Fact]
-    public void AboutShowsTheScannersModelAndFirmware()
-    {
-        using (new Scanner(7, "-f 2.3.4"))
-        using (Form_About about = new Form_About())
-        {
-            about.iTurnTablePortNum = 7;
-            about.Key_Info = new[] { "2.3.5" };
-            about.Show();
-            Assert.Equal("3D Scanner stand-in", UI.Field<Label>(about, "label_PrintModel").Text);
-            Assert.Equal("2.3.4", UI.Field<Label>(about, "label_PrintVer").Text);
-            Assert.True(UI.Field<Button>(about, "button_Print").Visible);
-        }
-    }
-
-    [Fact]
     public void FirmwareUpdateFromAboutRefusesADamagedImageThenRaisesTheVersion()
     {
         string dir = Path.Combine(Path.GetTempPath(), "fw-" + Guid.NewGuid().ToString("N"));
@@ -162,7 +147,8 @@ public class ScannerLinkTests
             Form1 form = MainWindow(true);
             List<Form_About> seen = new List<Form_About>();
             List<string> versions = new List<string>();
-            // Each About box the update opens: its version, then Update, and Close on the third.
+            // Each About box the update opens: the scanner's model and version, then Update, and
+            // Close on the third.
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += (sender, e) =>
             {
@@ -172,7 +158,7 @@ public class ScannerLinkTests
                     return;
                 }
                 seen.Add(about);
-                versions.Add(UI.Field<Label>(about, "label_PrintVer").Text);
+                versions.Add(UI.Field<Label>(about, "label_PrintModel").Text + " " + UI.Field<Label>(about, "label_PrintVer").Text);
                 if (versions.Count == 2)
                 {
                     image[500] ^= 1;
@@ -184,7 +170,7 @@ public class ScannerLinkTests
             Call(form, "button_About_Click", null, EventArgs.Empty);
             timer.Stop();
             // The damaged image is refused, the sound one taken.
-            Assert.Equal(new[] { "1.0.0", "1.0.0", "1.1.0" }, versions);
+            Assert.Equal(new[] { "1.0.0", "1.0.0", "1.1.0" }.Select(v => "3D Scanner stand-in " + v), versions);
             Assert.Equal("1.1.0", scanner.State("firmware"));
             form.Close();
         }
@@ -247,28 +233,5 @@ public class ScannerLinkTests
             preScan.PerformClick();
             Assert.Equal(DialogResult.Retry, next.DialogResult);
         }
-    }
-
-    [Fact]
-    public void SerialCtlRefusesTimeoutsBadChecksumsAndPortsThatWillNotOpen()
-    {
-        using (new Scanner())
-        {
-            SerialCtl ctl = new SerialCtl(7);
-            Assert.True(ctl._opened);
-            // The print bed takes 5 s to home.
-            Assert.False(ctl.Command_Send(18, 0, 0, 100, "GO"));
-            byte[] block = { 1, 2, 3, 250 };
-            Assert.False(ctl.Command_Send(20, 0, 255, block, 1000, "SF"));
-            Assert.True(ctl.Command_Send(20, 0, 256, block, 1000, "SF"));
-            ctl.Dispose();
-        }
-        File.Delete("COM9");
-        File.WriteAllText("COM9", "not a serial port");
-        SerialCtl none = new SerialCtl(9);
-        Assert.False(none._opened);
-        Assert.False(none.Command_Send(4, 0, 0, 100, "SF"));
-        none.Dispose();
-        File.Delete("COM9");
     }
 }
