@@ -226,6 +226,12 @@ public unsafe class EditTests
             Assert.True(UI.Field<Button>(form, "button_Info").Visible);
             Assert.True(UI.Field<Button>(form, "button_View").Enabled);
             Assert.False(UI.Field<Button>(form, "button_FlowNext").Visible);
+
+            // A second flow, ended at once by its Skip all steps.
+            Call(form, "button_FlowNext_Click", null, EventArgs.Empty);
+            Assert.True(UI.Field<Label>(form, "label_skipall").Enabled);
+            Call(form, "label_skipall_Click", null, EventArgs.Empty);
+            Assert.Equal(0, form.iFormStep);
             Close(form);
         }
     }

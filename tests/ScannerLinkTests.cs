@@ -226,20 +226,39 @@ public class ScannerLinkTests
         }
     }
 
+    // The scan tip, as the Scan button opens it: model 0 homes the print bed (Next), model 1 has it
+    // lowered by hand; then its pre-scan, the colour type and the pre-scan panel, whose Skip all goes
+    // on to the method panel, or for models 1 and 5 skips the whole pre-scan flow.
     [Fact]
-    public void PrescanHomesThePrintBedThenClosesWithThePreviewChoice()
+    public void PrescanHomesThePrintBedThenSkipAllGoesOnAsTheModelHasIt()
     {
-        using (Scanner scanner = new Scanner())
-        using (Form_Next next = new Form_Next())
+        UI.ChosenProfile();
+        Module1.cfg_PELVILIAProfile_Information_Save(1);
+        foreach (int model in new[] { 0, 1 })
         {
-            next.iDevicePort = 7;
-            next.bSkipInfo = true;
-            next.Show();
-            Button preScan = UI.Field<Button>(next, "button_Next_PreScan");
-            Assert.True(Until(() => preScan.Visible, 15000));
-            Assert.Equal("1", scanner.State("print_bed_homed"));
-            preScan.PerformClick();
-            Assert.Equal(DialogResult.Retry, next.DialogResult);
+            using (Scanner scanner = new Scanner(7, "-m " + model))
+            {
+                Form1 form = MainWindow(true);
+                System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+                timer.Tick += (sender, e) =>
+                {
+                    Form_Next next = Application.OpenForms.OfType<Form_Next>().FirstOrDefault();
+                    if (next != null)
+                    {
+                        new[] { "button_Next", "button_Next_PreScan" }.Select(name => UI.Field<Button>(next, name)).FirstOrDefault(b => b.Visible)?.PerformClick();
+                    }
+                };
+                timer.Start();
+                UI.Field<Button>(form, "button_Scan").PerformClick();
+                timer.Stop();
+                Assert.Equal(model == 0 ? "1" : "0", scanner.State("print_bed_homed"));
+                UI.Field<Button>(form, "button_NewColorOK").PerformClick();
+                Assert.True(UI.Field<Panel>(form, "Panel_Prescan").Visible);
+                UI.Field<Button>(form, "button_bSkipAll").PerformClick();
+                Assert.False(UI.Field<Panel>(form, "Panel_Prescan").Visible);
+                Assert.Equal(model == 0, UI.Field<Panel>(form, "Panel_Method").Visible);
+                form.Close();
+            }
         }
     }
 

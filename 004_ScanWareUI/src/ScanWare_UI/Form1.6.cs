@@ -417,6 +417,7 @@ namespace ScanWare_UI
                     VisibleSmoothModeUI(true);
                     EnabledSmoothModeUI(true);
                     label_skipall.Visible = true;
+                    label_skipall.Enabled = true;
                     break;
                 case 2:
                     VisibleSmoothModeUI(false);
@@ -431,12 +432,15 @@ namespace ScanWare_UI
 
         /// <summary>
         /// Ends the edit flow from any step: erasing closes, the model's holes are filled, the edit
-        /// buttons come back and the main menu is on. Outside the flow there is no step to skip.
+        /// buttons come back and the main menu is on. Outside the flow (step 0) it is the pre-scan
+        /// panel's Skip all of models 1 and 5 (button_bSkipAll_Click): the whole pre-scan flow is
+        /// skipped, its panels close with no scan.
         /// </summary>
         private void label_skipall_Click(object sender, EventArgs e)
         {
             if (iFormStep == 0)
             {
+                PreScan_Cancel_Click(sender, e);
                 return;
             }
             VisibleSmoothModeUI(false);
