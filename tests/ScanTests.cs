@@ -85,8 +85,10 @@ public unsafe class ScanTests
         }
     }
 
-    // Rescan, merged with this scan: the second scan's end opens Form_Align with both scans;
-    // Cancel there keeps the second scan, which gets its faces and its result.
+    // Rescan, merged with this scan: closed at its colour type, it leaves no merge waiting;
+    // cancelled mid-scan, the first scan again with its menu. Then the second scan's end opens
+    // Form_Align with both scans; Cancel there keeps the second scan, which gets its faces and its
+    // result.
     [Fact]
     public void MergeScanScansAgainAndOpensTheAlignmentWithBothScans()
     {
@@ -95,6 +97,21 @@ public unsafe class ScanTests
         {
             Assert.True(Until(() => Field<Panel>(form, "panel_InfoGroup").Visible));
             Field<Button>(form, "button_OK").PerformClick();
+            int faces = Module1.mesh_1->m_face_num;
+            Field<Button>(form, "button_Rescan").PerformClick();
+            Field<Button>(form, "button_MergeScan2").PerformClick();
+            Field<Button>(form, "button2").PerformClick();
+            Assert.False(Field<bool>(form, "bIsMergeScan"));
+            Field<Button>(form, "button_Rescan").PerformClick();
+            Field<Button>(form, "button_MergeScan2").PerformClick();
+            Field<Button>(form, "button_NewColorOK").PerformClick();
+            Field<Button>(form, "button_quick").PerformClick();
+            Assert.True(Until(() => Field<bool>(form, "bScanStartFlag") && Field<ProgressBar>(form, "progressBar_Scan").Value >= 20));
+            Field<Button>(form, "button_Cancel").PerformClick();
+            Assert.True(Until(() => Field<Button>(form, "button_Scan").Enabled));
+            Assert.Equal(eFormMode.NODE_GRAPHIC_SHOW, Field<int>(form, "iFormMode"));
+            Assert.Equal(faces, Module1.mesh_1->m_face_num);
+            Assert.True(Field<Button>(form, "button_Save").Enabled);
             bool bAlign = false;
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 300 };
             timer.Tick += (s, e) =>

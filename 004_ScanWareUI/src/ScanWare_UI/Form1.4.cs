@@ -834,7 +834,7 @@ namespace ScanWare_UI
 
         private void button2_Click(object sender, EventArgs e)
         {
-            VisibleTypeModeUI(false);
+            PreScan_Cancel_Click(sender, e);
         }
 
         private void pictureBox1_Click(object sender, EventArgs e)

@@ -9,8 +9,10 @@ namespace ScanWare_UI
     // The scan: colour type, method, progress, result, rescan and merge.
     public partial class Form1 : Form
     {
+        // The scan's way in closed with no scan: no merge is left waiting for one.
         private void PreScan_Cancel_Click(object sender, EventArgs e)
         {
+            bIsMergeScan = false;
             Scan_FlowClose();
         }
 
@@ -155,7 +157,6 @@ namespace ScanWare_UI
             fixed (float* point = points)
             {
                 Module1.MeshAddScanPoints(Module1.mesh_sample, point, points.Length / 3);
-                Module1.MeshAddScanPoints(&Module1.mesh_Merge->m_mesh, point, points.Length / 3);
             }
             progressBar_Scan.Value = e.ProgressPercentage;
             label_Percent.Text = e.ProgressPercentage + "%";
@@ -167,8 +168,8 @@ namespace ScanWare_UI
             WebCamBtm.CloseCapture();
             Scan_TurnTableCloseAllDevice(iTurnTablePortNum);
             VisibleScanModeUI(false);
-            // A scan cancelled, cut short or that saw nothing leaves the window empty.
-            if (bScanTaskCanceling || e.Error != null || (int)e.Result < iScanTotalFrame || Module1.mesh_Merge->m_mesh.m_vertex_num == 0)
+            // A scan cancelled, cut short or that saw nothing ends there (Scan_End).
+            if (bScanTaskCanceling || e.Error != null || (int)e.Result < iScanTotalFrame || Module1.mesh_sample->m_vertex_num == 0)
             {
                 bool bFailed = bScanTaskCanceling == false;
                 Scan_End();
@@ -178,7 +179,9 @@ namespace ScanWare_UI
                 }
                 return;
             }
-            // A merge scan's second scan goes with the first to Form_Align before the faces are built.
+            // The scan's points (the live view's) become the working model; a merge scan's second scan
+            // goes with the first to Form_Align before the faces are built.
+            Module1.MeshCopy(&Module1.mesh_Merge->m_mesh, Module1.mesh_sample);
             if (bIsMergeScan)
             {
                 Scan_MergeAlign();
@@ -186,14 +189,27 @@ namespace ScanWare_UI
             (bScanFastFlag ? backgroundWorker_FAST_FACE : backgroundWorker_SHOW_FACE).RunWorkerAsync();
         }
 
-        // The start state again: no model, the box where it stands at first.
+        // The start state again: no model, the box where it stands at first; or, after a merge scan's
+        // second scan, the first model shown with its menu, as before that scan.
         private void Scan_End()
         {
             bScanStartFlag = false;
             bScanTaskCanceling = false;
-            bIsMergeScan = false;
             timer_Scan.Enabled = false;
-            GraphicDeleteModel();
+            if (bIsMergeScan)
+            {
+                // At the resolution and smoothing it had.
+                int iReso = iResolution, iSmooth = trackBar_Smooth.Value;
+                GraphicModelShow();
+                iResolution = iReso;
+                SmoothSliderSet(iSmooth);
+                EnableMainMenuButtonStatus(true);
+            }
+            else
+            {
+                GraphicDeleteModel();
+            }
+            bIsMergeScan = false;
             VisibleCancelVideoUI();
         }
 
@@ -359,6 +375,7 @@ namespace ScanWare_UI
             }
             if (result != DialogResult.OK && result != DialogResult.Retry)
             {
+                PreScan_Cancel_Click(sender, e);
                 return;
             }
             // The colour type first; the pre-scan panel comes after it unless Scan now skips it.
@@ -370,7 +387,7 @@ namespace ScanWare_UI
 
         private void button_SelectMethod_Close_Click(object sender, EventArgs e)
         {
-            Scan_FlowClose();
+            PreScan_Cancel_Click(sender, e);
         }
 
         private void button_TypeAccept_Click(object sender, EventArgs e)
@@ -380,7 +397,7 @@ namespace ScanWare_UI
 
         private void button_TypeCancel_Click(object sender, EventArgs e)
         {
-            Scan_FlowClose();
+            PreScan_Cancel_Click(sender, e);
         }
 
         private void button_complete_Click(object sender, EventArgs e)
@@ -449,10 +466,15 @@ namespace ScanWare_UI
             }
             WebCam.StartCapture(objCameraR, g.iWidth, g.iHeight);
             WebCamBtm.StartCapture(objCameraL, g.iWidth, g.iHeight);
-            // The working model and the live view start empty.
+            // The live view starts empty, and so does the working model but for a merge scan's: it
+            // keeps the first model until the second scan is done.
             GraphicInitialize();
-            clear_mesh_Merge();
-            Module1.ewn(Module1.mesh_1);
+            Module1.ewn(Module1.mesh_sample);
+            if (bIsMergeScan == false)
+            {
+                clear_mesh_Merge();
+                Module1.ewn(Module1.mesh_1);
+            }
             GraphicModelSelectionClean();
             ScanCleanSceneView();
             if (Module1.pcImageGray == null)
