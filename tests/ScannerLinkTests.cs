@@ -92,6 +92,8 @@ public class ScannerLinkTests
             form = MainWindow(true);
             Assert.False(UI.Field<Panel>(form, "panel_Connect").Visible);
             Assert.True(UI.Field<Button>(form, "button_Scan").Enabled);
+            // No model yet to rescan, save or print.
+            Assert.False(UI.Field<Button>(form, "button_Save").Enabled);
             Assert.Equal(7, UI.Field<int>(form, "iTurnTablePortNum"));
             Assert.Equal("1.0.0", UI.Field<string>(form, "SDeviceVer"));
             using (new Scanner(8))

@@ -23,8 +23,9 @@ namespace ScanWare_UI
         }
 
         /// <summary>
-        /// The device part of the start, as chosen in Form_Selector: the all-in-one scanner, or a
-        /// handheld one that keeps only import, edit, save and print.
+        /// The device part of the start, as chosen in Form_Selector: the all-in-one scanner, with no
+        /// model yet to rescan, save or print, or a handheld one that keeps only import, edit, save
+        /// and print.
         /// </summary>
         private void Device_Start()
         {
@@ -34,6 +35,7 @@ namespace ScanWare_UI
             }
             else if (bGoAiO == true)
             {
+                EnableMainMenuButtonStatus(true);
                 button_AiO_Click_function();
             }
         }
