@@ -563,6 +563,7 @@ namespace ScanWare_UI
             base.StartPosition = FormStartPosition.CenterScreen;
             base.Text = "影像疊合";
             base.Load += new EventHandler(this.Form_Align_Load);
+            base.HandleDestroyed += new EventHandler(this.Form_Align_HandleDestroyed);
             base.Shown += new EventHandler(this.Form_Align_Shown);
             base.SizeChanged += new EventHandler(this.Form_Align_SizeChanged);
             base.Paint += new PaintEventHandler(this.Form_Align_Paint);
@@ -589,6 +590,13 @@ namespace ScanWare_UI
             bAlgProcess = false;
             bMergeComplete = false;
             Align_ViewInitialize();//Initialize MeshViewer1 and MeshViewer2
+        }
+
+        // The viewers go while the window they draw on is still there (under Mono, Dispose comes after
+        // it is gone).
+        private void Form_Align_HandleDestroyed(object sender, EventArgs e)
+        {
+            Align_MemoryClean();
         }
 
         private void Form_Align_Shown(object sender, EventArgs e)
