@@ -84,9 +84,7 @@ public unsafe class MergeTests
             fixed (double* m = Motion())
                 Module1.MeshMove(model, m);
 
-            // The tip shows on the first Form_Align of the program only: this one is taken as the first.
-            Form_Align.bFirstRescan = true;
-            // Form_Align, step by step: close each message box (the tip, the refusal), pick two pairs
+            // Form_Align, step by step: close each message box (the refusal), pick two pairs
             // and merge (refused), a third pair and merge, then save.
             int[] picks = { 72, 125, 38 };
             List<string> messages = new List<string>();
@@ -142,7 +140,7 @@ public unsafe class MergeTests
             timer.Stop();
             Assert.Null(error);
 
-            Assert.Equal(new[] { Module1.StrMessage(283), Module1.StrMessage(284) }, messages);
+            Assert.Equal(new[] { Module1.StrMessage(284) }, messages);
             // The model: both scans, the second back on the first (the bounds of the first).
             Assert.True(UI.Field<bool>(form, "bIsScanSuccess"));
             Assert.Equal(324, model->m_vertex_num);

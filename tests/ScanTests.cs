@@ -76,6 +76,8 @@ public unsafe class ScanTests
             }
             Assert.All(edges, edge => Assert.Contains((edge.Item2, edge.Item1), edges));
             AssertIdle(scanner);
+            // The ball passes the quality check.
+            Assert.True(QualityPassed(form));
 
             Field<Button>(form, "button_OK").PerformClick();
             Assert.False(Field<Panel>(form, "panel_InfoGroup").Visible);
@@ -157,24 +159,28 @@ public unsafe class ScanTests
         }
     }
 
-    [Fact]
-    public void QualityCheckPassesForASphereAndFailsForABox()
+    // The quality check's result, shown and closed as the user does.
+    static bool QualityPassed(Form1 form)
     {
-        foreach ((string shape, bool pass) in new[] { ("sphere:30", true), ("box:40x40x40", false) })
+        CheckBox show = Field<CheckBox>(form, "show_quality_result");
+        Assert.True(Until(() => show.Visible));
+        show.Checked = true;
+        Assert.True(Field<Panel>(form, "panel_quality_info").Visible);
+        bool pass = Field<PictureBox>(form, "pictureBox_pass").Visible;
+        Assert.NotEqual(pass, Field<PictureBox>(form, "pictureBox_fail").Visible);
+        Field<Button>(form, "button_ScanBall_OK").PerformClick();
+        Assert.False(Field<Panel>(form, "panel_quality_info").Visible);
+        return pass;
+    }
+
+    [Fact]
+    public void QualityCheckFailsForABox()
+    {
+        using (new Scanner(7, "-s 10 -o box:40x40x40"))
+        using (Form1 form = QuickScan())
         {
-            using (new Scanner(7, "-s 10 -o " + shape))
-            using (Form1 form = QuickScan())
-            {
-                CheckBox show = Field<CheckBox>(form, "show_quality_result");
-                Assert.True(Until(() => show.Visible));
-                show.Checked = true;
-                Assert.True(Field<Panel>(form, "panel_quality_info").Visible);
-                Assert.Equal(pass, Field<PictureBox>(form, "pictureBox_pass").Visible);
-                Assert.Equal(!pass, Field<PictureBox>(form, "pictureBox_fail").Visible);
-                Field<Button>(form, "button_ScanBall_OK").PerformClick();
-                Assert.False(Field<Panel>(form, "panel_quality_info").Visible);
-                EditTests.Close(form);
-            }
+            Assert.False(QualityPassed(form));
+            EditTests.Close(form);
         }
     }
 

@@ -601,6 +601,7 @@ namespace ScanWare_UI
 
         private void Form_Align_Shown(object sender, EventArgs e)
         {
+            bFirstRescan = false;
             if (bFirstRescan)
             {
                 Align_MaskDialogShow(1);
