@@ -2,7 +2,7 @@
 // on Mono. These types sit in namespace DeviceManagement, so ClassDeviceManagement's own code
 // finds them before the ones its `using System.Management;` brings in: no clash, and nothing
 // else changes. Only what that class uses: ManagementObjectSearcher(query).Get(), the collection
-// it returns, and ManagementObject["property"].
+// it returns, ManagementObject["property"], and Dispose of the searcher and its collection.
 //
 // The serial devices present are the ports "COM<n>" in the current folder (the program's folder,
 // where SerialCtl opens them) whose target exists. A device that says who it is in
@@ -30,7 +30,7 @@ namespace DeviceManagement
         }
     }
 
-    public class ManagementObjectCollection : IEnumerable
+    public class ManagementObjectCollection : IEnumerable, IDisposable
     {
         private readonly List<ManagementObject> objects;
 
@@ -43,9 +43,14 @@ namespace DeviceManagement
         {
             return objects.GetEnumerator();
         }
+
+        public void Dispose()
+        {
+            objects.Clear();
+        }
     }
 
-    public class ManagementObjectSearcher
+    public class ManagementObjectSearcher : IDisposable
     {
         private readonly string strClass;
 
@@ -87,6 +92,11 @@ namespace DeviceManagement
                 }
             }
             return new ManagementObjectCollection(found);
+        }
+
+        // A query holds no connection here: nothing to release.
+        public void Dispose()
+        {
         }
 
         private static Dictionary<string, string> ReadState(string path)

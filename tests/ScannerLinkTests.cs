@@ -100,6 +100,8 @@ public class ScannerLinkTests
             {
                 Call(form, "button_Connect_Click", null, EventArgs.Empty);
                 Assert.True(Shown(form, "label_ConTitleMulti"));
+                // Neither port is one of the known printers.
+                Assert.Equal(string.Empty, new DeviceManagement.ClassDeviceManagement().GetDeviceName());
             }
         }
         Call(form, "pictureBox_Connect_Click", null, EventArgs.Empty);

@@ -39,6 +39,8 @@ namespace DeviceManagement
                 DeviceNameList[i] = mo["Caption"].ToString();
                 i++;
             }
+            queryCollection.Dispose();
+            query.Dispose();
 
             // Always returns 0; the collected captions are not returned.
             return 0;
@@ -47,8 +49,8 @@ namespace DeviceManagement
         public string GetDeviceName()
         {
             string[] strDeviceName = { "MelvaVio, 3D Printer Da Vinci", "MelvaVio, 3D Printer Da Vinci F 2.1 Duo Plus" };
-            string[] DeviceId = new string[16];
-            string[] DeviceDescription = new string[16];
+            List<string> DeviceId = new List<string>();
+            List<string> DeviceDescription = new List<string>();
             int i = 0;
             int j = 0;
 
@@ -58,28 +60,27 @@ namespace DeviceManagement
 
             foreach (ManagementObject mo in queryCollection1)
             {
-                // At most 16 ports fit; a seventeenth throws IndexOutOfRangeException.
-                DeviceId[i] = mo["DeviceID"].ToString();
-                DeviceDescription[i] = mo["Description"].ToString();
+                DeviceId.Add(mo["DeviceID"].ToString());
+                DeviceDescription.Add(mo["Description"].ToString());
                 i++;
             }
+            queryCollection1.Dispose();
+            query1.Dispose();
 
-            // After the loops j is the index of the last match for the last port only, or
-            // strDeviceName.Length when that port matched nothing.
+            // The first port whose description is one of the known printers gives its name.
             for (int m = 0; m < i; m++)
             {
                 for (j = 0; j < strDeviceName.Length; j++)
                 {
                     if (DeviceDescription[m] == strDeviceName[j])
                     {
-                        break;
+                        return strDeviceName[j];
                     }
                 }
             }
 
-            // With no port or no match on the last port, j equals the array length and this throws
-            // IndexOutOfRangeException.
-            return strDeviceName[j];
+            // No port is one of the known printers.
+            return string.Empty;
         }
 
         /// <summary>
@@ -98,14 +99,16 @@ namespace DeviceManagement
             {
                 i++;
             }
+            queryCollection.Dispose();
+            query.Dispose();
 
             return i;
         }
 
         public int GetSerialPortValuebyName(string strDeviceName)
         {
-            string[] DeviceId = new string[16];
-            string[] DeviceDescription = new string[16];
+            List<string> DeviceId = new List<string>();
+            List<string> DeviceDescription = new List<string>();
             string str, strCOMNum;
             int i = 0;
             int j;
@@ -120,10 +123,12 @@ namespace DeviceManagement
 
             foreach (ManagementObject mo in queryCollection)
             {
-                DeviceId[i] = mo["DeviceID"].ToString();
-                DeviceDescription[i] = mo["Description"].ToString();
+                DeviceId.Add(mo["DeviceID"].ToString());
+                DeviceDescription.Add(mo["Description"].ToString());
                 i++;
             }
+            queryCollection.Dispose();
+            query.Dispose();
 
             for (int m = 0; m < i; m++)
             {
@@ -160,8 +165,8 @@ namespace DeviceManagement
         public int GetSerialPortValuebyPIDVID(int iVID, int iPID)
         {
             Console.WriteLine("Robin iVID= {0}, iPiD= {1}",iVID ,iPID);
-            string[] DeviceId = new string[16];
-            string[] PNPDeviceID = new string[16];
+            List<string> DeviceId = new List<string>();
+            List<string> PNPDeviceID = new List<string>();
             string str;
             string strHex;
             int i = 0;
@@ -180,10 +185,12 @@ namespace DeviceManagement
 
             foreach (ManagementObject mo in queryCollection)
             {
-                DeviceId[i] = mo["DeviceID"].ToString();
-                PNPDeviceID[i] = mo["PNPDeviceID"].ToString();
+                DeviceId.Add(mo["DeviceID"].ToString());
+                PNPDeviceID.Add(mo["PNPDeviceID"].ToString());
                 i++;
             }
+            queryCollection.Dispose();
+            query.Dispose();
 
             for (int m = 0; m < i; m++)
             {
@@ -232,8 +239,8 @@ namespace DeviceManagement
                         else
                             retVal = 0xFFFF;
                     }
-                    else
-                        retVal = 0; //parse COM input error;
+                    else if (bFirstMatch == false)
+                        retVal = 0; //parse COM input error; an earlier port's number stays
                 }
             }
 
