@@ -719,7 +719,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool gsk(Json.Value* self, Json.Value* other)
     {
-        return !gsm(other, self);
+        return !gsm(self, other);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]

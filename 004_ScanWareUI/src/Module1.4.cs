@@ -569,11 +569,12 @@ internal partial class Module1
             // This is the fixed cost of separators and brackets; for 3 children it is (3 - 1) * 2
             // + 4 = 8, and the measure of each rendered child is added to it.
             int lineLength = ((size - 1) << 1) + 4;
-            for (int index = 0; index < size && !isMultiLine; index++)
+            for (int index = 0; index < size; index++)
             {
                 hex(self, ibr(value, (uint)index));
                 lineLength += (int)frp(hfz((std.pd*)(((int)self) + 4), (uint)index));
-                isMultiLine = isMultiLine && hfh(self, ibr(value, (uint)index));
+                // A child with a comment before or after it also forces multi-line output.
+                isMultiLine = isMultiLine || hfh(self, ibr(value, (uint)index));
             }
             *((sbyte*)(((int)self) + 84)) = 0;
             // A single-line candidate becomes multi-line when its total length reaches the margin.
@@ -649,11 +650,11 @@ internal partial class Module1
             gul((std.pd*)self, (uint)size);
             *((sbyte*)(((int)self) + 80)) = (sbyte)((byte)1);
             int lineLength = ((size - 1) << 1) + 4;
-            for (int index = 0; index < size && !isMultiLine; index++)
+            for (int index = 0; index < size; index++)
             {
                 hfl(self, ibr(value, (uint)index));
                 lineLength += (int)frp(hfz((std.pd*)self, (uint)index));
-                isMultiLine = isMultiLine && hfv(self, ibr(value, (uint)index));
+                isMultiLine = isMultiLine || hfv(self, ibr(value, (uint)index));
             }
             *((sbyte*)(((int)self) + 80)) = 0;
             isMultiLine = isMultiLine || lineLength >= *((int*)(((int)self) + 0x30));
