@@ -148,6 +148,7 @@ public partial class Form1 : Form
         messageBoxForm.iTitleID = iTitleIdx;
         messageBoxForm.iBtn = iBtnIdx;
         DialogResult result = messageBoxForm.ShowDialog();
+        messageBoxForm.Dispose();
         // The dialog result is mapped to an int by Module1.ErrMessageResultParse, and that value
         // is what callers receive.
         int num = Module1.ErrMessageResultParse(result);

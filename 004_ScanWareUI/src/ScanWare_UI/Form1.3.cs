@@ -125,6 +125,7 @@ namespace ScanWare_UI
 			graphics = CreateGraphics();
 			Color backColor = BackColor;
 			graphics.Clear(backColor);
+			graphics.Dispose();
 			pictureBox_PointCloud.Visible = bEnable;
 			progressBar_Scan.Visible = bEnable;
 			label_Percent.Visible = bEnable;
@@ -573,7 +574,7 @@ namespace ScanWare_UI
 			}
 			button_About.Enabled = bEnable;
 			button_Scan.Enabled = bEnable;
-			button_Save.BackgroundImage = imageList_Type.Images[15];
+			button_Save.BackgroundImage = imageList_Type.Images[bEnable ? 12 : 15];
 			button_Save.Enabled = bEnable;
 		}
 

@@ -21,8 +21,10 @@ namespace ScanWare_UI
             {
                 Color backColor = this.BackColor;
                 graph.Clear(backColor);
+                graph.Dispose();
                 return;
             }
+            graph.Dispose();
             // The model is drawn immediately, and the redraw timer starts once more. That timer
             // repaints a single time and then stops itself, which covers anything painted over the
             // model after this call.
@@ -516,6 +518,7 @@ namespace ScanWare_UI
             Form_LoadingMaskEnable();
             Color backColor = this.BackColor;
             graph.Clear(backColor);
+            graph.Dispose();
             // The slider and the edit UI stay disabled for the whole run, so a second release
             // cannot start another smooth before this one finishes.
             trackBar_Smooth.Enabled = false;

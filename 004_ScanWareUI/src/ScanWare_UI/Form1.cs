@@ -565,7 +565,7 @@ namespace ScanWare_UI
                 pictureBox_Turntable.Visible = false;
                 button_Scan.Enabled = true;
                 label_NoTurntable_Title.Visible = false;
-                label_NoTurnTable.Visible = true;
+                label_NoTurnTable.Visible = false;
                 button_Scan.BackgroundImage = imageList_Type.Images[0];
             }
         }
@@ -754,7 +754,8 @@ namespace ScanWare_UI
                 Ctl.Dispose();
                 return (true);
             }
-            else return (false);
+            Ctl.Dispose();
+            return (false);
 
         }
         private unsafe int Scan_TurnTableCloseAllDevice(int iPort)
@@ -858,12 +859,11 @@ namespace ScanWare_UI
 
             bool bStatus = false;
 
-            Ctl = new SerialCtl(iPort);
-            // The port object is created before the range check, so the guard only controls
-            // whether a command is sent and Dispose is called. An angle of 0 sends command 15, and
+            // Ports at or above SW_HW_NOT_READY are not opened. An angle of 0 sends command 15, and
             // any other angle sends command 13.
             if (iPort < (int)Module1.SWARE_DEF.SW_HW_NOT_READY)
             {
+                Ctl = new SerialCtl(iPort);
                 if (iAngle == 0)
                 {
                     bStatus = Ctl.Command_Send(15, 0, 0, (int)Module1.SWARE_DEF.BDC_TIMEOUT, "SF");

@@ -162,7 +162,8 @@ namespace ScanWare_UI
                         if (section1 == -1)
                         {
                             section = str_msg.IndexOf("MCH");
-                            PrintModel = str_msg.Substring(section + 10, "0x".Length);
+                            if (section != -1 && str_msg.Length >= section + 12)
+                                PrintModel = str_msg.Substring(section + 10, "0x".Length);
 
                            result = false;
                         }
@@ -203,7 +204,8 @@ namespace ScanWare_UI
             {
                
 
-                NewStr = NewStr + stringArray[i];
+                // Three digits a part, so that 1.10.0 and 11.0.0 stay apart.
+                NewStr = NewStr + stringArray[i].PadLeft(3, '0');
                 i = i + 1;
             }
 

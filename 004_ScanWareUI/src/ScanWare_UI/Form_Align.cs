@@ -749,6 +749,7 @@ namespace ScanWare_UI
             this.bAlgProcess = true;
             // Clears with the current back colour, before BackColor is switched to grey below.
             graphics.Clear(base.BackColor);
+            graphics.Dispose();
             this.panel_LabImageMerge.Visible = false;
             this.panel_BtnImageMerge.Visible = false;
             this.panel_Merging.Visible = true;

@@ -161,14 +161,14 @@ namespace ScanWare_UI
 
         /// <summary>
         /// Homes the print plate or the laser before calibration. Runs on the worker thread,
-        /// reports one step per 200 ms poll, and returns false on cancel, timeout or a reply
-        /// without "SF".
+        /// reports one step per 200 ms poll, and returns false on cancel, timeout, a port that does
+        /// not open or a reply without "SF".
         /// </summary>
         bool Cal_CalbrationPrepare()
         {
             SerialCtl MoveLaserCtrl = null;
             int iCtrolTime = 0;
-            bool br = true;
+            bool br = false;
             int barder = 0;
 
             MoveLaserCtrl = new SerialCtl(iDevicePort);

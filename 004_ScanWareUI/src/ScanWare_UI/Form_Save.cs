@@ -85,8 +85,8 @@ namespace ScanWare_UI
 
         /// <summary>
         /// Applies the hover highlight to one option: grey background, black text and an overlay
-        /// image. It runs on every MouseMove, so each move reloads the resources. Values other than
-        /// 1, 2 or 3 change nothing.
+        /// image. It runs on every MouseMove; the image is loaded only while the option has none.
+        /// Values other than 1, 2 or 3 change nothing.
         /// </summary>
         private void DrawFormatPicttue(int iFormat)
         {
@@ -94,7 +94,8 @@ namespace ScanWare_UI
             switch (iFormat)
             {
                 case 1:
-                    this.pictureBox_Small.Image = (Image) resources.GetObject("pictureBox_Small.Image");
+                    if (this.pictureBox_Small.Image == null)
+                        this.pictureBox_Small.Image = (Image) resources.GetObject("pictureBox_Small.Image");
                     this.label_Small.BackColor = Color.FromArgb(0xad, 0xad, 0xad);
                     this.label_Small.ForeColor = Color.Black;
                     this.label_SmallInfo.BackColor = Color.FromArgb(0xad, 0xad, 0xad);
@@ -102,7 +103,8 @@ namespace ScanWare_UI
                     break;
 
                 case 2:
-                    this.pictureBox_Medium.Image = (Image) resources.GetObject("pictureBox_Small.Image");
+                    if (this.pictureBox_Medium.Image == null)
+                        this.pictureBox_Medium.Image = (Image) resources.GetObject("pictureBox_Small.Image");
                     this.label_Medium.BackColor = Color.FromArgb(0xad, 0xad, 0xad);
                     this.label_Medium.ForeColor = Color.Black;
                     this.label_MediumInfo.BackColor = Color.FromArgb(0xad, 0xad, 0xad);
@@ -110,7 +112,8 @@ namespace ScanWare_UI
                     break;
 
                 case 3:
-                    this.pictureBox_Large.Image = (Image) resources.GetObject("pictureBox_Small.Image");
+                    if (this.pictureBox_Large.Image == null)
+                        this.pictureBox_Large.Image = (Image) resources.GetObject("pictureBox_Small.Image");
                     this.label_Large.BackColor = Color.FromArgb(0xad, 0xad, 0xad);
                     this.label_Large.ForeColor = Color.Black;
                     this.label_LargeInfo.BackColor = Color.FromArgb(0xad, 0xad, 0xad);

@@ -233,18 +233,23 @@ namespace ScanWare_UI {
         private ImageList imageList_AIO;
         private void btn_SelectorHandheld_MouseLeave(object sender, EventArgs e)
         {
+            // Each Images[i] is a new copy: the one shown before is freed.
+            btn_SelectorHandheld.BackgroundImage.Dispose();
             btn_SelectorHandheld.BackgroundImage = imageList_Handheld.Images[0];
         }
         private void btn_SelectorAIO_MouseLeave(object sender, EventArgs e)
         {
+            btn_SelectorAIO.BackgroundImage.Dispose();
             btn_SelectorAIO.BackgroundImage = imageList_AIO.Images[0];
         }
         private void btn_SelectorAIO_MouseMove(object sender, MouseEventArgs e)
         {
+            btn_SelectorAIO.BackgroundImage.Dispose();
             btn_SelectorAIO.BackgroundImage = imageList_AIO.Images[1];
         }
         private void btn_SelectorHandheld_MouseMove(object sender, MouseEventArgs e)
         {
+            btn_SelectorHandheld.BackgroundImage.Dispose();
             btn_SelectorHandheld.BackgroundImage = imageList_Handheld.Images[1];
         }
         private void button_SelectorClose_Click(object sender, EventArgs e)

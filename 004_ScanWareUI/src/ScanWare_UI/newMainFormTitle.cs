@@ -126,14 +126,13 @@ namespace ScanWare_UI
         {
             if (this.bFormMoveFlag == true)
             {
-                // e.X and e.Y are relative to this control, which moves with the drag. Shifting by
-                // the distance from the grab point keeps that point under the cursor. For example,
-                // grabbed at x=10 with the mouse now at x=15, Left grows by 5.
-                int num = this.Location.X + (e.X - this.iCurrX);
-                int num2 = this.Location.Y + (e.Y - this.iCurrY);
-                // This moves this control within its parent, not the parent form.
-                this.Left = num;
-                this.Top = num2;
+                // e.X and e.Y are relative to this control, which moves with its form. Shifting the
+                // form by the distance from the grab point keeps that point under the cursor. For
+                // example, grabbed at x=10 with the mouse now at x=15, the form's Left grows by 5.
+                int num = this.ParentForm.Location.X + (e.X - this.iCurrX);
+                int num2 = this.ParentForm.Location.Y + (e.Y - this.iCurrY);
+                this.ParentForm.Left = num;
+                this.ParentForm.Top = num2;
             }
         }
 
