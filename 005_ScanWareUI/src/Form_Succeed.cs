@@ -352,6 +352,7 @@ namespace ScanWare_UI
 			// Three pixels above the OK button: 331 - 3 = 328.
 			line_2 = height_ButtonOK - 3;
 			e.Graphics.DrawLine(Pens.Gray, 10, line_2, width_Form - 10, line_2);
+			drawPen.Dispose();
 
 		}
 
