@@ -27,6 +27,9 @@ namespace WebCamManagement
                 setFrameSource(new CameraFrameSource(cra_Camera));
 
                 bNewCapture = false;
+                // No frame or count of the camera captured before.
+                _latestFrame = null;
+                iErrCount = 0;
 
                 iErrCountLimit = 10;
 
@@ -155,8 +158,7 @@ namespace WebCamManagement
             Bitmap cBitmap = null;
 
             // Each call that finds no frame newer than the last one counts up; once more than
-            // iErrCountLimit such calls happen in a row, null is returned even though a stale copy
-            // was made.
+            // iErrCountLimit such calls happen in a row, the stale copy is freed and null returned.
             if (bNewCapture == false)
             {
                 iErrCount++;
@@ -179,15 +181,17 @@ namespace WebCamManagement
                 else
                 {
                     // A clone is handed out so the caller owns its own bitmap while the callback
-                    // keeps replacing the latest frame.
-                    cBitmap = (Bitmap)_latestFrame.Clone();
+                    // keeps replacing the latest frame. The flag is cleared first, so a frame that
+                    // arrives during the clone counts as new at the next call.
                     bNewCapture = false;
+                    cBitmap = (Bitmap)_latestFrame.Clone();
                 }
                
             }
 
             if (iErrCount > iErrCountLimit)
             {
+                cBitmap.Dispose();
                 return null;
             }
 
