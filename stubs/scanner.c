@@ -4,7 +4,7 @@
  *
  * It opens a pseudo-terminal and links DIR/COM<PORT> (default ./COM7) to it: the program opens
  * "COM7" as a path relative to its folder, so that is its port (Mono also needs ../ptyfix.c).
- * It answers the serial protocol of SerialCtl (004_ScanWareUI/src/ScanWare_UI/SerialCtl.cs):
+ * It answers the serial protocol of SerialCtl (ScanWare_UI/SerialCtl.cs):
  *
  *   command  '@' + cmd, a, b as 4-byte little-endian ints, each turned into 8 bytes by set_uchar
  *            (high nibble + 97, then low nibble + 97), then the data bytes the same way, then '\n'
