@@ -3,8 +3,7 @@ using System.Windows.Forms;
 
 namespace ScanWare_UI
 {
-    // 005's version of Form_Setting, merged into 004's fuller one (ScanWare_UI/Form_Setting.cs):
-    // this piece keeps only what 004 lacks, the four-row language layout.
+    // The four-row language layout of Form_Setting.
     public partial class Form_Setting : System.Windows.Forms.Form
     {
         /// <summary>

@@ -3,8 +3,7 @@ using System.Windows.Forms;
 
 namespace ScanWare_UI
 {
-    // 005's version of Form_Next, merged into 004's fuller one (ScanWare_UI/Form_Next*.cs):
-    // this piece keeps only what 004 lacks, the four-row language layout.
+    // The four-row language layout of Form_Next.
     public partial class Form_Next : System.Windows.Forms.Form
     {
         /// <summary>
