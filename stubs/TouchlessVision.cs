@@ -1,4 +1,4 @@
-// Stand-in for Touchless.Vision, the camera library that 003_WebCamManagement
+// Stand-in for Touchless.Vision, the camera library that WebCamManagement/
 // (ClassWebCamManagement) captures through (not served by any package registry here).
 // Only what that class uses: CameraService.AvailableCameras; Camera.Name, CaptureWidth,
 // CaptureHeight, Fps, Dispose; CameraFrameSource(Camera), .Camera, .NewFrame,
