@@ -23,7 +23,6 @@ namespace DeviceManagement
         public int GetUSBPortInfo()
         {
             string[] DeviceNameList = new string[99];
-            string[] DeviceDescription = new string[99];
             int i = 0;
 
             ManagementObjectCollection queryCollection;

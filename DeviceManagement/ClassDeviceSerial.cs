@@ -1,21 +1,18 @@
 using System;
 using System.IO.Ports;
-using System.Management;
 
 namespace DeviceManagement
 {
 	public class ClassDeviceSerial
 	{
 		/// <summary>
-		/// Closes and disposes the given port; setting the parameter to null does not clear the
-		/// caller's reference.
+		/// Closes and disposes the given port; the caller's reference stays.
 		/// </summary>
 		public void ClosePort(SerialPort _SerialPort)
 		{
 			_SerialPort.Close();
 			GC.SuppressFinalize(this);
 			_SerialPort.Dispose();
-			_SerialPort = null;
 		}
 	}
 }
