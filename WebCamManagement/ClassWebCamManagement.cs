@@ -19,12 +19,12 @@ namespace WebCamManagement
         private int iErrCount;
 
 
-        private void startCapturing(Object ojbCamera, int iWidth, int iHeight)
+        private void startCapturing(Object objCamera, int iWidth, int iHeight)
         {
             try
             {
-                Camera cra_Camera = (Camera)ojbCamera;
-                setFrameSource(new CameraFrameSource(cra_Camera));
+                Camera camera = (Camera)objCamera;
+                setFrameSource(new CameraFrameSource(camera));
 
                 bNewCapture = false;
                 // No frame or count of the camera captured before.
@@ -43,7 +43,7 @@ namespace WebCamManagement
             {
                 // Any failure while configuring or starting releases the camera, leaving no frame
                 // source so GetImage returns null.
-                thrashOldCamera();
+                releaseOldCamera();
             }
         }
 
@@ -58,7 +58,7 @@ namespace WebCamManagement
         /// <summary>
         /// Unhooks the handler before disposing so no frame callback reaches a released camera.
         /// </summary>
-        void thrashOldCamera()
+        void releaseOldCamera()
         {
             if (_frameSource != null)
             {
@@ -68,7 +68,7 @@ namespace WebCamManagement
             }
         }
 
-        public void OnImageCaptured(Touchless.Vision.Contracts.IFrameSource frameSource, Frame frame, double fps)
+        public void OnImageCaptured(IFrameSource frameSource, Frame frame, double fps)
         {
             _latestFrame = frame.Image;
             bNewCapture = true;
@@ -89,21 +89,21 @@ namespace WebCamManagement
         public Object GetCameraObject(String strDeviceName)
         {
             bool bFound = false;
-            Object cra_Camera = new object();
+            Object objFound = new object();
 
             foreach (var camera in CameraService.AvailableCameras)
             {
                 // Later cameras with the same name overwrite earlier matches.
                 if (camera.Name == strDeviceName)
                 {
-                    cra_Camera = camera;
+                    objFound = camera;
                     bFound = true;
                 }
             }
 
             if (bFound == true)
             {
-                return cra_Camera;
+                return objFound;
             }
             else
             {
@@ -134,18 +134,18 @@ namespace WebCamManagement
         /// Does nothing while a frame source exists, so a new camera or resolution needs
         /// CloseCapture first.
         /// </summary>
-        public void StartCapture(Object ojbCamera, int iWidth, int iHeight)
+        public void StartCapture(Object objCamera, int iWidth, int iHeight)
         {
             if (_frameSource != null)
                 return;
 
-            thrashOldCamera();
-            startCapturing(ojbCamera, iWidth, iHeight);
+            releaseOldCamera();
+            startCapturing(objCamera, iWidth, iHeight);
         }
 
         public void CloseCapture()
         {
-            thrashOldCamera();
+            releaseOldCamera();
         }
 
         public Bitmap GetImage()
