@@ -18,16 +18,17 @@ internal partial class Module1 {
     /// where half = 2^(depth - 1). For example, depth 3 gives half 4, so every coordinate grows by
     /// 3. Depth 1 adds nothing. Depth 0 makes the shift count -1, which C# masks to 31.
     /// </summary>
-    internal static unsafe void eeb(ip* node, int* idx) {
+    internal static unsafe void OctNodeCenterIndex(ip* node, int* idx) {
         int half;
 
-        // The key is read as one 64-bit word. The depth sits in the bits masked by aja, and each
-        // coordinate is taken by its own shift and the aji mask.
+        // The key is read as one 64-bit word. The depth sits in the bits masked by
+        // OctNodeDepthMask, and each coordinate is taken by its own shift and the OctNodeOffsetMask
+        // mask.
         ulong key = (ulong)*(long*)node;
-        int depth = (int)key & aja;
-        *idx = (int)(key >> akf) & aji;
-        *(int*)((nint)idx + 4) = (int)(*(long*)node >>> ajj) & aji;
-        *(int*)((nint)idx + 8) = (int)(*(long*)node >>> aov) & aji;
+        int depth = (int)key & OctNodeDepthMask;
+        *idx = (int)(key >> OctNodeOffsetShift1) & OctNodeOffsetMask;
+        *(int*)((nint)idx + 4) = (int)(*(long*)node >>> OctNodeOffsetShift2) & OctNodeOffsetMask;
+        *(int*)((nint)idx + 8) = (int)(*(long*)node >>> OctNodeOffsetShift3) & OctNodeOffsetMask;
         // Shift binds looser than subtraction, so this is 1 << (depth - 1).
         half = 1 << depth - 1;
         *idx = *idx + (half - 1);
@@ -39,7 +40,7 @@ internal partial class Module1 {
     /// Scales a double vector by a float factor that is widened to double. Each component is read
     /// before it is written, so result may be the same vector as source.
     /// </summary>
-    internal static unsafe gv* eed(gv* source, gv* result, float scale) {
+    internal static unsafe gv* Point3Multiply(gv* source, gv* result, float scale) {
         *(double*)result = (double)scale * *(double*)source;
         *(double*)((nint)result + 8) = *(double*)((nint)source + 8) * (double)scale;
         *(double*)((nint)result + 16) = *(double*)((nint)source + 16) * (double)scale;
@@ -50,7 +51,7 @@ internal partial class Module1 {
     /// Narrows a double vector to float. Precision is lost, and values beyond the float range
     /// become infinity.
     /// </summary>
-    internal static unsafe go* eef(go* result, gv* source) {
+    internal static unsafe go* Point3Convert(go* result, gv* source) {
         *(float*)result = (float)*(double*)source;
         *(float*)((nint)result + 4) = (float)*(double*)((nint)source + 8);
         *(float*)((nint)result + 8) = (float)*(double*)((nint)source + 16);
@@ -80,19 +81,19 @@ internal partial class Module1 {
     }
 
     /// <summary>
-    /// Like eeb, but each coordinate grows by (depth - 1) + 2^(depth - 1) - 1, the same amount ekd
-    /// adds for depth - 1. For example, depth 3 gives 2 + 4 - 1 = 5. The shift is masked as in eeb
-    /// when depth is 0.
+    /// Like OctNodeCenterIndex, but each coordinate grows by (depth - 1) + 2^(depth - 1) - 1, the
+    /// same amount BinaryNodeCornerIndex adds for depth - 1. For example, depth 3 gives 2 + 4 - 1 =
+    /// 5. The shift is masked as in OctNodeCenterIndex when depth is 0.
     /// </summary>
-    internal static unsafe void eei(ip* node, int* idx) {
+    internal static unsafe void OctNodeCornerIndex(ip* node, int* idx) {
         int level;
         int width;
 
         ulong key = (ulong)*(long*)node;
-        int depth = (int)key & aja;
-        *idx = (int)(key >> akf) & aji;
-        *(int*)((nint)idx + 4) = (int)(*(long*)node >>> ajj) & aji;
-        *(int*)((nint)idx + 8) = (int)(*(long*)node >>> aov) & aji;
+        int depth = (int)key & OctNodeDepthMask;
+        *idx = (int)(key >> OctNodeOffsetShift1) & OctNodeOffsetMask;
+        *(int*)((nint)idx + 4) = (int)(*(long*)node >>> OctNodeOffsetShift2) & OctNodeOffsetMask;
+        *(int*)((nint)idx + 8) = (int)(*(long*)node >>> OctNodeOffsetShift3) & OctNodeOffsetMask;
         level = depth - 1;
         width = 1 << level;
         *idx = *idx + (level + width - 1);
@@ -112,7 +113,7 @@ internal partial class Module1 {
     /// Scales the float vector in place. The int factor is first turned into a float, so factors
     /// above 2^24 are rounded. Each product is formed in double and then rounded back to float.
     /// </summary>
-    internal static unsafe go* eek(go* vector, int scale) {
+    internal static unsafe go* Point3MultiplyAssign(go* vector, int scale) {
         float factor = scale;
         *(float*)vector = (float)((double)factor * (double)*(float*)vector);
         *(float*)((nint)vector + 4) = (float)((double)*(float*)((nint)vector + 4) * (double)factor);
@@ -124,30 +125,30 @@ internal partial class Module1 {
     /// Writes p = p1 x p2, each term formed in double and rounded to float. p must not overlap p1
     /// or p2, because x is written before y and z read p1 and p2 again.
     /// </summary>
-    internal static unsafe void een(go* p1, go* p2, go* p) {
+    internal static unsafe void Point3CrossProduct(go* p1, go* p2, go* p) {
         *(float*)p = (float)((double)*(float*)((nint)p1 + 4) * (double)*(float*)((nint)p2 + 8) - (double)*(float*)((nint)p1 + 8) * (double)*(float*)((nint)p2 + 4));
         *(float*)((nint)p + 4) = (float)((double)*(float*)((nint)p1 + 8) * (double)*(float*)p2 - (double)*(float*)p1 * (double)*(float*)((nint)p2 + 8));
         *(float*)((nint)p + 8) = (float)((double)*(float*)p1 * (double)*(float*)((nint)p2 + 4) - (double)*(float*)p2 * (double)*(float*)((nint)p1 + 4));
     }
 
-    internal static unsafe int* eeo(int* _Arg) => _Arg;
+    internal static unsafe int* StdForward(int* _Arg) => _Arg;
 
-    internal static unsafe CoredVertexIndex* eep(CoredVertexIndex* _Arg) => _Arg;
+    internal static unsafe CoredVertexIndex* StdForward(CoredVertexIndex* _Arg) => _Arg;
 
-    internal static unsafe ip.iq* eeq(ip.iq* _Arg) => _Arg;
+    internal static unsafe ip.iq* StdForward(ip.iq* _Arg) => _Arg;
 
-    internal static unsafe lm* eer(lm* _Arg) => _Arg;
+    internal static unsafe lm* StdForward(lm* _Arg) => _Arg;
 
-    internal static unsafe gp.gr* ees(gp.gr* _Arg) => _Arg;
+    internal static unsafe gp.gr* StdForward(gp.gr* _Arg) => _Arg;
 
-    internal static unsafe gp.gs* eet(gp.gs* _Arg) => _Arg;
+    internal static unsafe gp.gs* StdForward(gp.gs* _Arg) => _Arg;
 
     /// <summary>
     /// Copy-constructs a container into the storage at _Pdest. Its three words are zeroed first so
     /// the copy starts from an empty container. If dya throws, the finally runs the placement
     /// delete that pairs with this construction. A null _Pdest constructs nothing.
     /// </summary>
-    internal static unsafe void eey(std.ol* _Alval, std.nu* _Pdest, std.nu* _Src) {
+    internal static unsafe void AllocatorConstructValue(std.ol* _Alval, std.nu* _Pdest, std.nu* _Src) {
         std.nu* target;
 
         target = _Pdest;
@@ -171,7 +172,7 @@ internal partial class Module1 {
     /// Destroys the container. When the buffer word is set, it is detached through etz and then
     /// freed. All three words are zeroed afterwards, so a repeated destroy does nothing.
     /// </summary>
-    internal static unsafe void eez(std.ol* _Alval, std.nu* _Pdest) {
+    internal static unsafe void AllocatorDestroyValue(std.ol* _Alval, std.nu* _Pdest) {
         if (*(int*)_Pdest != 0) {
             etz((std._Container_base0*)_Pdest);
             delete(*(int*)_Pdest);
@@ -185,7 +186,7 @@ internal partial class Module1 {
     /// Placement construction through efb. A null _Pdest is skipped, and a throw reaches the paired
     /// placement delete.
     /// </summary>
-    internal static unsafe void efa(std.nx* _Alval, ip.iz* _Pdest, ip.iz* _Src) {
+    internal static unsafe void AllocatorConstructValue(std.nx* _Alval, ip.iz* _Pdest, ip.iz* _Src) {
         ip.iz* target;
 
         target = _Pdest;
@@ -222,7 +223,7 @@ internal partial class Module1 {
     /// Destroys the element by releasing its handle at offset 4. The handle is zeroed, so repeat
     /// calls do nothing.
     /// </summary>
-    internal static unsafe void efd(std.nx* _Alval, ip.iz* _Pdest) {
+    internal static unsafe void AllocatorDestroyValue(std.nx* _Alval, ip.iz* _Pdest) {
         uint handle;
 
         handle = (uint)*(int*)((nint)_Pdest + 4);
@@ -232,7 +233,7 @@ internal partial class Module1 {
         *(int*)((nint)_Pdest + 4) = 0;
     }
 
-    internal static unsafe void efe(std.nz* _Alval, ng* _Pdest, ng* _Src) {
+    internal static unsafe void AllocatorConstructValue(std.nz* _Alval, ng* _Pdest, ng* _Src) {
         ng* target;
 
         target = _Pdest;
@@ -249,9 +250,9 @@ internal partial class Module1 {
         }
     }
 
-    internal static unsafe void eff(std.nz* _Alval, ng* _Pdest) => doz(_Pdest, 0);
+    internal static unsafe void AllocatorDestroyValue(std.nz* _Alval, ng* _Pdest) => doz(_Pdest, 0);
 
-    internal static unsafe void efg(std.ob* _Alval, std.mv* _Pdest, std.mv* _Src) {
+    internal static unsafe void AllocatorConstructValue(std.ob* _Alval, std.mv* _Pdest, std.mv* _Src) {
         std.mv* target;
 
         target = _Pdest;
@@ -272,10 +273,10 @@ internal partial class Module1 {
     }
 
     /// <summary>
-    /// Unlike eez, this runs djp over the stored range before the buffer is freed, so the elements
-    /// are destroyed before their storage goes.
+    /// Unlike the std.nu AllocatorDestroyValue, this runs djp over the stored range before the
+    /// buffer is freed, so the elements are destroyed before their storage goes.
     /// </summary>
-    internal static unsafe void efh(std.ob* _Alval, std.mv* _Pdest) {
+    internal static unsafe void AllocatorDestroyValue(std.ob* _Alval, std.mv* _Pdest) {
         if (*(int*)_Pdest != 0) {
             etz((std._Container_base0*)_Pdest);
             djp(_Pdest, *(int*)_Pdest, *(int*)((nint)_Pdest + 4));
@@ -286,7 +287,7 @@ internal partial class Module1 {
         *(int*)((nint)_Pdest + 8) = 0;
     }
 
-    internal static unsafe void efi(std.od* _Alval, no* _Pdest, no* _Src) {
+    internal static unsafe void AllocatorConstructValue(std.od* _Alval, no* _Pdest, no* _Src) {
         no* target;
 
         target = _Pdest;
@@ -306,7 +307,7 @@ internal partial class Module1 {
     /// <summary>
     /// The handle lives at offset 4 of the element. It is zeroed after release.
     /// </summary>
-    internal static unsafe void efj(std.od* _Alval, no* _Pdest) {
+    internal static unsafe void AllocatorDestroyValue(std.od* _Alval, no* _Pdest) {
         uint handle;
         no* field;
 
@@ -318,12 +319,12 @@ internal partial class Module1 {
         *(int*)field = 0;
     }
 
-    internal static unsafe gp.IsoEdge* efk(gp.IsoEdge* _Arg) => _Arg;
+    internal static unsafe gp.IsoEdge* StdForward(gp.IsoEdge* _Arg) => _Arg;
 
-    internal static unsafe void efm(std.oh* _Alval, std.nd* _Pdest) {
+    internal static unsafe void AllocatorDestroyValue(std.oh* _Alval, std.nd* _Pdest) {
     }
 
-    internal static unsafe void efn(std.oj* _Alval, std.na* _Pdest, std.na* _Src) {
+    internal static unsafe void AllocatorConstructValue(std.oj* _Alval, std.na* _Pdest, std.na* _Src) {
         std.na* target;
 
         target = _Pdest;
@@ -333,7 +334,7 @@ internal partial class Module1 {
                 *(int*)_Pdest = 0;
                 *(int*)((nint)_Pdest + 4) = 0;
                 *(int*)((nint)_Pdest + 8) = 0;
-                ctb(_Pdest, _Src);
+                VectorMoveAssign(_Pdest, _Src);
             }
             constructed = true;
         } finally {
@@ -343,7 +344,7 @@ internal partial class Module1 {
         }
     }
 
-    internal static unsafe void efo(std.oj* _Alval, std.na* _Pdest) {
+    internal static unsafe void AllocatorDestroyValue(std.oj* _Alval, std.na* _Pdest) {
         if (*(int*)_Pdest != 0) {
             etz((std._Container_base0*)_Pdest);
             delete(*(int*)_Pdest);
@@ -353,76 +354,77 @@ internal partial class Module1 {
         *(int*)((nint)_Pdest + 8) = 0;
     }
 
-    internal static unsafe std.nu* efp(std.nu* _Arg) => _Arg;
+    internal static unsafe std.nu* StdForward(std.nu* _Arg) => _Arg;
 
-    internal static unsafe go* efq(go* self) => null;
+    internal static unsafe go* StdValType(go* self) => null;
 
-    internal static unsafe ip.iz* efs(ip.iz* _Arg) => _Arg;
+    internal static unsafe ip.iz* StdForward(ip.iz* _Arg) => _Arg;
 
-    internal static unsafe ng* eft(ng* _Arg) => _Arg;
+    internal static unsafe ng* StdForward(ng* _Arg) => _Arg;
 
-    internal static unsafe std.mv* efu(std.mv* _Arg) => _Arg;
+    internal static unsafe std.mv* StdForward(std.mv* _Arg) => _Arg;
 
-    internal static unsafe no* efv(no* _Arg) => _Arg;
+    internal static unsafe no* StdForward(no* _Arg) => _Arg;
 
-    internal static unsafe long* efy(long* self) => null;
+    internal static unsafe long* StdValType(long* self) => null;
 
     /// <summary>
     /// Copies [_First, _Last) of 8-byte values with memmove, so the ranges may overlap. For
     /// example, 3 values give 24 bytes. An empty range copies nothing and returns _Dest. The return
     /// value is the end of the written range.
     /// </summary>
-    internal static unsafe long* efz(long* _First, long* _Last, long* _Dest, std.qc* allocator, long* valueTag, std._Scalar_ptr_iterator_tag iteratorTag) {
+    internal static unsafe long* StdUninitializedCopy(long* _First, long* _Last, long* _Dest, std.qc* allocator, long* valueTag, std._Scalar_ptr_iterator_tag iteratorTag) {
         uint byteCount;
 
         byteCount = (uint)(int)(((nint)_Last - (nint)_First >> 3) * 8);
         return (long*)((nint)memmove((void*)_Dest, (void*)_First, byteCount) + (int)byteCount);
     }
 
-    internal static unsafe ip** ega(ip** self) => null;
+    internal static unsafe ip** StdValType(ip** self) => null;
 
     /// <summary>
-    /// Same as efz for 4-byte pointer slots. For example, 5 pointers give 20 bytes.
+    /// Same as the 8-byte StdUninitializedCopy, for 4-byte pointer slots. For example, 5 pointers
+    /// give 20 bytes.
     /// </summary>
-    internal static unsafe ip** egb(ip** _First, ip** _Last, ip** _Dest, std.mt* allocator, ip** valueTag, std._Scalar_ptr_iterator_tag iteratorTag) {
+    internal static unsafe ip** StdUninitializedCopy(ip** _First, ip** _Last, ip** _Dest, std.mt* allocator, ip** valueTag, std._Scalar_ptr_iterator_tag iteratorTag) {
         uint byteCount;
 
         byteCount = (uint)(int)(((nint)_Last - (nint)_First >> 2) * 4);
         return (ip**)((nint)memmove((void*)_Dest, (void*)_First, byteCount) + (int)byteCount);
     }
 
-    internal static unsafe std.hs* egi(std.hs* _Arg) => _Arg;
+    internal static unsafe std.hs* StdForward(std.hs* _Arg) => _Arg;
 
-    internal static unsafe std.ht* egj(std.ht* _Arg) => _Arg;
+    internal static unsafe std.ht* StdForward(std.ht* _Arg) => _Arg;
 
-    internal static unsafe std.hu* egk(std.hu* _Arg) => _Arg;
+    internal static unsafe std.hu* StdForward(std.hu* _Arg) => _Arg;
 
-    internal static unsafe void egl(std.qh* _Alval, std.hs* _Pdest) {
+    internal static unsafe void AllocatorDestroyValue(std.qh* _Alval, std.hs* _Pdest) {
     }
 
-    internal static unsafe void egn(std.qj* _Alval, std.ht* _Pdest) {
+    internal static unsafe void AllocatorDestroyValue(std.qj* _Alval, std.ht* _Pdest) {
     }
 
-    internal static unsafe void egp(std.ql* _Alval, std.hu* _Pdest) {
+    internal static unsafe void AllocatorDestroyValue(std.ql* _Alval, std.hu* _Pdest) {
     }
 
-    internal static unsafe std.jd* egu(std.jd* self) => null;
+    internal static unsafe std.jd* StdValType(std.jd* self) => null;
 
-    internal static unsafe std._Nonscalar_ptr_iterator_tag egv(std.jd* first, std.jd* last) {
+    internal static unsafe std._Nonscalar_ptr_iterator_tag StdPtrCategory(std.jd* first, std.jd* last) {
         std._Nonscalar_ptr_iterator_tag tag;
 
         return tag;
     }
 
-    internal static unsafe std.hs* egx(std.hs* _Arg) => _Arg;
+    internal static unsafe std.hs* StdMove(std.hs* _Arg) => _Arg;
 
-    internal static unsafe bool* egy(bool* _Arg) => _Arg;
+    internal static unsafe bool* StdForward(bool* _Arg) => _Arg;
 
-    internal static unsafe std.ht* ehb(std.ht* _Arg) => _Arg;
+    internal static unsafe std.ht* StdMove(std.ht* _Arg) => _Arg;
 
-    internal static unsafe std.hu* ehd(std.hu* _Arg) => _Arg;
+    internal static unsafe std.hu* StdMove(std.hu* _Arg) => _Arg;
 
-    internal static unsafe std._Nonscalar_ptr_iterator_tag ehf(hz* first, hz* last) {
+    internal static unsafe std._Nonscalar_ptr_iterator_tag StdPtrCategory(hz* first, hz* last) {
         std._Nonscalar_ptr_iterator_tag tag;
 
         return tag;
@@ -441,7 +443,7 @@ internal partial class Module1 {
     /// ranges work only when _Dest does not lie after _First. Returns the end of the destination.
     /// An empty range returns _Dest unchanged.
     /// </summary>
-    internal static unsafe std.jd* duo(std.jd* _First, std.jd* _Last, std.jd* _Dest, std._Nonscalar_ptr_iterator_tag iteratorTag) {
+    internal static unsafe std.jd* StdMoveRange(std.jd* _First, std.jd* _Last, std.jd* _Dest, std._Nonscalar_ptr_iterator_tag iteratorTag) {
         std.jd* current;
 
         if ((nint)_First != (nint)_Last) {
@@ -475,12 +477,12 @@ internal partial class Module1 {
         return _Dest;
     }
 
-    internal static unsafe void duq(hz* _First, hz* _Last, std.ri* _Al, std._Nonscalar_ptr_iterator_tag iteratorTag) {
+    internal static unsafe void StdDestroyRange(hz* _First, hz* _Last, std.ri* _Al, std._Nonscalar_ptr_iterator_tag iteratorTag) {
     }
 
-    internal static unsafe lb* ehh(lb* self) => null;
+    internal static unsafe lb* StdValType(lb* self) => null;
 
-    internal static unsafe std._Nonscalar_ptr_iterator_tag ehi(lb* first, lb* last) {
+    internal static unsafe std._Nonscalar_ptr_iterator_tag StdPtrCategory(lb* first, lb* last) {
         std._Nonscalar_ptr_iterator_tag tag;
 
         return tag;
@@ -498,7 +500,7 @@ internal partial class Module1 {
     /// Destroys each 16-byte container in the range. Each buffer is freed and all three words are
     /// zeroed.
     /// </summary>
-    internal static unsafe void dut(std.jd* _First, std.jd* _Last, std.rr* _Al, std._Nonscalar_ptr_iterator_tag iteratorTag) {
+    internal static unsafe void StdDestroyRange(std.jd* _First, std.jd* _Last, std.rr* _Al, std._Nonscalar_ptr_iterator_tag iteratorTag) {
         if ((nint)_First != (nint)_Last) {
             do {
                 if (*(int*)_First != 0) {
@@ -527,20 +529,20 @@ internal partial class Module1 {
 
     internal static unsafe std.bidirectional_iterator_tag* ehq(std.bidirectional_iterator_tag* self, std.ho* other) => self;
 
-    internal static unsafe std._Nonscalar_ptr_iterator_tag ehs(ia* first, ia* last) {
+    internal static unsafe std._Nonscalar_ptr_iterator_tag StdPtrCategory(ia* first, ia* last) {
         std._Nonscalar_ptr_iterator_tag tag;
 
         return tag;
     }
 
-    internal static unsafe void dva(ia* _First, ia* _Last, std.rn* _Al, std._Nonscalar_ptr_iterator_tag iteratorTag) {
+    internal static unsafe void StdDestroyRange(ia* _First, ia* _Last, std.rn* _Al, std._Nonscalar_ptr_iterator_tag iteratorTag) {
     }
 
     /// <summary>
     /// Elements are 8 bytes wide, and each one's handle is at offset 4. Every handle is released
     /// and zeroed.
     /// </summary>
-    internal static unsafe void dvc(lb* _First, lb* _Last, std.rb* _Al, std._Nonscalar_ptr_iterator_tag iteratorTag) {
+    internal static unsafe void StdDestroyRange(lb* _First, lb* _Last, std.rb* _Al, std._Nonscalar_ptr_iterator_tag iteratorTag) {
         uint handle;
         lb* field;
 
@@ -557,13 +559,13 @@ internal partial class Module1 {
         }
     }
 
-    internal static unsafe std._Nonscalar_ptr_iterator_tag eht(TriangleIndex* first, TriangleIndex* last) {
+    internal static unsafe std._Nonscalar_ptr_iterator_tag StdPtrCategory(TriangleIndex* first, TriangleIndex* last) {
         std._Nonscalar_ptr_iterator_tag tag;
 
         return tag;
     }
 
-    internal static unsafe void dvd(TriangleIndex* _First, TriangleIndex* _Last, std.rd* _Al, std._Nonscalar_ptr_iterator_tag iteratorTag) {
+    internal static unsafe void StdDestroyRange(TriangleIndex* _First, TriangleIndex* _Last, std.rd* _Al, std._Nonscalar_ptr_iterator_tag iteratorTag) {
     }
 
     internal static unsafe lb* ehu(lb* _First, lb* _Last, lb* _Dest, std.rb* _Al) {
@@ -574,12 +576,12 @@ internal partial class Module1 {
         return emn(_First, _Last, _Dest, _Al, 0, tag);
     }
 
-    internal static unsafe std.mv* ehv(std.mv* _Arg) => _Arg;
+    internal static unsafe std.mv* StdMove(std.mv* _Arg) => _Arg;
 
     /// <summary>
     /// Placement copy of one int. A null _Ptr stores nothing.
     /// </summary>
-    internal static unsafe void ehw(int* _Ptr, int* _Val) {
+    internal static unsafe void StdConstruct(int* _Ptr, int* _Val) {
         void* place;
         int* target;
 
@@ -598,13 +600,13 @@ internal partial class Module1 {
         }
     }
 
-    internal static unsafe void ehx(int* _Ptr) {
+    internal static unsafe void StdDestroy(int* _Ptr) {
     }
 
-    internal static unsafe void ehy(gw* _Ptr) {
+    internal static unsafe void StdDestroy(gw* _Ptr) {
     }
 
-    internal static unsafe void ehz(ip.iq* _Ptr) {
+    internal static unsafe void StdDestroy(ip.iq* _Ptr) {
         uint handle;
 
         handle = (uint)*(int*)((nint)_Ptr + 4);
@@ -614,10 +616,10 @@ internal partial class Module1 {
         *(int*)((nint)_Ptr + 4) = 0;
     }
 
-    internal static unsafe void eia(CoredVertexIndex* _Ptr) {
+    internal static unsafe void StdDestroy(CoredVertexIndex* _Ptr) {
     }
 
-    internal static unsafe void eib(lm* _Ptr) {
+    internal static unsafe void StdDestroy(lm* _Ptr) {
         uint handle;
         lm* field;
 
@@ -629,12 +631,12 @@ internal partial class Module1 {
         *(int*)field = 0;
     }
 
-    internal static unsafe void eic(gp.gr* _Ptr) {
+    internal static unsafe void StdDestroy(gp.gr* _Ptr) {
     }
 
-    internal static unsafe std.nu* eie(std.nu* _Arg) => _Arg;
+    internal static unsafe std.nu* StdMove(std.nu* _Arg) => _Arg;
 
-    internal static unsafe void eif(hz* _First, uint _Count, hz* _Pval, std.ri* _Al) {
+    internal static unsafe void StdUninitializedFillN(hz* _First, uint _Count, hz* _Pval, std.ri* _Al) {
         std._Nonscalar_ptr_iterator_tag tag;
         std._Nonscalar_ptr_iterator_tag blank;
 
@@ -642,7 +644,7 @@ internal partial class Module1 {
         emp(_First, _Count, _Pval, _Al, 0, tag);
     }
 
-    internal static unsafe void eig(ia* _First, uint _Count, ia* _Pval, std.rn* _Al) {
+    internal static unsafe void StdUninitializedFillN(ia* _First, uint _Count, ia* _Pval, std.rn* _Al) {
         std._Nonscalar_ptr_iterator_tag tag;
         std._Nonscalar_ptr_iterator_tag blank;
 
@@ -652,9 +654,9 @@ internal partial class Module1 {
 
     internal static unsafe float* eih(float* _Arg) => _Arg;
 
-    internal static unsafe go* eii(go* _Arg) => _Arg;
+    internal static unsafe go* StdForward(go* _Arg) => _Arg;
 
-    internal static unsafe void eij(TriangleIndex* _First, uint _Count, TriangleIndex* _Pval, std.rd* _Al) {
+    internal static unsafe void StdUninitializedFillN(TriangleIndex* _First, uint _Count, TriangleIndex* _Pval, std.rd* _Al) {
         std._Nonscalar_ptr_iterator_tag tag;
         std._Nonscalar_ptr_iterator_tag blank;
 
@@ -663,22 +665,22 @@ internal partial class Module1 {
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool eik(std.rr* _Left, std.rr* _Right) => false;
+    internal static unsafe bool AllocatorNotEqual(std.rr* _Left, std.rr* _Right) => false;
 
-    internal static unsafe std.jd* eil(std.jd* _Arg) => _Arg;
+    internal static unsafe std.jd* StdForward(std.jd* _Arg) => _Arg;
 
-    internal static unsafe std.qh* eim(std.qh* self, std.rt* other) => self;
+    internal static unsafe std.qh* AllocatorCopyConstruct(std.qh* self, std.rt* other) => self;
 
-    internal static unsafe std.qj* ein(std.qj* self, std.rx* other) => self;
+    internal static unsafe std.qj* AllocatorCopyConstruct(std.qj* self, std.rx* other) => self;
 
-    internal static unsafe std.ql* eio(std.ql* self, std.sb* other) => self;
+    internal static unsafe std.ql* AllocatorCopyConstruct(std.ql* self, std.sb* other) => self;
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool eip(std.qc* _Left, std.qc* _Right) => false;
+    internal static unsafe bool AllocatorNotEqual(std.qc* _Left, std.qc* _Right) => false;
 
-    internal static unsafe long* eiq(long* _Arg) => _Arg;
+    internal static unsafe long* StdForward(long* _Arg) => _Arg;
 
-    internal static unsafe hz* eir(hz* _Val) => _Val;
+    internal static unsafe hz* StdAddressOf(hz* _Val) => _Val;
 
     /// <summary>
     /// The allocator passed on sits 12 bytes into self.
@@ -693,7 +695,7 @@ internal partial class Module1 {
 
     internal static unsafe hz* eit(hz* _Val) => _Val;
 
-    internal static unsafe ia* eix(ia* _Val) => _Val;
+    internal static unsafe ia* StdAddressOf(ia* _Val) => _Val;
 
     /// <summary>
     /// The allocator passed on sits 12 bytes into self.
@@ -708,9 +710,9 @@ internal partial class Module1 {
 
     internal static unsafe ia* eiz(ia* _Val) => _Val;
 
-    internal static unsafe std.jd* ejd(std.jd* _Val) => _Val;
+    internal static unsafe std.jd* StdAddressOf(std.jd* _Val) => _Val;
 
-    internal static unsafe void eje(std.rr* _Alval, std.jd* _Pdest, std.jd* _Src) {
+    internal static unsafe void AllocatorConstructValue(std.rr* _Alval, std.jd* _Pdest, std.jd* _Src) {
         std.jd* target;
 
         target = _Pdest;
@@ -730,9 +732,9 @@ internal partial class Module1 {
         }
     }
 
-    internal static unsafe long* ejf(long* _Val) => _Val;
+    internal static unsafe long* StdAddressOf(long* _Val) => _Val;
 
-    internal static unsafe void ejg(std.qc* _Alval, long* _Pdest, long* _Src) {
+    internal static unsafe void AllocatorConstructValue(std.qc* _Alval, long* _Pdest, long* _Src) {
         long* target;
 
         target = _Pdest;
@@ -777,8 +779,8 @@ internal partial class Module1 {
     }
 
     /// <summary>
-    /// Same copy as efz, without the allocator and tag arguments. It returns _Dest plus the byte
-    /// count.
+    /// Same copy as the 8-byte StdUninitializedCopy, without the allocator and tag arguments. It
+    /// returns _Dest plus the byte count.
     /// </summary>
     internal static unsafe long* ejl(long* _First, long* _Last, long* _Dest) {
         uint byteCount;
@@ -788,11 +790,11 @@ internal partial class Module1 {
         return (long*)((int)byteCount + (nint)_Dest);
     }
 
-    internal static unsafe std.pi* ejn(std.pi* self, std.rt* other) => self;
+    internal static unsafe std.pi* AllocatorCopyConstruct(std.pi* self, std.rt* other) => self;
 
-    internal static unsafe std.pm* ejp(std.pm* self, std.rx* other) => self;
+    internal static unsafe std.pm* AllocatorCopyConstruct(std.pm* self, std.rx* other) => self;
 
-    internal static unsafe std.pr* ejr(std.pr* self, std.sb* other) => self;
+    internal static unsafe std.pr* AllocatorCopyConstruct(std.pr* self, std.sb* other) => self;
 
     /// <summary>
     /// Releases the handle at offset 4. Only when bit 0 of flags is set is self freed as well. self
@@ -832,10 +834,10 @@ internal partial class Module1 {
     }
 
     /// <summary>
-    /// Same construction as eje: zero the three words, copy through ekz, and run the paired
-    /// placement delete on a throw.
+    /// Same construction as the std.jd AllocatorConstructValue: zero the three words, copy through
+    /// ekz, and run the paired placement delete on a throw.
     /// </summary>
-    internal static unsafe void ejw(std.rr* self, std.jd* _Ptr, std.jd* _Val) {
+    internal static unsafe void AllocatorConstruct(std.rr* self, std.jd* _Ptr, std.jd* _Val) {
         std.jd* target;
 
         target = _Ptr;
@@ -863,13 +865,13 @@ internal partial class Module1 {
         return self;
     }
 
-    internal static unsafe void eka(std.qh* self, std.hs* _Ptr) {
+    internal static unsafe void AllocatorDestroy(std.qh* self, std.hs* _Ptr) {
     }
 
     /// <summary>
     /// Negates each component. Each one is read before it is written, so result may be source.
     /// </summary>
-    internal static unsafe go* ekb(go* source, go* result) {
+    internal static unsafe go* Point3Negate(go* source, go* result) {
         *(float*)result = -*(float*)source;
         *(float*)((nint)result + 4) = -*(float*)((nint)source + 4);
         *(float*)((nint)result + 8) = -*(float*)((nint)source + 8);
@@ -880,21 +882,21 @@ internal partial class Module1 {
     /// Address of double component i. There is no bounds check. Vectors here hold 3 doubles, so i
     /// must be 0 to 2. For example, i = 2 gives offset 16.
     /// </summary>
-    internal static unsafe double* ekc(gv* vector, int i) => (double*)(i * 8 + (nint)vector);
+    internal static unsafe double* Point3ElementAt(gv* vector, int i) => (double*)(i * 8 + (nint)vector);
 
     /// <summary>
     /// Adds 2^depth + depth - 1 to offset. For example, depth 2 and offset 3 give 3 + 4 + 2 - 1 =
     /// 8. Depth 0 returns offset unchanged.
     /// </summary>
-    internal static int ekd(int depth, int offset) => offset + ((1 << depth) + depth) - 1;
+    internal static int BinaryNodeCornerIndex(int depth, int offset) => offset + ((1 << depth) + depth) - 1;
 
-    internal static unsafe void ekg(std.qj* self, std.ht* _Ptr) {
+    internal static unsafe void AllocatorDestroy(std.qj* self, std.ht* _Ptr) {
     }
 
-    internal static unsafe void ekj(std.ql* self, std.hu* _Ptr) {
+    internal static unsafe void AllocatorDestroy(std.ql* self, std.hu* _Ptr) {
     }
 
-    internal static unsafe void ekk(std.nx* self, ip.iz* _Ptr, ip.iz* _Val) {
+    internal static unsafe void AllocatorConstruct(std.nx* self, ip.iz* _Ptr, ip.iz* _Val) {
         ip.iz* target;
 
         target = _Ptr;
@@ -911,7 +913,7 @@ internal partial class Module1 {
         }
     }
 
-    internal static unsafe void ekl(std.nx* self, ip.iz* _Ptr) {
+    internal static unsafe void AllocatorDestroy(std.nx* self, ip.iz* _Ptr) {
         uint handle;
 
         handle = (uint)*(int*)((nint)_Ptr + 4);
@@ -921,7 +923,7 @@ internal partial class Module1 {
         *(int*)((nint)_Ptr + 4) = 0;
     }
 
-    internal static unsafe void ekm(std.nz* self, ng* _Ptr, ng* _Val) {
+    internal static unsafe void AllocatorConstruct(std.nz* self, ng* _Ptr, ng* _Val) {
         ng* target;
 
         target = _Ptr;
@@ -938,9 +940,9 @@ internal partial class Module1 {
         }
     }
 
-    internal static unsafe void ekn(std.nz* self, ng* _Ptr) => doz(_Ptr, 0);
+    internal static unsafe void AllocatorDestroy(std.nz* self, ng* _Ptr) => doz(_Ptr, 0);
 
-    internal static unsafe void eko(std.ob* self, std.mv* _Ptr, std.mv* _Val) {
+    internal static unsafe void AllocatorConstruct(std.ob* self, std.mv* _Ptr, std.mv* _Val) {
         std.mv* target;
 
         target = _Ptr;
@@ -961,9 +963,10 @@ internal partial class Module1 {
     }
 
     /// <summary>
-    /// As in efh, the stored elements are destroyed through djp before the buffer is freed.
+    /// As in the std.mv AllocatorDestroyValue, the stored elements are destroyed through djp before
+    /// the buffer is freed.
     /// </summary>
-    internal static unsafe void ekp(std.ob* self, std.mv* _Ptr) {
+    internal static unsafe void AllocatorDestroy(std.ob* self, std.mv* _Ptr) {
         if (*(int*)_Ptr != 0) {
             etz((std._Container_base0*)_Ptr);
             djp(_Ptr, *(int*)_Ptr, *(int*)((nint)_Ptr + 4));
@@ -974,7 +977,7 @@ internal partial class Module1 {
         *(int*)((nint)_Ptr + 8) = 0;
     }
 
-    internal static unsafe void ekq(std.od* self, no* _Ptr, no* _Val) {
+    internal static unsafe void AllocatorConstruct(std.od* self, no* _Ptr, no* _Val) {
         no* target;
 
         target = _Ptr;
@@ -991,7 +994,7 @@ internal partial class Module1 {
         }
     }
 
-    internal static unsafe void ekr(std.od* self, no* _Ptr) {
+    internal static unsafe void AllocatorDestroy(std.od* self, no* _Ptr) {
         uint handle;
         no* field;
 
@@ -1003,10 +1006,10 @@ internal partial class Module1 {
         *(int*)field = 0;
     }
 
-    internal static unsafe void ekt(std.oh* self, std.nd* _Ptr) {
+    internal static unsafe void AllocatorDestroy(std.oh* self, std.nd* _Ptr) {
     }
 
-    internal static unsafe void eku(std.oj* self, std.na* _Ptr, std.na* _Val) {
+    internal static unsafe void AllocatorConstruct(std.oj* self, std.na* _Ptr, std.na* _Val) {
         std.na* target;
 
         target = _Ptr;
@@ -1016,7 +1019,7 @@ internal partial class Module1 {
                 *(int*)_Ptr = 0;
                 *(int*)((nint)_Ptr + 4) = 0;
                 *(int*)((nint)_Ptr + 8) = 0;
-                ctb(_Ptr, _Val);
+                VectorMoveAssign(_Ptr, _Val);
             }
             constructed = true;
         } finally {
@@ -1026,7 +1029,7 @@ internal partial class Module1 {
         }
     }
 
-    internal static unsafe void ekv(std.oj* self, std.na* _Ptr) {
+    internal static unsafe void AllocatorDestroy(std.oj* self, std.na* _Ptr) {
         if (*(int*)_Ptr != 0) {
             etz((std._Container_base0*)_Ptr);
             delete(*(int*)_Ptr);
@@ -1040,7 +1043,7 @@ internal partial class Module1 {
     /// Zeroes the three words before dya copies, so a throw leaves an empty container for the
     /// paired placement delete.
     /// </summary>
-    internal static unsafe void ekw(std.ol* self, std.nu* _Ptr, std.nu* _Val) {
+    internal static unsafe void AllocatorConstruct(std.ol* self, std.nu* _Ptr, std.nu* _Val) {
         std.nu* target;
 
         target = _Ptr;
@@ -1060,7 +1063,7 @@ internal partial class Module1 {
         }
     }
 
-    internal static unsafe void ekx(std.ol* self, std.nu* _Ptr) {
+    internal static unsafe void AllocatorDestroy(std.ol* self, std.nu* _Ptr) {
         if (*(int*)_Ptr != 0) {
             etz((std._Container_base0*)_Ptr);
             delete(*(int*)_Ptr);
@@ -1070,7 +1073,7 @@ internal partial class Module1 {
         *(int*)((nint)_Ptr + 8) = 0;
     }
 
-    internal static unsafe void exg(std.qc* self, long* _Ptr, long* _Val) {
+    internal static unsafe void AllocatorConstruct(std.qc* self, long* _Ptr, long* _Val) {
         long* target;
 
         target = _Ptr;
