@@ -6,7 +6,7 @@ partial class Module1
     /// 3840 * 4 = 63432, then three 1920-float blocks ending at 86472. Moving any block means
     /// updating every offset after it.
     /// </summary>
-    internal unsafe static OneLaserLine* ghr(OneLaserLine* a, OneLaserLine* b)
+    internal unsafe static OneLaserLine* OneLaserLineAssign(OneLaserLine* a, OneLaserLine* b)
     {
         *(float*)a = *(float*)b;
         *((byte*)a + (int)4) = *((byte*)b + (int)4);
@@ -38,51 +38,51 @@ partial class Module1
         }
         return a;
     }
-    internal unsafe static std._Nonscalar_ptr_iterator_tag ghs(std.ka* a, fPointXYZ** b)
+    internal unsafe static std._Nonscalar_ptr_iterator_tag StdPtrCategory(std.ka* a, fPointXYZ** b)
     {
         std._Nonscalar_ptr_iterator_tag zero = default(std._Nonscalar_ptr_iterator_tag);
         return zero;
     }
-    internal unsafe static ply_vertex_* ghu(ply_vertex_* _Arg)
+    internal unsafe static ply_vertex_* StdForward(ply_vertex_* _Arg)
     {
         ply_vertex_* a = _Arg;
         return a;
     }
-    internal unsafe static ply_face_* ghv(ply_face_* _Arg)
+    internal unsafe static ply_face_* StdForward(ply_face_* _Arg)
     {
         ply_face_* a = _Arg;
         return a;
     }
-    internal unsafe static void ghw(std.mq* _Alval, cv.ko* _Pdest)
+    internal unsafe static void AllocatorDestroyValue(std.mq* _Alval, cv.ko* _Pdest)
     {
-        Module1.gim(_Alval, _Pdest);
+        Module1.AllocatorDestroy(_Alval, _Pdest);
     }
-    internal unsafe static void ghx(std.mk* _Alval, ply_vertex_* _Pdest)
+    internal unsafe static void AllocatorDestroyValue(std.mk* _Alval, ply_vertex_* _Pdest)
     {
-        Module1.gij(_Alval, _Pdest);
+        Module1.AllocatorDestroy(_Alval, _Pdest);
     }
-    internal unsafe static void ghy(std.mm* _Alval, ply_face_* _Pdest)
+    internal unsafe static void AllocatorDestroyValue(std.mm* _Alval, ply_face_* _Pdest)
     {
-        Module1.gik(_Alval, _Pdest);
+        Module1.AllocatorDestroy(_Alval, _Pdest);
     }
     /// <summary>
     /// Always returns null, whatever a is.
     /// </summary>
-    internal unsafe static OneLaserLine* ghz(OneLaserLine* a)
+    internal unsafe static OneLaserLine* StdValType(OneLaserLine* a)
     {
         OneLaserLine* zero = null;
         return zero;
     }
-    internal unsafe static OneLaserLine* gib(OneLaserLine* _Arg)
+    internal unsafe static OneLaserLine* StdForward(OneLaserLine* _Arg)
     {
         OneLaserLine* a = _Arg;
         return a;
     }
-    internal unsafe static void gic(std.mo* _Alval, OneLaserLine* _Pdest)
+    internal unsafe static void AllocatorDestroyValue(std.mo* _Alval, OneLaserLine* _Pdest)
     {
-        Module1.gil(_Alval, _Pdest);
+        Module1.AllocatorDestroy(_Alval, _Pdest);
     }
-    internal unsafe static cv.ko* gie(cv.ko* _Arg)
+    internal unsafe static cv.ko* StdForward(cv.ko* _Arg)
     {
         cv.ko* a = _Arg;
         return a;
@@ -90,7 +90,7 @@ partial class Module1
     /// <summary>
     /// Always returns null.
     /// </summary>
-    internal unsafe static ply_vertex_* gif(ply_vertex_* a)
+    internal unsafe static ply_vertex_* StdValType(ply_vertex_* a)
     {
         ply_vertex_* zero = null;
         return zero;
@@ -98,49 +98,49 @@ partial class Module1
     /// <summary>
     /// Always returns null.
     /// </summary>
-    internal unsafe static ply_face_* gih(ply_face_* a)
+    internal unsafe static ply_face_* StdValType(ply_face_* a)
     {
         ply_face_* zero = null;
         return zero;
     }
-    internal unsafe static void gij(std.mk* a, ply_vertex_* _Ptr)
+    internal unsafe static void AllocatorDestroy(std.mk* a, ply_vertex_* _Ptr)
     {
-        Module1.gin(_Ptr);
+        Module1.StdDestroy(_Ptr);
     }
-    internal unsafe static void gik(std.mm* a, ply_face_* _Ptr)
+    internal unsafe static void AllocatorDestroy(std.mm* a, ply_face_* _Ptr)
     {
-        Module1.gio(_Ptr);
+        Module1.StdDestroy(_Ptr);
     }
-    internal unsafe static void gil(std.mo* a, OneLaserLine* _Ptr)
+    internal unsafe static void AllocatorDestroy(std.mo* a, OneLaserLine* _Ptr)
     {
-        Module1.gip(_Ptr);
+        Module1.StdDestroy(_Ptr);
     }
-    internal unsafe static void gim(std.mq* a, cv.ko* _Ptr)
+    internal unsafe static void AllocatorDestroy(std.mq* a, cv.ko* _Ptr)
     {
-        Module1.giq(_Ptr);
+        Module1.StdDestroy(_Ptr);
     }
-    internal unsafe static void gin(ply_vertex_* _Ptr)
-    {
-        return;
-    }
-    internal unsafe static void gio(ply_face_* _Ptr)
+    internal unsafe static void StdDestroy(ply_vertex_* _Ptr)
     {
         return;
     }
-    internal unsafe static void gip(OneLaserLine* _Ptr)
+    internal unsafe static void StdDestroy(ply_face_* _Ptr)
     {
-        Module1.gir(_Ptr, 0U);
         return;
     }
-    internal unsafe static void giq(cv.ko* _Ptr)
+    internal unsafe static void StdDestroy(OneLaserLine* _Ptr)
+    {
+        Module1.OneLaserLineDeletingDestructor(_Ptr, 0U);
+        return;
+    }
+    internal unsafe static void StdDestroy(cv.ko* _Ptr)
     {
         return;
     }
     /// <summary>
-    /// Runs fmb on the record and frees the memory only when bit 0 of b is set. gip passes 0, so
-    /// records are destroyed in place without freeing.
+    /// Runs fmb on the record and frees the memory only when bit 0 of b is set. StdDestroy for a
+    /// OneLaserLine passes 0, so records are destroyed in place without freeing.
     /// </summary>
-    internal unsafe static void* gir(OneLaserLine* a, uint b)
+    internal unsafe static void* OneLaserLineDeletingDestructor(OneLaserLine* a, uint b)
     {
         Module1.fmb(a);
         if ((b & 1U) != 0U) {
@@ -156,7 +156,7 @@ partial class Module1
     /// bytes per element gives a row of 1920 bytes, so the end is data + 921600 and offset 28 is
     /// data + 921600 - 1920 + 1920.
     /// </summary>
-    internal unsafe static cv.Mat* ejc(cv.Mat* a, int rows, int cols, int type, void* data, uint step)
+    internal unsafe static cv.Mat* CvMatConstruct(cv.Mat* a, int rows, int cols, int type, void* data, uint step)
     {
         *(int*)a = (type & 4095) + 1124007936;
         *(int*)((byte*)a + (int)4) = 2;
@@ -197,27 +197,27 @@ partial class Module1
         *(int*)((byte*)a + (int)28) = *(int*)((byte*)a + (int)32) - (int)step + (int)num1;
         return a;
     }
-    internal unsafe static std.at* dsj(std.at* _Ostr, byte _Ch)
+    internal unsafe static std.at* OstreamInsertChar(std.at* _Ostr, byte _Ch)
     {
-        std.at* atPointer = Module1.dsj(_Ostr, (sbyte)_Ch);
+        std.at* atPointer = Module1.OstreamInsertChar(_Ostr, (sbyte)_Ch);
         return atPointer;
     }
-    internal unsafe static Json.Features* giu(Json.Features* a)
+    internal unsafe static Json.Features* JsonFeaturesConstruct(Json.Features* a)
     {
         *(sbyte*)a = 1;
         *((sbyte*)a + (int)1) = 0;
         return a;
     }
-    internal unsafe static Json.Features* giv(Json.Features* a)
+    internal unsafe static Json.Features* JsonFeaturesAll(Json.Features* a)
     {
-        Module1.giu(a);
+        Module1.JsonFeaturesConstruct(a);
         Json.Features* feature = a;
         return feature;
     }
     /// <summary>
     /// True when c equals any of the other characters.
     /// </summary>
-    internal unsafe static bool gix(sbyte c, sbyte c1, sbyte c2, sbyte c3, sbyte c4)
+    internal unsafe static bool JsonReaderIn(sbyte c, sbyte c1, sbyte c2, sbyte c3, sbyte c4)
     {
         int num;
         if (c != c1 && c != c2 && c != c3 && c != c4) {
@@ -229,7 +229,7 @@ partial class Module1
         bool flag = num != 0;
         return flag;
     }
-    internal unsafe static bool gix(sbyte c, sbyte c1, sbyte c2, sbyte c3, sbyte c4, sbyte c5)
+    internal unsafe static bool JsonReaderIn(sbyte c, sbyte c1, sbyte c2, sbyte c3, sbyte c4, sbyte c5)
     {
         int num;
         if (c != c1 && c != c2 && c != c3 && c != c4 && c != c5) {
@@ -244,7 +244,7 @@ partial class Module1
     /// <summary>
     /// True when a CR or LF occurs anywhere in [begin, end); an empty range gives false.
     /// </summary>
-    internal unsafe static bool giy(sbyte* begin, sbyte* end)
+    internal unsafe static bool JsonContainsNewLine(sbyte* begin, sbyte* end)
     {
         while ((begin < end) && !((*begin == 10) || (*begin == 13))) {
             begin = begin + 1;
@@ -252,7 +252,7 @@ partial class Module1
         bool flag = ((begin < end) && ((*begin == 10) || (*begin == 13))) ? true : false;
         return flag;
     }
-    internal unsafe static void gjb(std.nm* a)
+    internal unsafe static void StackDestroy(std.nm* a)
     {
         Module1.gkr((std.np*)a);
     }
@@ -260,19 +260,19 @@ partial class Module1
     /// The document is copied into the reader's string at offset 48 first, so the begin and end
     /// pointers refer to that copy, not to the caller's string.
     /// </summary>
-    internal unsafe static bool gjc(Json.Reader* a, std.ew* document, Json.Value* root, bool collectComments)
+    internal unsafe static bool JsonReaderParse(Json.Reader* a, std.ew* document, Json.Value* root, bool collectComments)
     {
         Module1.fyj((std.ew*)((byte*)a + (int)48), document);
         sbyte* pointer = Module1.fxv((std.ew*)((byte*)a + (int)48));
         sbyte* pointer1 = pointer + (int)Module1.frp((std.ew*)((byte*)a + (int)48));
-        bool flag = Module1.gjc(a, pointer, pointer1, root, collectComments);
+        bool flag = Module1.JsonReaderParse(a, pointer, pointer1, root, collectComments);
         return flag;
     }
     /// <summary>
     /// When the flag at offset 124 is set, tokens of type 12 are read and dropped until another
     /// type appears.
     /// </summary>
-    internal unsafe static void gje(Json.Reader* a, Json.Reader.Token* token)
+    internal unsafe static void JsonReaderSkipCommentTokens(Json.Reader* a, Json.Reader.Token* token)
     {
         if (*((byte*)a + (int)124) != 0) {
             do {
@@ -289,7 +289,7 @@ partial class Module1
     /// '*' (42) for a block comment, '/' (47) for a line comment. Anything else, or an unterminated
     /// block, returns false.
     /// </summary>
-    internal unsafe static bool gjj(Json.Reader* a)
+    internal unsafe static bool JsonReaderReadComment(Json.Reader* a)
     {
         bool flag;
         // Start of the comment, one character back to include the '/' already read.
@@ -301,7 +301,7 @@ partial class Module1
         }
         else {
             if (num1 == 47) {
-                flag = Module1.gjm(a);
+                flag = Module1.JsonReaderReadCppStyleComment(a);
             }
         }
         if (!flag) {
@@ -311,10 +311,10 @@ partial class Module1
             Json.CommentPlacement commentPlacement = Json.CommentPlacement.commentBefore;
             // The comment goes after the last value (offset 88) only if no CR or LF lies between
             // that value's end and the comment start.
-            if ((*(int*)((byte*)a + (int)88) != 0) && !Module1.giy((sbyte*)*(int*)((byte*)a + (int)88), num)) {
+            if ((*(int*)((byte*)a + (int)88) != 0) && !Module1.JsonContainsNewLine((sbyte*)*(int*)((byte*)a + (int)88), num)) {
                 // A block comment that itself spans lines stays before the next value even when it
                 // starts on the value's line.
-                if ((num1 != 42) || !Module1.giy(num, (sbyte*)*(int*)((byte*)a + (int)84))) {
+                if ((num1 != 42) || !Module1.JsonContainsNewLine(num, (sbyte*)*(int*)((byte*)a + (int)84))) {
                     commentPlacement = Json.CommentPlacement.commentAfterOnSameLine;
                 }
             }
@@ -326,7 +326,7 @@ partial class Module1
     /// Consumes to the end of the line, including the CR or LF itself. Always returns true, even
     /// when input ends before a line break.
     /// </summary>
-    internal unsafe static bool gjm(Json.Reader* a)
+    internal unsafe static bool JsonReaderReadCppStyleComment(Json.Reader* a)
     {
         sbyte num;
         while (*(int*)((byte*)a + (int)84) != *(int*)((byte*)a + (int)80)) {
@@ -343,7 +343,7 @@ partial class Module1
     /// character, so an escaped quote does not end the string. Returns true only if the last
     /// character read was '"' (34); empty remaining input leaves num at 0 and returns false.
     /// </summary>
-    internal unsafe static bool gjo(Json.Reader* a)
+    internal unsafe static bool JsonReaderReadString(Json.Reader* a)
     {
         sbyte num = 0;
         while (*(int*)((byte*)a + (int)84) != *(int*)((byte*)a + (int)80)) {
@@ -361,12 +361,12 @@ partial class Module1
         bool flag = num1 != 0;
         return flag;
     }
-    internal unsafe static Json.Reader.ErrorInfo* gjx(Json.Reader.ErrorInfo* a)
+    internal unsafe static Json.Reader.ErrorInfo* JsonErrorInfoConstruct(Json.Reader.ErrorInfo* a)
     {
         Module1.fiu((std.ew*)((byte*)a + (int)12));
         return a;
     }
-    internal unsafe static void gjy(Json.Reader.ErrorInfo* a)
+    internal unsafe static void JsonErrorInfoDestroy(Json.Reader.ErrorInfo* a)
     {
         Module1.fjc((std.ew*)((byte*)a + (int)12));
         return;
@@ -375,15 +375,15 @@ partial class Module1
     /// Records the error with no extra location, then returns whatever skipping to skipUntilToken
     /// returns.
     /// </summary>
-    internal unsafe static bool gka(Json.Reader* a, std.ew* message, Json.Reader.Token* token, Json.Reader.TokenType skipUntilToken)
+    internal unsafe static bool JsonReaderAddErrorAndRecover(Json.Reader* a, std.ew* message, Json.Reader.Token* token, Json.Reader.TokenType skipUntilToken)
     {
         Module1.gjw(a, message, token, 0);
         bool flag = Module1.gjz(a, skipUntilToken);
         return flag;
     }
-    internal unsafe static Json.Value* gkb(Json.Reader* a)
+    internal unsafe static Json.Value* JsonReaderCurrentValue(Json.Reader* a)
     {
-        Json.Value* value = *Module1.gkp((std.nm*)a);
+        Json.Value* value = *Module1.StackTop((std.nm*)a);
         return value;
     }
     /// <summary>
@@ -391,7 +391,7 @@ partial class Module1
     /// LF. Example: in "ab\r\ncd", the 'd' is at line 2, column 2. Scanning stops at the buffer end
     /// (offset 80) even if location lies beyond it.
     /// </summary>
-    internal unsafe static void gkd(Json.Reader* a, sbyte* location, int* line, int* column)
+    internal unsafe static void JsonReaderGetLocationLineAndColumn(Json.Reader* a, sbyte* location, int* line, int* column)
     {
         sbyte* pointer = (sbyte*)*(int*)((byte*)a + (int)76);
         sbyte* pointer1 = pointer;
@@ -415,26 +415,26 @@ partial class Module1
         *line = *line + 1;
         return;
     }
-    internal unsafe static void gkf(std.nn* a)
+    internal unsafe static void DequeIteratorDestroy(std.nn* a)
     {
         Module1.ecb((std._Iterator_base12*)a);
         return;
     }
-    internal unsafe static std.ew* gki(std.ew* a, sbyte* _Ptr)
+    internal unsafe static std.ew* StringAppend(std.ew* a, sbyte* _Ptr)
     {
         std.ew* ewPointer = Module1.fix(a, _Ptr);
         return ewPointer;
     }
-    internal unsafe static void gkj(std.ew* a, uint _Newsize)
+    internal unsafe static void StringResize(std.ew* a, uint _Newsize)
     {
-        Module1.gkj(a, _Newsize, 0);
+        Module1.StringResize(a, _Newsize, 0);
         return;
     }
     /// <summary>
     /// Does nothing when the request is below the length at offset 16 or equal to the value at
     /// offset 20.
     /// </summary>
-    internal unsafe static void gkk(std.ew* a, uint _Newcap)
+    internal unsafe static void StringReserve(std.ew* a, uint _Newcap)
     {
         if ((uint)*(int*)((byte*)a + 16) <= _Newcap && (uint)*(int*)((byte*)a + (int)20) != _Newcap) {
             uint num = (uint)*(int*)((byte*)a + (int)16);
@@ -444,64 +444,64 @@ partial class Module1
         }
         return;
     }
-    internal unsafe static bool gkl(std.ew* a)
+    internal unsafe static bool StringEmpty(std.ew* a)
     {
         int num;
         num = ((*(int*)((byte*)a + 16) != 0) ? 0 : 1);
         bool flag = num != 0;
         return flag;
     }
-    internal unsafe static std.nm* gkm(std.nm* a)
+    internal unsafe static std.nm* StackConstruct(std.nm* a)
     {
         Module1.glf((std.np*)a);
         return a;
     }
-    internal unsafe static void gkn(std.nm* a, Json.Value** _Val)
+    internal unsafe static void StackPush(std.nm* a, Json.Value** _Val)
     {
-        Module1.glg((std.np*)a, Module1.gni(_Val));
+        Module1.glg((std.np*)a, Module1.StdForward(_Val));
         return;
     }
-    internal unsafe static bool gko(std.nm* a)
+    internal unsafe static bool StackEmpty(std.nm* a)
     {
-        bool flag = Module1.glh((std.np*)a);
+        bool flag = Module1.DequeEmpty((std.np*)a);
         return flag;
     }
-    internal unsafe static Json.Value** gkp(std.nm* a)
+    internal unsafe static Json.Value** StackTop(std.nm* a)
     {
         Json.Value** valuePointer = Module1.gli((std.np*)a);
         return valuePointer;
     }
-    internal unsafe static void gkq(std.nm* a)
+    internal unsafe static void StackPop(std.nm* a)
     {
         Module1.glj((std.np*)a);
         return;
     }
-    internal unsafe static uint gkx(std.nq* a)
+    internal unsafe static uint DequeSize(std.nq* a)
     {
         uint num = (uint)*(int*)((byte*)a + 16);
         return num;
     }
-    internal unsafe static void gkz(std.nq* a)
+    internal unsafe static void DequeDestroy(std.nq* a)
     {
         Module1.glo(a);
         return;
     }
-    internal unsafe static std.nn* glb(std.nn* a)
+    internal unsafe static std.nn* DequeIteratorIncrement(std.nn* a)
     {
         *(int*)((byte*)a + 8) = *(int*)((byte*)a + 8) + 1;
         std.nn* nnPointer = a;
         return nnPointer;
     }
-    internal unsafe static bool glc(std.nn* a, std.nn* _Right)
+    internal unsafe static bool DequeIteratorNotEqual(std.nn* a, std.nn* _Right)
     {
         int num;
-        num = ((!Module1.glt(a, _Right)) ? 1 : 0);
+        num = ((!Module1.DequeIteratorEqual(a, _Right)) ? 1 : 0);
         bool flag = num != 0;
         return flag;
     }
-    internal unsafe static void gld(std.nv* a)
+    internal unsafe static void DequeIteratorDestroy(std.nv* a)
     {
-        Module1.gkf((std.nn*)a);
+        Module1.DequeIteratorDestroy((std.nn*)a);
         return;
     }
     internal unsafe static std.ew* fix(std.ew* a, sbyte* _Ptr)
@@ -513,7 +513,7 @@ partial class Module1
     /// Shrinking erases from _Newsize to the end. Growing appends (_Newsize - length) copies of
     /// _Ch. The two-argument form pads with 0.
     /// </summary>
-    internal unsafe static void gkj(std.ew* a, uint _Newsize, sbyte _Ch)
+    internal unsafe static void StringResize(std.ew* a, uint _Newsize, sbyte _Ch)
     {
         if (_Newsize <= (uint)*(int*)((byte*)a + 16)) {
             Module1.fit(a, _Newsize, uint.MaxValue);
@@ -526,7 +526,7 @@ partial class Module1
     /// <summary>
     /// Empty when the count at offset 16 is zero.
     /// </summary>
-    internal unsafe static bool glh(std.np* a)
+    internal unsafe static bool DequeEmpty(std.np* a)
     {
         int num;
         num = ((*(int*)((byte*)a + 16) != 0) ? 0 : 1);
@@ -535,24 +535,24 @@ partial class Module1
     }
     /// <summary>
     /// Grows the deque's pointer map. The growth is at least half the current map size and never
-    /// below 8, as long as that still fits under gmg. Example: a map of 8 slots with _Count 1 grows
-    /// by 8 to 16 slots. The old map is released only if one exists, and is then replaced by the
-    /// new one.
+    /// below 8, as long as that still fits under DequeMaxSize. Example: a map of 8 slots with
+    /// _Count 1 grows by 8 to 16 slots. The old map is released only if one exists, and is then
+    /// replaced by the new one.
     /// </summary>
-    internal unsafe static void gln(std.nq* a, uint _Count)
+    internal unsafe static void DequeGrowMap(std.nq* a, uint _Count)
     {
-        if (((uint)(Module1.gmg(a) - *(int*)((byte*)a + (int)8)) < _Count)) {
+        if (((uint)(Module1.DequeMaxSize(a) - *(int*)((byte*)a + (int)8)) < _Count)) {
             Module1.gmk(a);
         }
         uint num = (uint)*(int*)((byte*)a + (int)8) / 2U;
         if (num < 8U) {
             num = 8U;
         }
-        if (_Count < num && (uint)*(int*)((byte*)a + (int)8) <= Module1.gmg(a) - num) {
+        if (_Count < num && (uint)*(int*)((byte*)a + (int)8) <= Module1.DequeMaxSize(a) - num) {
             _Count = num;
         }
         uint num1 = (uint)*(int*)((byte*)a + (int)12);
-        Json.Reader.ErrorInfo** errorInfoPointer = Module1.gmn((std.oi*)((byte*)a + (int)21), (uint)*(int*)((byte*)a + (int)8) + _Count);
+        Json.Reader.ErrorInfo** errorInfoPointer = Module1.AllocatorAllocate((std.oi*)((byte*)a + (int)21), (uint)*(int*)((byte*)a + (int)8) + _Count);
         Json.Reader.ErrorInfo** errorInfoPointer1 = (Json.Reader.ErrorInfo**)((byte*)errorInfoPointer + (int)(num1 * 4U));
         errorInfoPointer1 = Module1.gns((Json.Reader.ErrorInfo**)(*(int*)((byte*)a + (int)4) + (int)(num1 * 4U)), (Json.Reader.ErrorInfo**)(*(int*)((byte*)a + (int)4) + *(int*)((byte*)a + (int)8) * 4), errorInfoPointer1, (std.oi*)((byte*)a + (int)21));
         // Entries from the offset at 12 onward move first. The leading entries are then either
@@ -570,21 +570,21 @@ partial class Module1
         }
         Module1.gnu((Json.Reader.ErrorInfo**)(*(int*)((byte*)a + (int)4) + (int)(num1 * 4U)), (Json.Reader.ErrorInfo**)(*(int*)((byte*)a + (int)4) + *(int*)((byte*)a + (int)8) * 4), (std.oi*)((byte*)a + (int)21));
         if (*(int*)((byte*)a + (int)4) != 0) {
-            Module1.gmm((std.oi*)((byte*)a + (int)21), (Json.Reader.ErrorInfo**)*(int*)((byte*)a + (int)4), (uint)*(int*)((byte*)a + (int)8));
+            Module1.AllocatorDeallocate((std.oi*)((byte*)a + (int)21), (Json.Reader.ErrorInfo**)*(int*)((byte*)a + (int)4), (uint)*(int*)((byte*)a + (int)8));
         }
         *(int*)((byte*)a + (int)4) = (int)errorInfoPointer;
         *(int*)((byte*)a + 8) = *(int*)((byte*)a + 8) + (int)_Count;
         return;
     }
-    internal unsafe static std.nr* glr(std.nr* a)
+    internal unsafe static std.nr* AllocatorCreate(std.nr* a)
     {
         return a;
     }
-    internal unsafe static std.nr* glr(std.nr* a, std.nr* b)
+    internal unsafe static std.nr* AllocatorCreate(std.nr* a, std.nr* b)
     {
         return a;
     }
-    internal unsafe static Json.Reader.ErrorInfo* gls(std.nr* a, uint _Count)
+    internal unsafe static Json.Reader.ErrorInfo* AllocatorAllocate(std.nr* a, uint _Count)
     {
         Json.Reader.ErrorInfo* errorInfoPointer = Module1.gny(_Count, 0);
         return errorInfoPointer;
@@ -592,42 +592,43 @@ partial class Module1
     /// <summary>
     /// Iterators are equal when their positions at offset 8 match.
     /// </summary>
-    internal unsafe static bool glt(std.nn* a, std.nn* _Right)
+    internal unsafe static bool DequeIteratorEqual(std.nn* a, std.nn* _Right)
     {
-        Module1.gmo(a, _Right);
+        Module1.DequeIteratorCompat(a, _Right);
         int num;
         num = ((*(int*)((byte*)a + 8) != *(int*)((byte*)_Right + 8)) ? 0 : 1);
         bool flag = num != 0;
         return flag;
     }
-    internal unsafe static void glv(std.of* a)
+    internal unsafe static void DequeIteratorDestroy(std.of* a)
     {
-        Module1.glx((std.og*)a);
+        Module1.DequeIteratorDestroy((std.og*)a);
         return;
     }
-    internal unsafe static std.nv* glw(std.nv* a, std.nv* b)
+    internal unsafe static std.nv* DequeIteratorConstruct(std.nv* a, std.nv* b)
     {
         Module1.gle((std.nn*)a, (std.nn*)b);
         return a;
     }
-    internal unsafe static void glx(std.og* a)
+    internal unsafe static void DequeIteratorDestroy(std.og* a)
     {
         Module1.ecb((std._Iterator_base12*)a);
         return;
     }
     /// <summary>
-    /// Same map growth as gln, for the Json.Value* deque, whose maximum comes from gmw / 4.
+    /// Same map growth as the ErrorInfo DequeGrowMap, for the Json.Value* deque, whose maximum
+    /// comes from DequeMaxSize / 4.
     /// </summary>
-    internal unsafe static void glz(std.np* a, uint _Count)
+    internal unsafe static void DequeGrowMap(std.np* a, uint _Count)
     {
-        if (((uint)(Module1.gmw(a) / 4U - *(int*)((byte*)a + (int)8)) < _Count)) {
+        if (((uint)(Module1.DequeMaxSize(a) / 4U - *(int*)((byte*)a + (int)8)) < _Count)) {
             Module1.gmx(a);
         }
         uint num = (uint)*(int*)((byte*)a + (int)8) / 2U;
         if (num < 8U) {
             num = 8U;
         }
-        if (_Count < num && (uint)*(int*)((byte*)a + (int)8) <= Module1.gmw(a) / 4U - num) {
+        if (_Count < num && (uint)*(int*)((byte*)a + (int)8) <= Module1.DequeMaxSize(a) / 4U - num) {
             _Count = num;
         }
         uint num1 = (uint)*(int*)((byte*)a + (int)12) / 4U;
@@ -646,21 +647,21 @@ partial class Module1
         }
         Module1.gob((Json.Value***)(*(int*)((byte*)a + (int)4) + (int)(num1 * 4U)), (Json.Value***)(*(int*)((byte*)a + (int)4) + *(int*)((byte*)a + (int)8) * 4), (std.oh*)((byte*)a + (int)21));
         if (*(int*)((byte*)a + (int)4) != 0) {
-            Module1.gme((std.oh*)((byte*)a + (int)21), (Json.Value***)*(int*)((byte*)a + (int)4), (uint)*(int*)((byte*)a + (int)8));
+            Module1.AllocatorDeallocate((std.oh*)((byte*)a + (int)21), (Json.Value***)*(int*)((byte*)a + (int)4), (uint)*(int*)((byte*)a + (int)8));
         }
         *(int*)((byte*)a + (int)4) = (int)valuePointer;
         *(int*)((byte*)a + 8) = *(int*)((byte*)a + 8) + (int)_Count;
         return;
     }
-    internal unsafe static std.ob* gmb(std.ob* a)
+    internal unsafe static std.ob* AllocatorCreate(std.ob* a)
     {
         return a;
     }
-    internal unsafe static std.ob* gmb(std.ob* a, std.ob* b)
+    internal unsafe static std.ob* AllocatorCreate(std.ob* a, std.ob* b)
     {
         return a;
     }
-    internal unsafe static void gmc(std.ob* a, Json.Value** _Ptr, uint __unnamed001)
+    internal unsafe static void AllocatorDeallocate(std.ob* a, Json.Value** _Ptr, uint __unnamed001)
     {
         Module1.delete((void*)_Ptr);
         return;
@@ -670,73 +671,73 @@ partial class Module1
         Json.Value** valuePointer = Module1.god(_Count, 0);
         return valuePointer;
     }
-    internal unsafe static void gme(std.oh* a, Json.Value*** _Ptr, uint __unnamed001)
+    internal unsafe static void AllocatorDeallocate(std.oh* a, Json.Value*** _Ptr, uint __unnamed001)
     {
         Module1.delete((void*)_Ptr);
         return;
     }
-    internal unsafe static uint gmg(std.nq* a)
+    internal unsafe static uint DequeMaxSize(std.nq* a)
     {
-        uint num = Module1.gmz((std.nr*)((byte*)a + (int)20));
+        uint num = Module1.AllocatorMaxSize((std.nr*)((byte*)a + (int)20));
         return num;
     }
-    internal unsafe static bool gmh(std.nq* a)
+    internal unsafe static bool DequeEmpty(std.nq* a)
     {
         int num;
         num = ((*(int*)((byte*)a + 16) != 0) ? 0 : 1);
         bool flag = num != 0;
         return flag;
     }
-    internal unsafe static void gml(std.nr* a, Json.Reader.ErrorInfo* _Ptr, uint __unnamed001)
+    internal unsafe static void AllocatorDeallocate(std.nr* a, Json.Reader.ErrorInfo* _Ptr, uint __unnamed001)
     {
         Module1.delete((void*)_Ptr);
         return;
     }
-    internal unsafe static void gmm(std.oi* a, Json.Reader.ErrorInfo** _Ptr, uint __unnamed001)
+    internal unsafe static void AllocatorDeallocate(std.oi* a, Json.Reader.ErrorInfo** _Ptr, uint __unnamed001)
     {
         Module1.delete((void*)_Ptr);
         return;
     }
-    internal unsafe static Json.Reader.ErrorInfo** gmn(std.oi* a, uint _Count)
+    internal unsafe static Json.Reader.ErrorInfo** AllocatorAllocate(std.oi* a, uint _Count)
     {
         Json.Reader.ErrorInfo** errorInfoPointer = Module1.gof(_Count, 0);
         return errorInfoPointer;
     }
-    internal unsafe static void gmo(std.nn* a, std.nn* b)
+    internal unsafe static void DequeIteratorCompat(std.nn* a, std.nn* b)
     {
     }
-    internal unsafe static void gmp(std.nn* a, std.nq* _Pdeque)
+    internal unsafe static void DequeIteratorAdopt(std.nn* a, std.nq* _Pdeque)
     {
         Module1.eby((std._Iterator_base12*)a, (std._Container_base12*)_Pdeque);
         return;
     }
-    internal unsafe static std.nv* glw(std.nv* a, uint _Off, std._Container_base12* _Pdeque)
+    internal unsafe static std.nv* DequeIteratorConstruct(std.nv* a, uint _Off, std._Container_base12* _Pdeque)
     {
         Module1.gle((std.nn*)a, _Off, _Pdeque);
         return a;
     }
-    internal unsafe static std.nv* gmq(std.nv* a, int _Off)
+    internal unsafe static std.nv* DequeIteratorAdvance(std.nv* a, int _Off)
     {
         *(int*)((byte*)a + (int)8) = *(int*)((byte*)a + (int)8) + _Off;
         std.nv* nvPointer = a;
         return nvPointer;
     }
-    internal unsafe static int gmr(std.nv* a, std.nn* _Right)
+    internal unsafe static int DequeIteratorDifference(std.nv* a, std.nn* _Right)
     {
-        int num = Module1.gna((std.nn*)a, _Right);
+        int num = Module1.DequeIteratorDifference((std.nn*)a, _Right);
         return num;
     }
-    internal unsafe static Json.Value** gms(std.of* a)
+    internal unsafe static Json.Value** DequeIteratorDereference(std.of* a)
     {
         Json.Value** valuePointer = Module1.gnc((std.og*)a);
         return valuePointer;
     }
-    internal unsafe static std.of* gmu(std.of* a, std.of* b)
+    internal unsafe static std.of* DequeIteratorConstruct(std.of* a, std.of* b)
     {
         Module1.gmv((std.og*)a, (std.og*)b);
         return a;
     }
-    internal unsafe static uint gmw(std.np* a)
+    internal unsafe static uint DequeMaxSize(std.np* a)
     {
         uint num = Module1.gnd((std.ob*)((byte*)a + (int)20));
         return num;
@@ -749,7 +750,7 @@ partial class Module1
     /// <summary>
     /// Fixed maximum element count, clamped to at least 1 so growth arithmetic never sees zero.
     /// </summary>
-    internal unsafe static uint gmz(std.nr* a)
+    internal unsafe static uint AllocatorMaxSize(std.nr* a)
     {
         uint num = 97612893U;
         uint num1 = ((num < 1U) ? 1U : num);
@@ -759,15 +760,15 @@ partial class Module1
     /// <summary>
     /// Signed distance between two iterator positions. Example: positions 3 and 5 give -2.
     /// </summary>
-    internal unsafe static int gna(std.nn* a, std.nn* _Right)
+    internal unsafe static int DequeIteratorDifference(std.nn* a, std.nn* _Right)
     {
-        Module1.gmo(a, _Right);
+        Module1.DequeIteratorCompat(a, _Right);
         int num;
         num = (((uint)*(int*)((byte*)_Right + 8) <= (uint)*(int*)((byte*)a + 8)) ? *(int*)((byte*)a + 8) - *(int*)((byte*)_Right + 8) : -(*(int*)((byte*)_Right + 8) - *(int*)((byte*)a + 8)));
         int num1 = num;
         return num1;
     }
-    internal unsafe static std.of* gmu(std.of* a, uint _Off, std._Container_base12* _Pdeque)
+    internal unsafe static std.of* DequeIteratorConstruct(std.of* a, uint _Off, std._Container_base12* _Pdeque)
     {
         Module1.gmv((std.og*)a, _Off, _Pdeque);
         return a;
@@ -775,9 +776,9 @@ partial class Module1
     /// <summary>
     /// Moving back is moving forward by the negated offset.
     /// </summary>
-    internal unsafe static std.of* gnb(std.of* a, int _Off)
+    internal unsafe static std.of* DequeIteratorRetreat(std.of* a, int _Off)
     {
-        std.of* ofPointer = Module1.gne(a, -_Off);
+        std.of* ofPointer = Module1.DequeIteratorAdvance(a, -_Off);
         return ofPointer;
     }
     /// <summary>
@@ -790,59 +791,59 @@ partial class Module1
         uint num2 = num1;
         return num2;
     }
-    internal unsafe static std.of* gne(std.of* a, int _Off)
+    internal unsafe static std.of* DequeIteratorAdvance(std.of* a, int _Off)
     {
         *(int*)((byte*)a + (int)8) = *(int*)((byte*)a + (int)8) + _Off;
         std.of* ofPointer = a;
         return ofPointer;
     }
-    internal unsafe static void gnf(std.og* a, std.np* _Pdeque)
+    internal unsafe static void DequeIteratorAdopt(std.og* a, std.np* _Pdeque)
     {
         Module1.eby((std._Iterator_base12*)a, (std._Container_base12*)_Pdeque);
         return;
     }
-    internal unsafe static std.hm* gng(std.hm* _Istr, std.ew* _Str, sbyte _Delim)
+    internal unsafe static std.hm* StdGetline(std.hm* _Istr, std.ew* _Str, sbyte _Delim)
     {
         std.hm* hmPointer = Module1.ibl(Module1.goo(_Istr), _Str, _Delim);
         return hmPointer;
     }
-    internal unsafe static Json.Value** gni(Json.Value** _Arg)
+    internal unsafe static Json.Value** StdForward(Json.Value** _Arg)
     {
         Json.Value** valuePointer = _Arg;
         return valuePointer;
     }
-    internal unsafe static void gnj(Json.Reader.ErrorInfo* _First, int _Count, Json.Reader.ErrorInfo* _Pval, std.nr* _Al)
+    internal unsafe static void StdUninitializedFillN(Json.Reader.ErrorInfo* _First, int _Count, Json.Reader.ErrorInfo* _Pval, std.nr* _Al)
     {
         std._Nonscalar_ptr_iterator_tag nonscalarPtrIteratorTag = Module1.gor(_First, _First);
         Module1.gos(_First, _Count, _Pval, _Al, Module1.goq(_First), nonscalarPtrIteratorTag);
         return;
     }
-    internal unsafe static void gnk(std.nr* _Alval, Json.Reader.ErrorInfo* _Pdest, Json.Reader.ErrorInfo* _Src)
+    internal unsafe static void AllocatorConstructValue(std.nr* _Alval, Json.Reader.ErrorInfo* _Pdest, Json.Reader.ErrorInfo* _Src)
     {
         Module1.gol(_Alval, _Pdest, Module1.got(_Src));
         return;
     }
-    internal unsafe static Json.Value** gnl(Json.Value** _Arg)
+    internal unsafe static Json.Value** StdMove(Json.Value** _Arg)
     {
         Json.Value** valuePointer = _Arg;
         return valuePointer;
     }
-    internal unsafe static void gnm(std.ob* _Alval, Json.Value** _Pdest, Json.Value** _Src)
+    internal unsafe static void AllocatorConstructValue(std.ob* _Alval, Json.Value** _Pdest, Json.Value** _Src)
     {
-        Module1.goi(_Alval, _Pdest, Module1.gnl(_Src));
+        Module1.goi(_Alval, _Pdest, Module1.StdMove(_Src));
         return;
     }
-    internal unsafe static void gnn(std.ob* _Alval, Json.Value** _Pdest)
+    internal unsafe static void AllocatorDestroyValue(std.ob* _Alval, Json.Value** _Pdest)
     {
         Module1.goj(_Alval, _Pdest);
         return;
     }
-    internal unsafe static void gno(std.oh* _Alval, Json.Value*** _Pdest)
+    internal unsafe static void AllocatorDestroyValue(std.oh* _Alval, Json.Value*** _Pdest)
     {
         Module1.gok(_Alval, _Pdest);
         return;
     }
-    internal unsafe static std.dy* gnp(std.dy* a, std.ob* b)
+    internal unsafe static std.dy* AllocatorCopyConstruct(std.dy* a, std.ob* b)
     {
         return a;
     }

@@ -263,12 +263,12 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Always runs gjy. Frees the object only when bit 0 of flags is set, yet returns the pointer
-    /// either way, so with that bit the result must not be used.
+    /// Always runs JsonErrorInfoDestroy. Frees the object only when bit 0 of flags is set, yet
+    /// returns the pointer either way, so with that bit the result must not be used.
     /// </summary>
     internal static unsafe void* gpj(Json.Reader.ErrorInfo* self, uint flags)
     {
-        gjy(self);
+        JsonErrorInfoDestroy(self);
         if ((flags & 1u) != 0u)
         {
             @delete(self);
@@ -283,7 +283,7 @@ internal partial class Module1
 
     internal static unsafe std.nv* gpl(std.nv* self)
     {
-        glb((std.nn*)self);
+        DequeIteratorIncrement((std.nn*)self);
         return self;
     }
 
@@ -345,7 +345,7 @@ internal partial class Module1
         gpw((std.hm._Sentry_base*)self);
     }
 
-    internal static unsafe std.ew* gki(std.ew* self, sbyte _Ch)
+    internal static unsafe std.ew* StringAppend(std.ew* self, sbyte _Ch)
     {
         return fix(self, 1u, _Ch);
     }
@@ -387,7 +387,7 @@ internal partial class Module1
         return fix(self, _Right, 0u, atq);
     }
 
-    internal static unsafe std.ew* gki(std.ew* self, std.ew* _Right)
+    internal static unsafe std.ew* StringAppend(std.ew* self, std.ew* _Right)
     {
         return fix(self, _Right);
     }

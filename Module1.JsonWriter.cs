@@ -593,7 +593,7 @@ internal partial class Module1
         }
         else
         {
-            gki((std.ew*)(((int)self) + 20), value);
+            StringAppend((std.ew*)(((int)self) + 20), value);
         }
     }
 
@@ -601,7 +601,7 @@ internal partial class Module1
     {
         std.ew* document = (std.ew*)(((int)self) + 20);
         // With an empty document the indent is written with no line break before it.
-        if (!gkl(document))
+        if (!StringEmpty(document))
         {
             sbyte last = *gqd(document, frp(document) - 1u);
             // A trailing space means the text already continues on this line, so no break and no
@@ -614,16 +614,16 @@ internal partial class Module1
             // never doubled.
             if (last != 10)
             {
-                gki(document, (sbyte)10);
+                StringAppend(document, (sbyte)10);
             }
         }
-        gki(document, (std.ew*)(((int)self) + 0x30));
+        StringAppend(document, (std.ew*)(((int)self) + 0x30));
     }
 
     internal static unsafe void hfc(Json.StyledWriter* self, std.ew* value)
     {
         hfb(self);
-        gki((std.ew*)(((int)self) + 20), value);
+        StringAppend((std.ew*)(((int)self) + 20), value);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -678,7 +678,7 @@ internal partial class Module1
     internal static unsafe void hfp(Json.StyledStreamWriter* self)
     {
         // Writes a line break and then the current indent string at offset 0x14.
-        fuu(dsj(*((int*)(((int)self) + 0x10)), (sbyte)10), (std.ew*)(((int)self) + 0x14));
+        fuu(OstreamInsertChar(*((int*)(((int)self) + 0x10)), (sbyte)10), (std.ew*)(((int)self) + 0x14));
     }
 
     internal static unsafe void hfq(Json.StyledStreamWriter* self, std.ew* value)
@@ -690,7 +690,7 @@ internal partial class Module1
     internal static unsafe void hfr(Json.StyledStreamWriter* self)
     {
         // Adds one indent unit to the current indent string, deepening nesting by one level.
-        gki((std.ew*)(((int)self) + 0x14), (std.ew*)(((int)self) + 0x34));
+        StringAppend((std.ew*)(((int)self) + 0x14), (std.ew*)(((int)self) + 0x34));
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
