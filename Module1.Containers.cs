@@ -554,21 +554,21 @@ partial class Module1
         uint num1 = (uint)*(int*)((byte*)a + (int)12);
         Json.Reader.ErrorInfo** errorInfoPointer = Module1.AllocatorAllocate((std.oi*)((byte*)a + (int)21), (uint)*(int*)((byte*)a + (int)8) + _Count);
         Json.Reader.ErrorInfo** errorInfoPointer1 = (Json.Reader.ErrorInfo**)((byte*)errorInfoPointer + (int)(num1 * 4U));
-        errorInfoPointer1 = Module1.gns((Json.Reader.ErrorInfo**)(*(int*)((byte*)a + (int)4) + (int)(num1 * 4U)), (Json.Reader.ErrorInfo**)(*(int*)((byte*)a + (int)4) + *(int*)((byte*)a + (int)8) * 4), errorInfoPointer1, (std.oi*)((byte*)a + (int)21));
+        errorInfoPointer1 = Module1.StdUninitializedCopy((Json.Reader.ErrorInfo**)(*(int*)((byte*)a + (int)4) + (int)(num1 * 4U)), (Json.Reader.ErrorInfo**)(*(int*)((byte*)a + (int)4) + *(int*)((byte*)a + (int)8) * 4), errorInfoPointer1, (std.oi*)((byte*)a + (int)21));
         // Entries from the offset at 12 onward move first. The leading entries are then either
         // appended after them or wrapped to the front, and the gap is filled with nulls so every
         // new slot is initialised.
         if (num1 <= _Count) {
-            errorInfoPointer1 = Module1.gns((Json.Reader.ErrorInfo**)*(int*)((byte*)a + (int)4), (Json.Reader.ErrorInfo**)(*(int*)((byte*)a + (int)4) + (int)(num1 * 4U)), errorInfoPointer1, (std.oi*)((byte*)a + (int)21));
-            Module1.gnt(errorInfoPointer1, _Count - num1, 0, (std.oi*)((byte*)a + (int)21));
-            Module1.gnt(errorInfoPointer, num1, 0, (std.oi*)((byte*)a + (int)21));
+            errorInfoPointer1 = Module1.StdUninitializedCopy((Json.Reader.ErrorInfo**)*(int*)((byte*)a + (int)4), (Json.Reader.ErrorInfo**)(*(int*)((byte*)a + (int)4) + (int)(num1 * 4U)), errorInfoPointer1, (std.oi*)((byte*)a + (int)21));
+            Module1.StdUninitializedFillN(errorInfoPointer1, _Count - num1, 0, (std.oi*)((byte*)a + (int)21));
+            Module1.StdUninitializedFillN(errorInfoPointer, num1, 0, (std.oi*)((byte*)a + (int)21));
         }
         else {
-            Module1.gns((Json.Reader.ErrorInfo**)*(int*)((byte*)a + (int)4), (Json.Reader.ErrorInfo**)(*(int*)((byte*)a + (int)4) + (int)(_Count * 4U)), errorInfoPointer1, (std.oi*)((byte*)a + (int)21));
-            errorInfoPointer1 = Module1.gns((Json.Reader.ErrorInfo**)(*(int*)((byte*)a + (int)4) + (int)(_Count * 4U)), (Json.Reader.ErrorInfo**)(*(int*)((byte*)a + (int)4) + (int)(num1 * 4U)), errorInfoPointer, (std.oi*)((byte*)a + (int)21));
-            Module1.gnt(errorInfoPointer1, _Count, 0, (std.oi*)((byte*)a + (int)21));
+            Module1.StdUninitializedCopy((Json.Reader.ErrorInfo**)*(int*)((byte*)a + (int)4), (Json.Reader.ErrorInfo**)(*(int*)((byte*)a + (int)4) + (int)(_Count * 4U)), errorInfoPointer1, (std.oi*)((byte*)a + (int)21));
+            errorInfoPointer1 = Module1.StdUninitializedCopy((Json.Reader.ErrorInfo**)(*(int*)((byte*)a + (int)4) + (int)(_Count * 4U)), (Json.Reader.ErrorInfo**)(*(int*)((byte*)a + (int)4) + (int)(num1 * 4U)), errorInfoPointer, (std.oi*)((byte*)a + (int)21));
+            Module1.StdUninitializedFillN(errorInfoPointer1, _Count, 0, (std.oi*)((byte*)a + (int)21));
         }
-        Module1.gnu((Json.Reader.ErrorInfo**)(*(int*)((byte*)a + (int)4) + (int)(num1 * 4U)), (Json.Reader.ErrorInfo**)(*(int*)((byte*)a + (int)4) + *(int*)((byte*)a + (int)8) * 4), (std.oi*)((byte*)a + (int)21));
+        Module1.StdDestroyRange((Json.Reader.ErrorInfo**)(*(int*)((byte*)a + (int)4) + (int)(num1 * 4U)), (Json.Reader.ErrorInfo**)(*(int*)((byte*)a + (int)4) + *(int*)((byte*)a + (int)8) * 4), (std.oi*)((byte*)a + (int)21));
         if (*(int*)((byte*)a + (int)4) != 0) {
             Module1.AllocatorDeallocate((std.oi*)((byte*)a + (int)21), (Json.Reader.ErrorInfo**)*(int*)((byte*)a + (int)4), (uint)*(int*)((byte*)a + (int)8));
         }
@@ -634,18 +634,18 @@ partial class Module1
         uint num1 = (uint)*(int*)((byte*)a + (int)12) / 4U;
         Json.Value*** valuePointer = Module1.gmy((std.oh*)((byte*)a + (int)21), (uint)*(int*)((byte*)a + (int)8) + _Count);
         Json.Value*** valuePointer1 = (Json.Value***)((byte*)valuePointer + (int)(num1 * 4U));
-        valuePointer1 = Module1.gnz((Json.Value***)(*(int*)((byte*)a + (int)4) + (int)(num1 * 4U)), (Json.Value***)(*(int*)((byte*)a + (int)4) + *(int*)((byte*)a + (int)8) * 4), valuePointer1, (std.oh*)((byte*)a + (int)21));
+        valuePointer1 = Module1.StdUninitializedCopy((Json.Value***)(*(int*)((byte*)a + (int)4) + (int)(num1 * 4U)), (Json.Value***)(*(int*)((byte*)a + (int)4) + *(int*)((byte*)a + (int)8) * 4), valuePointer1, (std.oh*)((byte*)a + (int)21));
         if (num1 <= _Count) {
-            valuePointer1 = Module1.gnz((Json.Value***)*(int*)((byte*)a + (int)4), (Json.Value***)(*(int*)((byte*)a + (int)4) + (int)(num1 * 4U)), valuePointer1, (std.oh*)((byte*)a + (int)21));
-            Module1.goa(valuePointer1, _Count - num1, 0, (std.oh*)((byte*)a + (int)21));
-            Module1.goa(valuePointer, num1, 0, (std.oh*)((byte*)a + (int)21));
+            valuePointer1 = Module1.StdUninitializedCopy((Json.Value***)*(int*)((byte*)a + (int)4), (Json.Value***)(*(int*)((byte*)a + (int)4) + (int)(num1 * 4U)), valuePointer1, (std.oh*)((byte*)a + (int)21));
+            Module1.StdUninitializedFillN(valuePointer1, _Count - num1, 0, (std.oh*)((byte*)a + (int)21));
+            Module1.StdUninitializedFillN(valuePointer, num1, 0, (std.oh*)((byte*)a + (int)21));
         }
         else {
-            Module1.gnz((Json.Value***)*(int*)((byte*)a + (int)4), (Json.Value***)(*(int*)((byte*)a + (int)4) + (int)(_Count * 4U)), valuePointer1, (std.oh*)((byte*)a + (int)21));
-            valuePointer1 = Module1.gnz((Json.Value***)(*(int*)((byte*)a + (int)4) + (int)(_Count * 4U)), (Json.Value***)(*(int*)((byte*)a + (int)4) + (int)(num1 * 4U)), valuePointer, (std.oh*)((byte*)a + (int)21));
-            Module1.goa(valuePointer1, _Count, 0, (std.oh*)((byte*)a + (int)21));
+            Module1.StdUninitializedCopy((Json.Value***)*(int*)((byte*)a + (int)4), (Json.Value***)(*(int*)((byte*)a + (int)4) + (int)(_Count * 4U)), valuePointer1, (std.oh*)((byte*)a + (int)21));
+            valuePointer1 = Module1.StdUninitializedCopy((Json.Value***)(*(int*)((byte*)a + (int)4) + (int)(_Count * 4U)), (Json.Value***)(*(int*)((byte*)a + (int)4) + (int)(num1 * 4U)), valuePointer, (std.oh*)((byte*)a + (int)21));
+            Module1.StdUninitializedFillN(valuePointer1, _Count, 0, (std.oh*)((byte*)a + (int)21));
         }
-        Module1.gob((Json.Value***)(*(int*)((byte*)a + (int)4) + (int)(num1 * 4U)), (Json.Value***)(*(int*)((byte*)a + (int)4) + *(int*)((byte*)a + (int)8) * 4), (std.oh*)((byte*)a + (int)21));
+        Module1.StdDestroyRange((Json.Value***)(*(int*)((byte*)a + (int)4) + (int)(num1 * 4U)), (Json.Value***)(*(int*)((byte*)a + (int)4) + *(int*)((byte*)a + (int)8) * 4), (std.oh*)((byte*)a + (int)21));
         if (*(int*)((byte*)a + (int)4) != 0) {
             Module1.AllocatorDeallocate((std.oh*)((byte*)a + (int)21), (Json.Value***)*(int*)((byte*)a + (int)4), (uint)*(int*)((byte*)a + (int)8));
         }
@@ -804,7 +804,7 @@ partial class Module1
     }
     internal unsafe static std.hm* StdGetline(std.hm* _Istr, std.ew* _Str, sbyte _Delim)
     {
-        std.hm* hmPointer = Module1.ibl(Module1.goo(_Istr), _Str, _Delim);
+        std.hm* hmPointer = Module1.ibl(Module1.StdForward(_Istr), _Str, _Delim);
         return hmPointer;
     }
     internal unsafe static Json.Value** StdForward(Json.Value** _Arg)
@@ -814,13 +814,13 @@ partial class Module1
     }
     internal unsafe static void StdUninitializedFillN(Json.Reader.ErrorInfo* _First, int _Count, Json.Reader.ErrorInfo* _Pval, std.nr* _Al)
     {
-        std._Nonscalar_ptr_iterator_tag nonscalarPtrIteratorTag = Module1.gor(_First, _First);
-        Module1.gos(_First, _Count, _Pval, _Al, Module1.goq(_First), nonscalarPtrIteratorTag);
+        std._Nonscalar_ptr_iterator_tag nonscalarPtrIteratorTag = Module1.StdPtrCategory(_First, _First);
+        Module1.gos(_First, _Count, _Pval, _Al, Module1.StdValType(_First), nonscalarPtrIteratorTag);
         return;
     }
     internal unsafe static void AllocatorConstructValue(std.nr* _Alval, Json.Reader.ErrorInfo* _Pdest, Json.Reader.ErrorInfo* _Src)
     {
-        Module1.gol(_Alval, _Pdest, Module1.got(_Src));
+        Module1.AllocatorConstruct(_Alval, _Pdest, Module1.got(_Src));
         return;
     }
     internal unsafe static Json.Value** StdMove(Json.Value** _Arg)
@@ -835,12 +835,12 @@ partial class Module1
     }
     internal unsafe static void AllocatorDestroyValue(std.ob* _Alval, Json.Value** _Pdest)
     {
-        Module1.goj(_Alval, _Pdest);
+        Module1.AllocatorDestroy(_Alval, _Pdest);
         return;
     }
     internal unsafe static void AllocatorDestroyValue(std.oh* _Alval, Json.Value*** _Pdest)
     {
-        Module1.gok(_Alval, _Pdest);
+        Module1.AllocatorDestroy(_Alval, _Pdest);
         return;
     }
     internal unsafe static std.dy* AllocatorCopyConstruct(std.dy* a, std.ob* b)

@@ -16,105 +16,105 @@ internal partial class Module1
         return (int*)((byte*)value + 8);
     }
 
-    internal static unsafe Json.Reader.ErrorInfo** gns(Json.Reader.ErrorInfo** _First, Json.Reader.ErrorInfo** _Last, Json.Reader.ErrorInfo** _Dest, std.oi* _Al)
+    internal static unsafe Json.Reader.ErrorInfo** StdUninitializedCopy(Json.Reader.ErrorInfo** _First, Json.Reader.ErrorInfo** _Last, Json.Reader.ErrorInfo** _Dest, std.oi* _Al)
     {
-        std._Scalar_ptr_iterator_tag tag = gov(_First, _Dest);
-        return gow(_First, _Last, _Dest, _Al, tag);
+        std._Scalar_ptr_iterator_tag tag = StdPtrCategory(_First, _Dest);
+        return StdUninitializedCopy(_First, _Last, _Dest, _Al, tag);
     }
 
-    internal static unsafe void gnt(Json.Reader.ErrorInfo** _First, uint _Count, Json.Reader.ErrorInfo** _Pval, std.oi* _Al)
+    internal static unsafe void StdUninitializedFillN(Json.Reader.ErrorInfo** _First, uint _Count, Json.Reader.ErrorInfo** _Pval, std.oi* _Al)
     {
-        std._Scalar_ptr_iterator_tag tag = gov(_First, _First);
-        goy(_First, _Count, _Pval, _Al, gox(_First), tag);
+        std._Scalar_ptr_iterator_tag tag = StdPtrCategory(_First, _First);
+        goy(_First, _Count, _Pval, _Al, StdValType(_First), tag);
     }
 
-    internal static unsafe void gnu(Json.Reader.ErrorInfo** _First, Json.Reader.ErrorInfo** _Last, std.oi* _Al)
+    internal static unsafe void StdDestroyRange(Json.Reader.ErrorInfo** _First, Json.Reader.ErrorInfo** _Last, std.oi* _Al)
     {
-        std._Scalar_ptr_iterator_tag tag = gov(_First, _Last);
-        gnu(_First, _Last, _Al, tag);
+        std._Scalar_ptr_iterator_tag tag = StdPtrCategory(_First, _Last);
+        StdDestroyRange(_First, _Last, _Al, tag);
     }
 
-    internal static unsafe void gnv(std.oi* _Alval, Json.Reader.ErrorInfo** _Pdest)
+    internal static unsafe void AllocatorDestroyValue(std.oi* _Alval, Json.Reader.ErrorInfo** _Pdest)
     {
-        gon(_Alval, _Pdest);
+        AllocatorDestroy(_Alval, _Pdest);
     }
 
     /// <summary>
     /// Conversion from the other allocator type carries no state, so self comes back unchanged.
     /// </summary>
-    internal static unsafe std.oi* gnw(std.oi* self, std.nr* other)
+    internal static unsafe std.oi* AllocatorCopyConstruct(std.oi* self, std.nr* other)
     {
         return self;
     }
 
-    internal static unsafe std.dy* gnx(std.dy* self, std.nr* other)
+    internal static unsafe std.dy* AllocatorCopyConstruct(std.dy* self, std.nr* other)
     {
         return self;
     }
 
-    internal static unsafe Json.Value*** gnz(Json.Value*** _First, Json.Value*** _Last, Json.Value*** _Dest, std.oh* _Al)
+    internal static unsafe Json.Value*** StdUninitializedCopy(Json.Value*** _First, Json.Value*** _Last, Json.Value*** _Dest, std.oh* _Al)
     {
-        std._Scalar_ptr_iterator_tag tag = goz(_First, _Dest);
-        return gpa(_First, _Last, _Dest, _Al, tag);
+        std._Scalar_ptr_iterator_tag tag = StdPtrCategory(_First, _Dest);
+        return StdUninitializedCopy(_First, _Last, _Dest, _Al, tag);
     }
 
-    internal static unsafe void goa(Json.Value*** _First, uint _Count, Json.Value*** _Pval, std.oh* _Al)
+    internal static unsafe void StdUninitializedFillN(Json.Value*** _First, uint _Count, Json.Value*** _Pval, std.oh* _Al)
     {
-        std._Scalar_ptr_iterator_tag tag = goz(_First, _First);
-        gpc(_First, _Count, _Pval, _Al, gpb(_First), tag);
+        std._Scalar_ptr_iterator_tag tag = StdPtrCategory(_First, _First);
+        gpc(_First, _Count, _Pval, _Al, StdValType(_First), tag);
     }
 
-    internal static unsafe void gob(Json.Value*** _First, Json.Value*** _Last, std.oh* _Al)
+    internal static unsafe void StdDestroyRange(Json.Value*** _First, Json.Value*** _Last, std.oh* _Al)
     {
-        std._Scalar_ptr_iterator_tag tag = goz(_First, _Last);
-        gob(_First, _Last, _Al, tag);
+        std._Scalar_ptr_iterator_tag tag = StdPtrCategory(_First, _Last);
+        StdDestroyRange(_First, _Last, _Al, tag);
     }
 
-    internal static unsafe std.oh* goc(std.oh* self, std.ob* other)
+    internal static unsafe std.oh* AllocatorCopyConstruct(std.oh* self, std.ob* other)
     {
         return self;
     }
 
-    internal static unsafe void goe(std.nr* _Alval, Json.Reader.ErrorInfo* _Pdest)
+    internal static unsafe void AllocatorDestroyValue(std.nr* _Alval, Json.Reader.ErrorInfo* _Pdest)
     {
-        gom(_Alval, _Pdest);
+        AllocatorDestroy(_Alval, _Pdest);
     }
 
-    internal static unsafe std.ew* goh(std.ew* self, uint _Off, sbyte* _Ptr)
+    internal static unsafe std.ew* StringInsert(std.ew* self, uint _Off, sbyte* _Ptr)
     {
-        return goh(self, _Off, _Ptr, dxg(_Ptr));
+        return StringInsert(self, _Off, _Ptr, dxg(_Ptr));
     }
 
-    internal static unsafe void goj(std.ob* self, Json.Value** _Ptr)
+    internal static unsafe void AllocatorDestroy(std.ob* self, Json.Value** _Ptr)
     {
-        gpd(_Ptr);
+        StdDestroy(_Ptr);
     }
 
-    internal static unsafe void gok(std.oh* self, Json.Value*** _Ptr)
+    internal static unsafe void AllocatorDestroy(std.oh* self, Json.Value*** _Ptr)
     {
-        gpe(_Ptr);
+        StdDestroy(_Ptr);
     }
 
-    internal static unsafe void gol(std.nr* self, Json.Reader.ErrorInfo* _Ptr, Json.Reader.ErrorInfo* _Val)
+    internal static unsafe void AllocatorConstruct(std.nr* self, Json.Reader.ErrorInfo* _Ptr, Json.Reader.ErrorInfo* _Val)
     {
         gpf(_Ptr, _Val);
     }
 
-    internal static unsafe void gom(std.nr* self, Json.Reader.ErrorInfo* _Ptr)
+    internal static unsafe void AllocatorDestroy(std.nr* self, Json.Reader.ErrorInfo* _Ptr)
     {
-        gpg(_Ptr);
+        StdDestroy(_Ptr);
     }
 
-    internal static unsafe void gon(std.oi* self, Json.Reader.ErrorInfo** _Ptr)
+    internal static unsafe void AllocatorDestroy(std.oi* self, Json.Reader.ErrorInfo** _Ptr)
     {
-        gph(_Ptr);
+        StdDestroy(_Ptr);
     }
 
     /// <summary>
     /// Inserts up to _Count chars of _Right, starting at _Roff, into self at _Off. An offset past
     /// either string's size goes to fir. _Count is clamped to what _Right holds after _Roff.
     /// </summary>
-    internal static unsafe std.ew* goh(std.ew* self, uint _Off, std.ew* _Right, uint _Roff, uint _Count)
+    internal static unsafe std.ew* StringInsert(std.ew* self, uint _Off, std.ew* _Right, uint _Roff, uint _Count)
     {
         if (StringSize(self) < _Off || fiy(_Right) < _Roff)
         {
@@ -169,22 +169,22 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.hm* goo(std.hm* _Arg)
+    internal static unsafe std.hm* StdForward(std.hm* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe std.ew* gop(std.ew* _Arg)
+    internal static unsafe std.ew* StdForward(std.ew* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe Json.Reader.ErrorInfo* goq(Json.Reader.ErrorInfo* self)
+    internal static unsafe Json.Reader.ErrorInfo* StdValType(Json.Reader.ErrorInfo* self)
     {
         return null;
     }
 
-    internal static unsafe std._Nonscalar_ptr_iterator_tag gor(Json.Reader.ErrorInfo* first, Json.Reader.ErrorInfo* second)
+    internal static unsafe std._Nonscalar_ptr_iterator_tag StdPtrCategory(Json.Reader.ErrorInfo* first, Json.Reader.ErrorInfo* second)
     {
         return default(std._Nonscalar_ptr_iterator_tag);
     }
@@ -194,12 +194,12 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe std._Nonscalar_ptr_iterator_tag gou(std.nv* first, std.nv* second)
+    internal static unsafe std._Nonscalar_ptr_iterator_tag StdPtrCategory(std.nv* first, std.nv* second)
     {
         return default(std._Nonscalar_ptr_iterator_tag);
     }
 
-    internal static unsafe std._Scalar_ptr_iterator_tag gov(Json.Reader.ErrorInfo** first, Json.Reader.ErrorInfo** second)
+    internal static unsafe std._Scalar_ptr_iterator_tag StdPtrCategory(Json.Reader.ErrorInfo** first, Json.Reader.ErrorInfo** second)
     {
         return default(std._Scalar_ptr_iterator_tag);
     }
@@ -209,56 +209,56 @@ internal partial class Module1
     /// result points one past the last slot written. An empty range copies nothing and returns
     /// _Dest.
     /// </summary>
-    internal static unsafe Json.Reader.ErrorInfo** gow(Json.Reader.ErrorInfo** _First, Json.Reader.ErrorInfo** _Last, Json.Reader.ErrorInfo** _Dest, std.oi* allocator, std._Scalar_ptr_iterator_tag tag)
+    internal static unsafe Json.Reader.ErrorInfo** StdUninitializedCopy(Json.Reader.ErrorInfo** _First, Json.Reader.ErrorInfo** _Last, Json.Reader.ErrorInfo** _Dest, std.oi* allocator, std._Scalar_ptr_iterator_tag tag)
     {
         uint count = (uint)(_Last - _First);
         return (Json.Reader.ErrorInfo**)((byte*)memmove(_Dest, _First, count * 4u) + count * 4u);
     }
 
-    internal static unsafe Json.Reader.ErrorInfo** gox(Json.Reader.ErrorInfo** self)
+    internal static unsafe Json.Reader.ErrorInfo** StdValType(Json.Reader.ErrorInfo** self)
     {
         return null;
     }
 
-    internal static unsafe void gnu(Json.Reader.ErrorInfo** _First, Json.Reader.ErrorInfo** _Last, std.oi* _Al, std._Scalar_ptr_iterator_tag tag)
+    internal static unsafe void StdDestroyRange(Json.Reader.ErrorInfo** _First, Json.Reader.ErrorInfo** _Last, std.oi* _Al, std._Scalar_ptr_iterator_tag tag)
     {
     }
 
-    internal static unsafe std._Scalar_ptr_iterator_tag goz(Json.Value*** first, Json.Value*** second)
+    internal static unsafe std._Scalar_ptr_iterator_tag StdPtrCategory(Json.Value*** first, Json.Value*** second)
     {
         return default(std._Scalar_ptr_iterator_tag);
     }
 
-    internal static unsafe Json.Value*** gpa(Json.Value*** _First, Json.Value*** _Last, Json.Value*** _Dest, std.oh* allocator, std._Scalar_ptr_iterator_tag tag)
+    internal static unsafe Json.Value*** StdUninitializedCopy(Json.Value*** _First, Json.Value*** _Last, Json.Value*** _Dest, std.oh* allocator, std._Scalar_ptr_iterator_tag tag)
     {
         uint count = (uint)(_Last - _First);
         return (Json.Value***)((byte*)memmove(_Dest, _First, count * 4u) + count * 4u);
     }
 
-    internal static unsafe Json.Value*** gpb(Json.Value*** self)
+    internal static unsafe Json.Value*** StdValType(Json.Value*** self)
     {
         return null;
     }
 
-    internal static unsafe void gob(Json.Value*** _First, Json.Value*** _Last, std.oh* _Al, std._Scalar_ptr_iterator_tag tag)
+    internal static unsafe void StdDestroyRange(Json.Value*** _First, Json.Value*** _Last, std.oh* _Al, std._Scalar_ptr_iterator_tag tag)
     {
     }
 
-    internal static unsafe void gpd(Json.Value** _Ptr)
+    internal static unsafe void StdDestroy(Json.Value** _Ptr)
     {
     }
 
-    internal static unsafe void gpe(Json.Value*** _Ptr)
+    internal static unsafe void StdDestroy(Json.Value*** _Ptr)
     {
     }
 
-    internal static unsafe void gpg(Json.Reader.ErrorInfo* _Ptr)
+    internal static unsafe void StdDestroy(Json.Reader.ErrorInfo* _Ptr)
     {
         // Flags 0 destroy without freeing.
-        gpj(_Ptr, 0u);
+        JsonErrorInfoDeletingDestructor(_Ptr, 0u);
     }
 
-    internal static unsafe void gph(Json.Reader.ErrorInfo** _Ptr)
+    internal static unsafe void StdDestroy(Json.Reader.ErrorInfo** _Ptr)
     {
     }
 
@@ -266,7 +266,7 @@ internal partial class Module1
     /// Always runs JsonErrorInfoDestroy. Frees the object only when bit 0 of flags is set, yet
     /// returns the pointer either way, so with that bit the result must not be used.
     /// </summary>
-    internal static unsafe void* gpj(Json.Reader.ErrorInfo* self, uint flags)
+    internal static unsafe void* JsonErrorInfoDeletingDestructor(Json.Reader.ErrorInfo* self, uint flags)
     {
         JsonErrorInfoDestroy(self);
         if ((flags & 1u) != 0u)
@@ -276,27 +276,27 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe Json.Reader.ErrorInfo* gpk(std.nv* self)
+    internal static unsafe Json.Reader.ErrorInfo* DequeIteratorDereference(std.nv* self)
     {
         return gla((std.nn*)self);
     }
 
-    internal static unsafe std.nv* gpl(std.nv* self)
+    internal static unsafe std.nv* DequeIteratorIncrement(std.nv* self)
     {
         DequeIteratorIncrement((std.nn*)self);
         return self;
     }
 
-    internal static unsafe std.nv* gpm(std.nv* self)
+    internal static unsafe std.nv* DequeIteratorDecrement(std.nv* self)
     {
-        gpn((std.nn*)self);
+        DequeIteratorDecrement((std.nn*)self);
         return self;
     }
 
     /// <summary>
     /// Lowers the int at offset 8 by one and does no range check.
     /// </summary>
-    internal static unsafe std.nn* gpn(std.nn* self)
+    internal static unsafe std.nn* DequeIteratorDecrement(std.nn* self)
     {
         *(int*)((byte*)self + 8) -= 1;
         return self;
@@ -304,10 +304,10 @@ internal partial class Module1
 
     internal static unsafe void gpo(std.nr* _Alval, Json.Reader.ErrorInfo* _Pdest, Json.Reader.ErrorInfo* _Src)
     {
-        ibn(_Alval, _Pdest, gps(_Src));
+        ibn(_Alval, _Pdest, StdMove(_Src));
     }
 
-    internal static unsafe Json.Reader.ErrorInfo* gpp(Json.Reader.ErrorInfo* _Arg)
+    internal static unsafe Json.Reader.ErrorInfo* StdForward(Json.Reader.ErrorInfo* _Arg)
     {
         return _Arg;
     }
@@ -315,7 +315,7 @@ internal partial class Module1
     /// <summary>
     /// Every slot gets the same value *_Val. A zero count writes nothing.
     /// </summary>
-    internal static unsafe void gpq(Json.Reader.ErrorInfo** _Dest, uint _Count, Json.Reader.ErrorInfo** _Val)
+    internal static unsafe void StdFillN(Json.Reader.ErrorInfo** _Dest, uint _Count, Json.Reader.ErrorInfo** _Val)
     {
         while (0u < _Count)
         {
@@ -325,7 +325,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void gpr(Json.Value*** _Dest, uint _Count, Json.Value*** _Val)
+    internal static unsafe void StdFillN(Json.Value*** _Dest, uint _Count, Json.Value*** _Val)
     {
         while (0u < _Count)
         {
@@ -335,12 +335,12 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe Json.Reader.ErrorInfo* gps(Json.Reader.ErrorInfo* _Arg)
+    internal static unsafe Json.Reader.ErrorInfo* StdMove(Json.Reader.ErrorInfo* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe void gpu(std.hm.sentry* self)
+    internal static unsafe void IstreamSentryDestroy(std.hm.sentry* self)
     {
         gpw((std.hm._Sentry_base*)self);
     }
@@ -392,67 +392,67 @@ internal partial class Module1
         return fix(self, _Right);
     }
 
-    internal static unsafe std.fe* gpy(std.fe* _Arg)
+    internal static unsafe std.fe* StdForward(std.fe* _Arg)
     {
         return _Arg;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool gpz(std.fe* self, std.fe* other)
+    internal static unsafe bool AllocatorEqual(std.fe* self, std.fe* other)
     {
         return true;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool gqa(std.fe* _Left, std.fe* _Right)
+    internal static unsafe bool AllocatorNotEqual(std.fe* _Left, std.fe* _Right)
     {
-        return !gpz(_Left, _Right);
+        return !AllocatorEqual(_Left, _Right);
     }
 
-    internal static unsafe std.fe* gqb(std.ew* self, std.fe* result)
+    internal static unsafe std.fe* StringGetAllocator(std.ew* self, std.fe* result)
     {
         // Builds result from the std.fe stored 24 bytes into the string.
         eis(result, (std.fe*)((byte*)self + 24));
         return result;
     }
 
-    internal static unsafe std.ew* fjt(std.ew* self, std.ew* _Right)
+    internal static unsafe std.ew* StringAssign(std.ew* self, std.ew* _Right)
     {
-        return fjt(self, _Right, 0u, atq);
+        return StringAssign(self, _Right, 0u, atq);
     }
 
     internal static unsafe std.ew* fyj(std.ew* self, std.ew* _Right)
     {
-        return fjt(self, _Right);
+        return StringAssign(self, _Right);
     }
 
-    internal static unsafe std.ew* gqc(std.ew* _Arg)
+    internal static unsafe std.ew* StdMove(std.ew* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe sbyte* gqd(std.ew* self, uint _Off)
+    internal static unsafe sbyte* StringElementAt(std.ew* self, uint _Off)
     {
         return fjr(self) + _Off;
     }
 
-    internal static unsafe Json.StaticString* gqe(Json.StaticString* self, sbyte* czstring)
+    internal static unsafe Json.StaticString* JsonStaticStringConstruct(Json.StaticString* self, sbyte* czstring)
     {
         *(sbyte**)self = czstring;
         return self;
     }
 
-    internal static unsafe sbyte* gqf(Json.StaticString* self)
+    internal static unsafe sbyte* JsonStaticStringToChars(Json.StaticString* self)
     {
         return *(sbyte**)self;
     }
 
-    internal static unsafe sbyte* gqg(Json.StaticString* self)
+    internal static unsafe sbyte* JsonStaticStringCStr(Json.StaticString* self)
     {
         return *(sbyte**)self;
     }
 
-    internal static unsafe void gqh(Json.PathArgument* self)
+    internal static unsafe void JsonPathArgumentDestroy(Json.PathArgument* self)
     {
         fjc((std.ew*)self);
     }
@@ -460,9 +460,9 @@ internal partial class Module1
     /// <summary>
     /// A length of uint.MaxValue means the text is NUL-terminated and is measured with strlen. One
     /// extra byte is allocated for the terminator, so length 5 takes 6 bytes. The copy is released
-    /// with gqs.
+    /// with JsonDefaultValueAllocatorReleaseStringValue.
     /// </summary>
-    internal static unsafe sbyte* gqr(Json.DefaultValueAllocator* self, sbyte* value, uint length)
+    internal static unsafe sbyte* JsonDefaultValueAllocatorDuplicateStringValue(Json.DefaultValueAllocator* self, sbyte* value, uint length)
     {
         if (length == uint.MaxValue)
         {
@@ -477,7 +477,7 @@ internal partial class Module1
     /// <summary>
     /// Null is accepted and ignored.
     /// </summary>
-    internal static unsafe void gqs(Json.DefaultValueAllocator* self, sbyte* value)
+    internal static unsafe void JsonDefaultValueAllocatorReleaseStringValue(Json.DefaultValueAllocator* self, sbyte* value)
     {
         if (value != null)
         {
@@ -485,17 +485,17 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe Json.DummyValueAllocatorInitializer* gqz(Json.DummyValueAllocatorInitializer* self)
+    internal static unsafe Json.DummyValueAllocatorInitializer* JsonDummyValueAllocatorInitializerConstruct(Json.DummyValueAllocatorInitializer* self)
     {
         gqu();
         return self;
     }
 
     /// <summary>
-    /// After base setup, byte 4 is set to 1. grf treats two iterators with that byte set as equal
-    /// without comparing positions.
+    /// After base setup, byte 4 is set to 1. JsonValueIteratorBaseIsEqual treats two iterators with
+    /// that byte set as equal without comparing positions.
     /// </summary>
-    internal static unsafe Json.ValueIteratorBase* gra(Json.ValueIteratorBase* self)
+    internal static unsafe Json.ValueIteratorBase* JsonValueIteratorBaseConstruct(Json.ValueIteratorBase* self)
     {
         gvg((std.ov*)self);
         *((sbyte*)self + 4) = 1;
@@ -505,23 +505,23 @@ internal partial class Module1
     /// <summary>
     /// The Json.Value sits 8 bytes into the node gvi returns.
     /// </summary>
-    internal static unsafe Json.Value* grb(Json.ValueIteratorBase* self)
+    internal static unsafe Json.Value* JsonValueIteratorBaseDeref(Json.ValueIteratorBase* self)
     {
         return (Json.Value*)((byte*)gvi((std.ov*)self) + 8);
     }
 
-    internal static unsafe void grc(Json.ValueIteratorBase* self)
+    internal static unsafe void JsonValueIteratorBaseIncrement(Json.ValueIteratorBase* self)
     {
         gvj((std.ov*)self);
     }
 
-    internal static unsafe void grd(Json.ValueIteratorBase* self)
+    internal static unsafe void JsonValueIteratorBaseDecrement(Json.ValueIteratorBase* self)
     {
         gvk((std.ov*)self);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool grf(Json.ValueIteratorBase* self, Json.ValueIteratorBase* other)
+    internal static unsafe bool JsonValueIteratorBaseIsEqual(Json.ValueIteratorBase* self, Json.ValueIteratorBase* other)
     {
         // If only other has byte 4 set, this falls through to gvo.
         if (*((byte*)self + 4) != 0)
@@ -531,43 +531,43 @@ internal partial class Module1
         return gvo((std.ou*)self, (std.ou*)other);
     }
 
-    internal static unsafe Json.ValueConstIterator* grk(Json.ValueConstIterator* self)
+    internal static unsafe Json.ValueConstIterator* JsonValueConstIteratorConstruct(Json.ValueConstIterator* self)
     {
-        gra((Json.ValueIteratorBase*)self);
+        JsonValueIteratorBaseConstruct((Json.ValueIteratorBase*)self);
         return self;
     }
 
-    internal static unsafe Json.ValueConstIterator* grk(Json.ValueConstIterator* self, std.ov* current)
+    internal static unsafe Json.ValueConstIterator* JsonValueConstIteratorConstruct(Json.ValueConstIterator* self, std.ov* current)
     {
-        gra((Json.ValueIteratorBase*)self, current);
+        JsonValueIteratorBaseConstruct((Json.ValueIteratorBase*)self, current);
         return self;
     }
 
-    internal static unsafe Json.ValueConstIterator* grl(Json.ValueConstIterator* self, Json.ValueIteratorBase* other)
+    internal static unsafe Json.ValueConstIterator* JsonValueConstIteratorAssign(Json.ValueConstIterator* self, Json.ValueIteratorBase* other)
     {
         grg((Json.ValueIteratorBase*)self, other);
         return self;
     }
 
-    internal static unsafe Json.ValueIterator* grm(Json.ValueIterator* self)
+    internal static unsafe Json.ValueIterator* JsonValueIteratorConstruct(Json.ValueIterator* self)
     {
-        gra((Json.ValueIteratorBase*)self);
+        JsonValueIteratorBaseConstruct((Json.ValueIteratorBase*)self);
         return self;
     }
 
-    internal static unsafe Json.ValueIterator* grm(Json.ValueIterator* self, std.ov* current)
+    internal static unsafe Json.ValueIterator* JsonValueIteratorConstruct(Json.ValueIterator* self, std.ov* current)
     {
-        gra((Json.ValueIteratorBase*)self, current);
+        JsonValueIteratorBaseConstruct((Json.ValueIteratorBase*)self, current);
         return self;
     }
 
-    internal static unsafe Json.ValueIterator* grn(Json.ValueIterator* self, Json.ValueIterator* other)
+    internal static unsafe Json.ValueIterator* JsonValueIteratorAssign(Json.ValueIterator* self, Json.ValueIterator* other)
     {
         grg((Json.ValueIteratorBase*)self, (Json.ValueIteratorBase*)other);
         return self;
     }
 
-    internal static unsafe Json.Value.CommentInfo* gro(Json.Value.CommentInfo* self)
+    internal static unsafe Json.Value.CommentInfo* JsonValueCommentInfoConstruct(Json.Value.CommentInfo* self)
     {
         *(sbyte**)self = null;
         return self;
@@ -577,21 +577,21 @@ internal partial class Module1
     /// Index-only form: the text pointer is null, so comparisons at 536 and 546 fall back to the
     /// index.
     /// </summary>
-    internal static unsafe Json.Value.CZString* grr(Json.Value.CZString* self, int index)
+    internal static unsafe Json.Value.CZString* JsonValueCZStringConstruct(Json.Value.CZString* self, int index)
     {
         *(sbyte**)self = null;
         *(int*)((byte*)self + 4) = index;
         return self;
     }
 
-    internal static unsafe void grt(Json.Value.CZString* self, Json.Value.CZString* other)
+    internal static unsafe void JsonValueCZStringSwap(Json.Value.CZString* self, Json.Value.CZString* other)
     {
         gzx((sbyte**)self, (sbyte**)other);
         hee((int*)((byte*)self + 4), (int*)((byte*)other + 4));
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool grv(Json.Value.CZString* self, Json.Value.CZString* other)
+    internal static unsafe bool JsonValueCZStringLess(Json.Value.CZString* self, Json.Value.CZString* other)
     {
         // A CZString with text compares by strcmp, without index, so other must also carry text.
         // Otherwise only the indexes at offset 4 are compared.
@@ -603,7 +603,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool grw(Json.Value.CZString* self, Json.Value.CZString* other)
+    internal static unsafe bool JsonValueCZStringEqual(Json.Value.CZString* self, Json.Value.CZString* other)
     {
         if (*(sbyte**)self != null)
         {
@@ -612,18 +612,18 @@ internal partial class Module1
         return *(int*)((byte*)self + 4) == *(int*)((byte*)other + 4);
     }
 
-    internal static unsafe int grx(Json.Value.CZString* self)
+    internal static unsafe int JsonValueCZStringIndex(Json.Value.CZString* self)
     {
         return *(int*)((byte*)self + 4);
     }
 
-    internal static unsafe sbyte* gry(Json.Value.CZString* self)
+    internal static unsafe sbyte* JsonValueCZStringCStr(Json.Value.CZString* self)
     {
         return *(sbyte**)self;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool grz(Json.Value.CZString* self)
+    internal static unsafe bool JsonValueCZStringIsStaticString(Json.Value.CZString* self)
     {
         // True only when the int at offset 4 is zero. The text pointer is not checked.
         return *(int*)((byte*)self + 4) == 0;
@@ -633,7 +633,7 @@ internal partial class Module1
     /// Each overload keeps the upper flag bits, sets the type byte and zeroes the int at offset 12
     /// before writing the payload at offset 0.
     /// </summary>
-    internal static unsafe Json.Value* gsa(Json.Value* self, int value)
+    internal static unsafe Json.Value* JsonValueConstruct(Json.Value* self, int value)
     {
         *ValueFlags(self) = *ValueFlags(self) & ~0xFF | (int)Json.ValueType.intValue;
         *(int*)((byte*)self + 12) = 0;
@@ -641,7 +641,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe Json.Value* gsa(Json.Value* self, uint value)
+    internal static unsafe Json.Value* JsonValueConstruct(Json.Value* self, uint value)
     {
         *ValueFlags(self) = *ValueFlags(self) & ~0xFF | (int)Json.ValueType.uintValue;
         *(int*)((byte*)self + 12) = 0;
@@ -649,7 +649,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe Json.Value* gsa(Json.Value* self, double value)
+    internal static unsafe Json.Value* JsonValueConstruct(Json.Value* self, double value)
     {
         *ValueFlags(self) = *ValueFlags(self) & ~0xFF | (int)Json.ValueType.realValue;
         *(int*)((byte*)self + 12) = 0;
@@ -657,16 +657,16 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe Json.Value* gsa(Json.Value* self, Json.StaticString* value)
+    internal static unsafe Json.Value* JsonValueConstruct(Json.Value* self, Json.StaticString* value)
     {
         *ValueFlags(self) = *ValueFlags(self) & ~0xFF | (int)Json.ValueType.stringValue;
         *ValueFlags(self) = *ValueFlags(self) & ~0x100;
         *(int*)((byte*)self + 12) = 0;
-        *(sbyte**)self = gqg(value);
+        *(sbyte**)self = JsonStaticStringCStr(value);
         return self;
     }
 
-    internal static unsafe Json.Value* gsa(Json.Value* self, [MarshalAs(UnmanagedType.U1)] bool value)
+    internal static unsafe Json.Value* JsonValueConstruct(Json.Value* self, [MarshalAs(UnmanagedType.U1)] bool value)
     {
         *ValueFlags(self) = *ValueFlags(self) & ~0xFF | (int)Json.ValueType.booleanValue;
         *(int*)((byte*)self + 12) = 0;
@@ -693,10 +693,10 @@ internal partial class Module1
     /// Swaps two values in place: type byte, holder and bit 8. The remaining flag bits stay with
     /// each object. selfType is read first because the next line overwrites it.
     /// </summary>
-    internal static unsafe void gsg(Json.Value* self, Json.Value* other)
+    internal static unsafe void JsonValueSwap(Json.Value* self, Json.Value* other)
     {
-        Json.ValueType selfType = gsh(self);
-        *ValueFlags(self) = *ValueFlags(self) & ~0xFF | (int)gsh(other) & 0xFF;
+        Json.ValueType selfType = JsonValueGetType(self);
+        *ValueFlags(self) = *ValueFlags(self) & ~0xFF | (int)JsonValueGetType(other) & 0xFF;
         *ValueFlags(other) = *ValueFlags(other) & ~0xFF | (int)selfType & 0xFF;
         gzy((Json.Value.ValueHolder*)self, (Json.Value.ValueHolder*)other);
         int selfAllocated = *ValueFlags(self) >> 8 & 1;
@@ -704,38 +704,38 @@ internal partial class Module1
         *ValueFlags(other) = *ValueFlags(other) & ~0x100 | selfAllocated << 8;
     }
 
-    internal static unsafe Json.ValueType gsh(Json.Value* self)
+    internal static unsafe Json.ValueType JsonValueGetType(Json.Value* self)
     {
         // The type is the low byte of the flags, sign-extended by the shift pair. Example: flags
         // 0x1A3 give 0xA3, which reads as -93.
         return (Json.ValueType)(*ValueFlags(self) << 24 >> 24);
     }
 
-    internal static unsafe int gsi(Json.Value* self, Json.Value* other)
+    internal static unsafe int JsonValueCompare(Json.Value* self, Json.Value* other)
     {
         return 0;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool gsk(Json.Value* self, Json.Value* other)
+    internal static unsafe bool JsonValueLessOrEqual(Json.Value* self, Json.Value* other)
     {
-        return !gsm(self, other);
+        return !JsonValueGreater(self, other);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool gsl(Json.Value* self, Json.Value* other)
+    internal static unsafe bool JsonValueGreaterOrEqual(Json.Value* self, Json.Value* other)
     {
         return !gsj(self, other);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool gsm(Json.Value* self, Json.Value* other)
+    internal static unsafe bool JsonValueGreater(Json.Value* self, Json.Value* other)
     {
         return gsj(other, self);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool gso(Json.Value* self, Json.Value* other)
+    internal static unsafe bool JsonValueNotEqual(Json.Value* self, Json.Value* other)
     {
         return !gsn(self, other);
     }
@@ -745,9 +745,9 @@ internal partial class Module1
     /// never empty, whatever its content.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool gsx(Json.Value* self)
+    internal static unsafe bool JsonValueEmpty(Json.Value* self)
     {
-        if (gtl(self) || gtt(self) || gtu(self))
+        if (JsonValueIsNull(self) || JsonValueIsArray(self) || JsonValueIsObject(self))
         {
             return gsw(self) == 0u;
         }
@@ -755,9 +755,9 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool gsy(Json.Value* self)
+    internal static unsafe bool JsonValueNot(Json.Value* self)
     {
-        return gtl(self);
+        return JsonValueIsNull(self);
     }
 
     internal static unsafe void gtc(std.pa* self)
@@ -765,20 +765,20 @@ internal partial class Module1
         gtd((std.pc*)self);
     }
 
-    internal static unsafe Json.Value* gtb(Json.Value* self, sbyte* key)
+    internal static unsafe Json.Value* JsonValueElementAt(Json.Value* self, sbyte* key)
     {
         return gte(self, key, false);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool gtg(Json.Value* self, uint index)
+    internal static unsafe bool JsonValueIsValidIndex(Json.Value* self, uint index)
     {
         return index < gsw(self);
     }
 
-    internal static unsafe Json.Value* gtb(Json.Value* self, std.ew* key)
+    internal static unsafe Json.Value* JsonValueElementAt(Json.Value* self, std.ew* key)
     {
-        return gtb(self, fxv(key));
+        return JsonValueElementAt(self, fxv(key));
     }
 
     internal static unsafe Json.Value* ibt(Json.Value* self, std.ew* key)
@@ -786,97 +786,97 @@ internal partial class Module1
         return ibs(self, fxv(key));
     }
 
-    internal static unsafe Json.Value* gtb(Json.Value* self, Json.StaticString* key)
+    internal static unsafe Json.Value* JsonValueElementAt(Json.Value* self, Json.StaticString* key)
     {
-        return gte(self, gqf(key), true);
+        return gte(self, JsonStaticStringToChars(key), true);
     }
 
     /// <summary>
     /// Index equal to the current size puts the value one past the last element.
     /// </summary>
-    internal static unsafe Json.Value* gth(Json.Value* self, Json.Value* value)
+    internal static unsafe Json.Value* JsonValueAppend(Json.Value* self, Json.Value* value)
     {
-        return gsf(gtb(self, gsw(self)), value);
+        return gsf(JsonValueElementAt(self, gsw(self)), value);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool gtj(Json.Value* self, std.ew* key)
+    internal static unsafe bool JsonValueIsMember(Json.Value* self, std.ew* key)
     {
-        return gtj(self, fxv(key));
+        return JsonValueIsMember(self, fxv(key));
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool gtl(Json.Value* self)
+    internal static unsafe bool JsonValueIsNull(Json.Value* self)
     {
-        return gsh(self) == Json.ValueType.nullValue;
+        return JsonValueGetType(self) == Json.ValueType.nullValue;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool gtm(Json.Value* self)
+    internal static unsafe bool JsonValueIsBool(Json.Value* self)
     {
-        return gsh(self) == Json.ValueType.booleanValue;
+        return JsonValueGetType(self) == Json.ValueType.booleanValue;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool gtn(Json.Value* self)
+    internal static unsafe bool JsonValueIsInt(Json.Value* self)
     {
-        return gsh(self) == Json.ValueType.intValue;
+        return JsonValueGetType(self) == Json.ValueType.intValue;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool gto(Json.Value* self)
+    internal static unsafe bool JsonValueIsUInt(Json.Value* self)
     {
-        return gsh(self) == Json.ValueType.uintValue;
+        return JsonValueGetType(self) == Json.ValueType.uintValue;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool gtp(Json.Value* self)
+    internal static unsafe bool JsonValueIsIntegral(Json.Value* self)
     {
-        Json.ValueType type = gsh(self);
-        // Booleans count as integral here, so gtr also accepts them as numeric.
+        Json.ValueType type = JsonValueGetType(self);
+        // Booleans count as integral here, so JsonValueIsNumeric also accepts them as numeric.
         return type == Json.ValueType.intValue || type == Json.ValueType.uintValue || type == Json.ValueType.booleanValue;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool gtq(Json.Value* self)
+    internal static unsafe bool JsonValueIsDouble(Json.Value* self)
     {
-        return gsh(self) == Json.ValueType.realValue;
+        return JsonValueGetType(self) == Json.ValueType.realValue;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool gtr(Json.Value* self)
+    internal static unsafe bool JsonValueIsNumeric(Json.Value* self)
     {
-        return gtp(self) || gtq(self);
+        return JsonValueIsIntegral(self) || JsonValueIsDouble(self);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool gts(Json.Value* self)
+    internal static unsafe bool JsonValueIsString(Json.Value* self)
     {
-        return gsh(self) == Json.ValueType.stringValue;
+        return JsonValueGetType(self) == Json.ValueType.stringValue;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool gtt(Json.Value* self)
+    internal static unsafe bool JsonValueIsArray(Json.Value* self)
     {
-        Json.ValueType type = gsh(self);
+        Json.ValueType type = JsonValueGetType(self);
         // Null passes both this check and the one at 788, which lets a null value act as an empty
         // array or object.
         return type == Json.ValueType.nullValue || type == Json.ValueType.arrayValue;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool gtu(Json.Value* self)
+    internal static unsafe bool JsonValueIsObject(Json.Value* self)
     {
-        Json.ValueType type = gsh(self);
+        Json.ValueType type = JsonValueGetType(self);
         return type == Json.ValueType.nullValue || type == Json.ValueType.objectValue;
     }
 
-    internal static unsafe void gtv(Json.Value* self, std.ew* comment, Json.CommentPlacement placement)
+    internal static unsafe void JsonValueSetComment(Json.Value* self, std.ew* comment, Json.CommentPlacement placement)
     {
-        gtv(self, fxv(comment), placement);
+        JsonValueSetComment(self, fxv(comment), placement);
     }
 
-    internal static unsafe void guf(Json.Path* self, std.ew* path, int location)
+    internal static unsafe void JsonPathInvalidPath(Json.Path* self, std.ew* path, int location)
     {
     }
 
@@ -886,7 +886,7 @@ internal partial class Module1
     /// can reallocate. The copy source is then rebuilt from the new first pointer. Example: _Val at
     /// first+56 gives index 2.
     /// </summary>
-    internal static unsafe void guj(std.pd* self, std.ew* _Val)
+    internal static unsafe void VectorPushBack(std.pd* self, std.ew* _Val)
     {
         std.ew** first = (std.ew**)self;
         std.ew** last = (std.ew**)((byte*)self + 4);
@@ -901,7 +901,7 @@ internal partial class Module1
             gwe(self, *last, *last);
             // Construct the new element at *last before advancing last, so last never counts an
             // unbuilt slot.
-            haf((std.pj*)((byte*)self + 12), *last, gqc((std.ew*)((byte*)*first + index * 28u)));
+            haf((std.pj*)((byte*)self + 12), *last, StdMove((std.ew*)((byte*)*first + index * 28u)));
             *last = (std.ew*)((byte*)*last + 28);
         }
         else
@@ -911,7 +911,7 @@ internal partial class Module1
                 gwb(self, 1u);
             }
             gwe(self, *last, *last);
-            haf((std.pj*)((byte*)self + 12), *last, gqc(_Val));
+            haf((std.pj*)((byte*)self + 12), *last, StdMove(_Val));
             *last = (std.ew*)((byte*)*last + 28);
         }
     }

@@ -38,7 +38,7 @@ internal partial class Module1
 
     internal static unsafe void haf(std.pj* _Alval, std.ew* _Pdest, std.ew* _Src)
     {
-        hbj(_Alval, _Pdest, gqc(_Src));
+        hbj(_Alval, _Pdest, StdMove(_Src));
     }
 
     internal static unsafe std.ew* hag(std.pd* self, std.ew* _First, std.ew* _Last, std.ew* _Ptr)
@@ -323,7 +323,7 @@ internal partial class Module1
         // Copy-assigns element by element and returns the end of the written destination range.
         while (_First != _Last)
         {
-            ibq(_Dest, gop(_First));
+            ibq(_Dest, StdForward(_First));
             _Dest = (std.ew*)((int)_Dest + 28);
             _First = (std.ew*)((int)_First + 28);
         }
@@ -442,15 +442,15 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool hds(std.pa* _Left, std.pa* _Right)
     {
-        return grv((Json.Value.CZString*)_Left, (Json.Value.CZString*)_Right)
-            || (!grv((Json.Value.CZString*)_Right, (Json.Value.CZString*)_Left)
+        return JsonValueCZStringLess((Json.Value.CZString*)_Left, (Json.Value.CZString*)_Right)
+            || (!JsonValueCZStringLess((Json.Value.CZString*)_Right, (Json.Value.CZString*)_Left)
                 && gsj((Json.Value*)(((int)_Left) + 8), (Json.Value*)(((int)_Right) + 8)));
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool hdt(std.pa* _Left, std.pa* _Right)
     {
-        return grw((Json.Value.CZString*)_Left, (Json.Value.CZString*)_Right)
+        return JsonValueCZStringEqual((Json.Value.CZString*)_Left, (Json.Value.CZString*)_Right)
             && gsn((Json.Value*)(((int)_Left) + 8), (Json.Value*)(((int)_Right) + 8));
     }
 
@@ -483,7 +483,7 @@ internal partial class Module1
 
     internal static unsafe void* hdy(Json.PathArgument* self, uint flags)
     {
-        gqh(self);
+        JsonPathArgumentDestroy(self);
         if ((flags & 1u) != 0u)
         {
             delete((void*)self);
@@ -508,7 +508,7 @@ internal partial class Module1
 
     internal static unsafe std.ew* ibq(std.ew* self, std.ew* _Right)
     {
-        return ibp(self, gqc(_Right));
+        return ibp(self, StdMove(_Right));
     }
 
     internal static unsafe int* hed(int* _Arg)
@@ -560,7 +560,7 @@ internal partial class Module1
         {
             Json.Value* child = ibr(value, (uint)index);
             // A non-empty array or object child also forces multi-line output.
-            isMultiLine = isMultiLine || ((gtt(child) || gtu(child)) && gsw(child) > 0u);
+            isMultiLine = isMultiLine || ((JsonValueIsArray(child) || JsonValueIsObject(child)) && gsw(child) > 0u);
         }
         if (!isMultiLine)
         {
@@ -603,7 +603,7 @@ internal partial class Module1
         // With an empty document the indent is written with no line break before it.
         if (!StringEmpty(document))
         {
-            sbyte last = *gqd(document, frp(document) - 1u);
+            sbyte last = *StringElementAt(document, frp(document) - 1u);
             // A trailing space means the text already continues on this line, so no break and no
             // indent are added.
             if (last == 0x20)
@@ -643,7 +643,7 @@ internal partial class Module1
         for (int index = 0; index < size && !isMultiLine; index++)
         {
             Json.Value* child = ibr(value, (uint)index);
-            isMultiLine = isMultiLine || ((gtt(child) || gtu(child)) && gsw(child) > 0u);
+            isMultiLine = isMultiLine || ((JsonValueIsArray(child) || JsonValueIsObject(child)) && gsw(child) > 0u);
         }
         if (!isMultiLine)
         {
