@@ -891,9 +891,9 @@ internal partial class Module1
         std.ew** first = (std.ew**)self;
         std.ew** last = (std.ew**)((byte*)self + 4);
         std.ew** end = (std.ew**)((byte*)self + 8);
-        if (gwa(self, hae(_Val)))
+        if (gwa(self, StdAddressOf(_Val)))
         {
-            uint index = (uint)(((byte*)hae(_Val) - (byte*)*first) / 28);
+            uint index = (uint)(((byte*)StdAddressOf(_Val) - (byte*)*first) / 28);
             if (*last == *end)
             {
                 gwb(self, 1u);
@@ -901,7 +901,7 @@ internal partial class Module1
             gwe(self, *last, *last);
             // Construct the new element at *last before advancing last, so last never counts an
             // unbuilt slot.
-            haf((std.pj*)((byte*)self + 12), *last, StdMove((std.ew*)((byte*)*first + index * 28u)));
+            AllocatorConstructValue((std.pj*)((byte*)self + 12), *last, StdMove((std.ew*)((byte*)*first + index * 28u)));
             *last = (std.ew*)((byte*)*last + 28);
         }
         else
@@ -911,7 +911,7 @@ internal partial class Module1
                 gwb(self, 1u);
             }
             gwe(self, *last, *last);
-            haf((std.pj*)((byte*)self + 12), *last, StdMove(_Val));
+            AllocatorConstructValue((std.pj*)((byte*)self + 12), *last, StdMove(_Val));
             *last = (std.ew*)((byte*)*last + 28);
         }
     }

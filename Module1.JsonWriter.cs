@@ -3,26 +3,26 @@ using Json;
 
 internal partial class Module1
 {
-    internal static unsafe std.ow* gzv(std.ow* self, std.ew* _Parg, std._Container_base0* _Pvector)
+    internal static unsafe std.ow* VectorIteratorConstruct(std.ow* self, std.ew* _Parg, std._Container_base0* _Pvector)
     {
         *(int*)self = (int)_Parg;
         dxh((std._Iterator_base0*)self, (void*)_Pvector);
         return self;
     }
 
-    internal static unsafe void gzw(std.ow* self, std.ow* other)
+    internal static unsafe void VectorIteratorCompat(std.ow* self, std.ow* other)
     {
     }
 
-    internal static unsafe std.pa* hab(std.pa* self, Json.Value.CZString* _Val1, Json.Value* _Val2)
+    internal static unsafe std.pa* PairConstruct(std.pa* self, Json.Value.CZString* _Val1, Json.Value* _Val2)
     {
-        hca((std.pc*)self, hby(_Val1), hbz(_Val2));
+        hca((std.pc*)self, StdForward(_Val1), StdForward(_Val2));
         return self;
     }
 
-    internal static unsafe std.ov* hac(std.pi* self, std.ov* result, std.ou _Where, std.pa* _Val)
+    internal static unsafe std.ov* MapInsert(std.pi* self, std.ov* result, std.ou _Where, std.pa* _Val)
     {
-        hbm(self, result, _Where, hbg((std.pz*)self, hcb(_Val)));
+        hbm(self, result, _Where, hbg((std.pz*)self, StdForward(_Val)));
         return result;
     }
 
@@ -31,49 +31,49 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe std.ew* hae(std.ew* _Val)
+    internal static unsafe std.ew* StdAddressOf(std.ew* _Val)
     {
         return _Val;
     }
 
-    internal static unsafe void haf(std.pj* _Alval, std.ew* _Pdest, std.ew* _Src)
+    internal static unsafe void AllocatorConstructValue(std.pj* _Alval, std.ew* _Pdest, std.ew* _Src)
     {
         hbj(_Alval, _Pdest, StdMove(_Src));
     }
 
     internal static unsafe std.ew* hag(std.pd* self, std.ew* _First, std.ew* _Last, std.ew* _Ptr)
     {
-        return hcc(_First, _Last, _Ptr, (std.pj*)((int)self + 12));
+        return StdUninitializedCopy(_First, _Last, _Ptr, (std.pj*)((int)self + 12));
     }
 
-    internal static unsafe Json.PathArgument** hah(Json.PathArgument** _Val)
+    internal static unsafe Json.PathArgument** StdAddressOf(Json.PathArgument** _Val)
     {
         return _Val;
     }
 
-    internal static unsafe Json.PathArgument** hai(Json.PathArgument** _Arg)
+    internal static unsafe Json.PathArgument** StdForward(Json.PathArgument** _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe void haj(std.pl* _Alval, Json.PathArgument** _Pdest, Json.PathArgument** _Src)
+    internal static unsafe void AllocatorConstructValue(std.pl* _Alval, Json.PathArgument** _Pdest, Json.PathArgument** _Src)
     {
-        hbk(_Alval, _Pdest, hai(_Src));
+        hbk(_Alval, _Pdest, StdForward(_Src));
     }
 
-    internal static unsafe Json.PathArgument* hak(Json.PathArgument* _Val)
+    internal static unsafe Json.PathArgument* StdAddressOf(Json.PathArgument* _Val)
     {
         return _Val;
     }
 
-    internal static unsafe Json.PathArgument* hal(Json.PathArgument* _Arg)
+    internal static unsafe Json.PathArgument* StdForward(Json.PathArgument* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe void ham(std.pn* _Alval, Json.PathArgument* _Pdest, Json.PathArgument* _Src)
+    internal static unsafe void AllocatorConstructValue(std.pn* _Alval, Json.PathArgument* _Pdest, Json.PathArgument* _Src)
     {
-        ibx(_Alval, _Pdest, hal(_Src));
+        ibx(_Alval, _Pdest, StdForward(_Src));
     }
 
     internal static unsafe Json.PathArgument* han(Json.PathArgument* _Val)
@@ -83,98 +83,98 @@ internal partial class Module1
 
     internal static unsafe void hao(std.pn* _Alval, Json.PathArgument* _Pdest, Json.PathArgument* _Src)
     {
-        hce(_Alval, _Pdest, hcd(_Src));
+        hce(_Alval, _Pdest, StdMove(_Src));
     }
 
     internal static unsafe void hap(std.pn* _Alval, Json.PathArgument* _Pdest, Json.PathArgument* _Src)
     {
-        hbl(_Alval, _Pdest, hcf(_Src));
+        AllocatorConstruct(_Alval, _Pdest, hcf(_Src));
     }
 
-    internal static unsafe std.pa* har(std.pa* _Val)
+    internal static unsafe std.pa* StdAddressOf(std.pa* _Val)
     {
         return _Val;
     }
 
     internal static unsafe void has(std.ps* _Alval, std.pa* _Pdest)
     {
-        hbo(_Alval, _Pdest);
+        AllocatorDestroy(_Alval, _Pdest);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool hau(std.pj* _Left, std.pj* _Right)
+    internal static unsafe bool AllocatorNotEqual(std.pj* _Left, std.pj* _Right)
     {
-        return !hcj(_Left, _Right);
+        return !AllocatorEqual(_Left, _Right);
     }
 
-    internal static unsafe void hav(std.ew* _First, std.ew* _Last, std.pj* _Al)
+    internal static unsafe void StdDestroyRange(std.ew* _First, std.ew* _Last, std.pj* _Al)
     {
-        std._Nonscalar_ptr_iterator_tag tag = hck(_First, _Last);
-        hav(_First, _Last, _Al, tag);
+        std._Nonscalar_ptr_iterator_tag tag = StdPtrCategory(_First, _Last);
+        StdDestroyRange(_First, _Last, _Al, tag);
     }
 
-    internal static unsafe Json.Value.CZString* hax(std.pa* _Val)
+    internal static unsafe Json.Value.CZString* MapKeyOf(std.pa* _Val)
     {
         return (Json.Value.CZString*)_Val;
     }
 
     internal static unsafe Json.PathArgument** hay(std.pe* self, Json.PathArgument** _First, Json.PathArgument** _Last, Json.PathArgument** _Ptr)
     {
-        return hcl(_First, _Last, _Ptr, (std.pl*)((int)self + 12));
+        return StdUninitializedCopy(_First, _Last, _Ptr, (std.pl*)((int)self + 12));
     }
 
-    internal static unsafe void haz(Json.PathArgument** _First, Json.PathArgument** _Last, std.pl* _Al)
+    internal static unsafe void StdDestroyRange(Json.PathArgument** _First, Json.PathArgument** _Last, std.pl* _Al)
     {
-        std._Scalar_ptr_iterator_tag tag = hcm(_First, _Last);
-        haz(_First, _Last, _Al, tag);
+        std._Scalar_ptr_iterator_tag tag = StdPtrCategory(_First, _Last);
+        StdDestroyRange(_First, _Last, _Al, tag);
     }
 
     internal static unsafe Json.PathArgument* hba(std.pg* self, Json.PathArgument* _First, Json.PathArgument* _Last, Json.PathArgument* _Ptr)
     {
-        return hcn(_First, _Last, _Ptr, (std.pn*)((int)self + 12));
+        return StdUninitializedCopy(_First, _Last, _Ptr, (std.pn*)((int)self + 12));
     }
 
-    internal static unsafe void hbb(Json.PathArgument* _First, Json.PathArgument* _Last, std.pn* _Al)
+    internal static unsafe void StdDestroyRange(Json.PathArgument* _First, Json.PathArgument* _Last, std.pn* _Al)
     {
-        std._Nonscalar_ptr_iterator_tag tag = hco(_First, _Last);
-        hbb(_First, _Last, _Al, tag);
+        std._Nonscalar_ptr_iterator_tag tag = StdPtrCategory(_First, _Last);
+        StdDestroyRange(_First, _Last, _Al, tag);
     }
 
-    internal static unsafe std.px* hbc(std.px* self, std.ov* _Val1, std.ov* _Val2)
+    internal static unsafe std.px* PairConstruct(std.px* self, std.ov* _Val1, std.ov* _Val2)
     {
-        hcq((std.qf*)self, hcp(_Val1), hcp(_Val2));
+        hcq((std.qf*)self, StdForward(_Val1), StdForward(_Val2));
         return self;
     }
 
-    internal static unsafe std.ew* hbd(std.ew* _First, std.ew* _Last, std.ew* _Dest)
+    internal static unsafe std.ew* StdCopy(std.ew* _First, std.ew* _Last, std.ew* _Dest)
     {
-        std._Nonscalar_ptr_iterator_tag tag = hck(_First, _Dest);
-        return hbd(_First, _Last, _Dest, tag);
+        std._Nonscalar_ptr_iterator_tag tag = StdPtrCategory(_First, _Dest);
+        return StdCopy(_First, _Last, _Dest, tag);
     }
 
-    internal static unsafe std.qa* hbh(std.qa* self, std.ps* other)
+    internal static unsafe std.qa* AllocatorCopyConstruct(std.qa* self, std.ps* other)
     {
         return self;
     }
 
-    internal static unsafe void hbl(std.pn* allocator, Json.PathArgument* _Ptr, Json.PathArgument* _Val)
+    internal static unsafe void AllocatorConstruct(std.pn* allocator, Json.PathArgument* _Ptr, Json.PathArgument* _Val)
     {
         hcs(_Ptr, _Val);
     }
 
-    internal static unsafe std.ou* guy(std.pi* self, std.ou* result)
+    internal static unsafe std.ou* MapBegin(std.pi* self, std.ou* result)
     {
         gxv(result, *(int*)gxc(self), (std.pz*)self);
         return result;
     }
 
-    internal static unsafe std.ou* guz(std.pi* self, std.ou* result)
+    internal static unsafe std.ou* MapEnd(std.pi* self, std.ou* result)
     {
         gxv(result, *(int*)((int)self + 4), (std.pz*)self);
         return result;
     }
 
-    internal static unsafe std.py._Node* hbn(std.pz* self)
+    internal static unsafe std.py._Node* TreeBuyNode(std.pz* self)
     {
         // The new node's three links all take the pointer at offset 4, and both flag bytes start
         // at zero.
@@ -187,61 +187,61 @@ internal partial class Module1
         return node;
     }
 
-    internal static unsafe void hbo(std.ps* allocator, std.pa* _Ptr)
+    internal static unsafe void AllocatorDestroy(std.ps* allocator, std.pa* _Ptr)
     {
-        hct(_Ptr);
+        StdDestroy(_Ptr);
     }
 
-    internal static unsafe uint hbq(std.pi* self)
+    internal static unsafe uint MapMaxSize(std.pi* self)
     {
-        return hbs((std.ps*)((int)self + 13));
+        return AllocatorMaxSize((std.ps*)((int)self + 13));
     }
 
-    internal static unsafe std.qd* hbr(std.qd* self, std.ov* _Val1, bool* _Val2)
+    internal static unsafe std.qd* PairConstruct(std.qd* self, std.ov* _Val1, bool* _Val2)
     {
-        hbt((std.qe*)self, hcv(_Val1), hcw(_Val2));
+        hbt((std.qe*)self, StdMove(_Val1), StdMove(_Val2));
         return self;
     }
 
-    internal static unsafe uint hbs(std.ps* self)
+    internal static unsafe uint AllocatorMaxSize(std.ps* self)
     {
         uint maxCount = 178956970u;
         // At least 1 is always returned.
         return maxCount > 0u ? maxCount : 1u;
     }
 
-    internal static unsafe sbyte** hbu(sbyte** _Arg)
+    internal static unsafe sbyte** StdForward(sbyte** _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe Json.Value.ValueHolder* hbv(Json.Value.ValueHolder* _Arg)
+    internal static unsafe Json.Value.ValueHolder* StdForward(Json.Value.ValueHolder* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe Json.Value.CZString* hby(Json.Value.CZString* _Arg)
+    internal static unsafe Json.Value.CZString* StdForward(Json.Value.CZString* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe Json.Value* hbz(Json.Value* _Arg)
+    internal static unsafe Json.Value* StdForward(Json.Value* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe std.pa* hcb(std.pa* _Arg)
+    internal static unsafe std.pa* StdForward(std.pa* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe std.ew* hcc(std.ew* _First, std.ew* _Last, std.ew* _Dest, std.pj* _Al)
+    internal static unsafe std.ew* StdUninitializedCopy(std.ew* _First, std.ew* _Last, std.ew* _Dest, std.pj* _Al)
     {
-        std._Nonscalar_ptr_iterator_tag tag = hck(_First, _Dest);
-        return hdc(_First, _Last, _Dest, _Al, hdb(_First), tag);
+        std._Nonscalar_ptr_iterator_tag tag = StdPtrCategory(_First, _Dest);
+        return hdc(_First, _Last, _Dest, _Al, StdValType(_First), tag);
     }
 
-    internal static unsafe Json.PathArgument* hcd(Json.PathArgument* _Arg)
+    internal static unsafe Json.PathArgument* StdMove(Json.PathArgument* _Arg)
     {
         return _Arg;
     }
@@ -251,74 +251,74 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe sbyte* hcg(sbyte* _Arg)
+    internal static unsafe sbyte* StdForward(sbyte* _Arg)
     {
         return _Arg;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool hcj(std.pj* left, std.pj* right)
+    internal static unsafe bool AllocatorEqual(std.pj* left, std.pj* right)
     {
         return true;
     }
 
-    internal static unsafe std._Nonscalar_ptr_iterator_tag hck(std.ew* first, std.ew* dest)
+    internal static unsafe std._Nonscalar_ptr_iterator_tag StdPtrCategory(std.ew* first, std.ew* dest)
     {
         return default(std._Nonscalar_ptr_iterator_tag);
     }
 
-    internal static unsafe void hav(std.ew* _First, std.ew* _Last, std.pj* _Al, std._Nonscalar_ptr_iterator_tag tag)
+    internal static unsafe void StdDestroyRange(std.ew* _First, std.ew* _Last, std.pj* _Al, std._Nonscalar_ptr_iterator_tag tag)
     {
         // Destroys each element in [_First, _Last), stepping 28 bytes per element.
         while (_First != _Last)
         {
-            hdd(_Al, _First);
+            AllocatorDestroyValue(_Al, _First);
             _First = (std.ew*)((int)_First + 28);
         }
     }
 
-    internal static unsafe Json.PathArgument** hcl(Json.PathArgument** _First, Json.PathArgument** _Last, Json.PathArgument** _Dest, std.pl* _Al)
+    internal static unsafe Json.PathArgument** StdUninitializedCopy(Json.PathArgument** _First, Json.PathArgument** _Last, Json.PathArgument** _Dest, std.pl* _Al)
     {
-        std._Scalar_ptr_iterator_tag tag = hcm(_First, _Dest);
-        return hdf(_First, _Last, _Dest, _Al, hde(_First), tag);
+        std._Scalar_ptr_iterator_tag tag = StdPtrCategory(_First, _Dest);
+        return StdUninitializedCopy(_First, _Last, _Dest, _Al, StdValType(_First), tag);
     }
 
-    internal static unsafe std._Scalar_ptr_iterator_tag hcm(Json.PathArgument** first, Json.PathArgument** dest)
+    internal static unsafe std._Scalar_ptr_iterator_tag StdPtrCategory(Json.PathArgument** first, Json.PathArgument** dest)
     {
         return default(std._Scalar_ptr_iterator_tag);
     }
 
-    internal static unsafe void haz(Json.PathArgument** _First, Json.PathArgument** _Last, std.pl* _Al, std._Scalar_ptr_iterator_tag tag)
+    internal static unsafe void StdDestroyRange(Json.PathArgument** _First, Json.PathArgument** _Last, std.pl* _Al, std._Scalar_ptr_iterator_tag tag)
     {
     }
 
-    internal static unsafe Json.PathArgument* hcn(Json.PathArgument* _First, Json.PathArgument* _Last, Json.PathArgument* _Dest, std.pn* _Al)
+    internal static unsafe Json.PathArgument* StdUninitializedCopy(Json.PathArgument* _First, Json.PathArgument* _Last, Json.PathArgument* _Dest, std.pn* _Al)
     {
-        std._Nonscalar_ptr_iterator_tag tag = hco(_First, _Dest);
-        return hdh(_First, _Last, _Dest, _Al, hdg(_First), tag);
+        std._Nonscalar_ptr_iterator_tag tag = StdPtrCategory(_First, _Dest);
+        return hdh(_First, _Last, _Dest, _Al, StdValType(_First), tag);
     }
 
-    internal static unsafe std._Nonscalar_ptr_iterator_tag hco(Json.PathArgument* first, Json.PathArgument* dest)
+    internal static unsafe std._Nonscalar_ptr_iterator_tag StdPtrCategory(Json.PathArgument* first, Json.PathArgument* dest)
     {
         return default(std._Nonscalar_ptr_iterator_tag);
     }
 
-    internal static unsafe void hbb(Json.PathArgument* _First, Json.PathArgument* _Last, std.pn* _Al, std._Nonscalar_ptr_iterator_tag tag)
+    internal static unsafe void StdDestroyRange(Json.PathArgument* _First, Json.PathArgument* _Last, std.pn* _Al, std._Nonscalar_ptr_iterator_tag tag)
     {
         // Same loop for 36-byte path arguments.
         while (_First != _Last)
         {
-            hdi(_Al, _First);
+            AllocatorDestroyValue(_Al, _First);
             _First = (Json.PathArgument*)((int)_First + 36);
         }
     }
 
-    internal static unsafe std.ov* hcp(std.ov* _Arg)
+    internal static unsafe std.ov* StdForward(std.ov* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe std.ew* hbd(std.ew* _First, std.ew* _Last, std.ew* _Dest, std._Nonscalar_ptr_iterator_tag tag)
+    internal static unsafe std.ew* StdCopy(std.ew* _First, std.ew* _Last, std.ew* _Dest, std._Nonscalar_ptr_iterator_tag tag)
     {
         // Copy-assigns element by element and returns the end of the written destination range.
         while (_First != _Last)
@@ -330,34 +330,34 @@ internal partial class Module1
         return _Dest;
     }
 
-    internal static unsafe void hcr(std.ps* _Alval, std.pa* _Pdest, std.pa* _Src)
+    internal static unsafe void AllocatorConstructValue(std.ps* _Alval, std.pa* _Pdest, std.pa* _Src)
     {
-        hdj(_Alval, _Pdest, hcb(_Src));
+        hdj(_Alval, _Pdest, StdForward(_Src));
     }
 
-    internal static unsafe void hct(std.pa* _Ptr)
+    internal static unsafe void StdDestroy(std.pa* _Ptr)
     {
         // Passing 0 destroys the pair in place without freeing its storage.
-        hcx(_Ptr, 0u);
+        PairDeletingDestructor(_Ptr, 0u);
     }
 
     internal static unsafe std.qd* hcu(std.qd* self, std.ov* _Val1, bool* _Val2)
     {
-        hdl((std.qe*)self, hcp(_Val1), hdk(_Val2));
+        hdl((std.qe*)self, StdForward(_Val1), hdk(_Val2));
         return self;
     }
 
-    internal static unsafe std.ov* hcv(std.ov* _Arg)
+    internal static unsafe std.ov* StdMove(std.ov* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe bool* hcw(bool* _Arg)
+    internal static unsafe bool* StdMove(bool* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe void* hcx(std.pa* self, uint flags)
+    internal static unsafe void* PairDeletingDestructor(std.pa* self, uint flags)
     {
         gtc(self);
         if ((flags & 1u) != 0u)
@@ -367,22 +367,22 @@ internal partial class Module1
         return (void*)self;
     }
 
-    internal static unsafe std.ew* hdb(std.ew* ptr)
+    internal static unsafe std.ew* StdValType(std.ew* ptr)
     {
         return null;
     }
 
-    internal static unsafe void hdd(std.pj* _Alval, std.ew* _Pdest)
+    internal static unsafe void AllocatorDestroyValue(std.pj* _Alval, std.ew* _Pdest)
     {
-        hdm(_Alval, _Pdest);
+        AllocatorDestroy(_Alval, _Pdest);
     }
 
-    internal static unsafe Json.PathArgument** hde(Json.PathArgument** ptr)
+    internal static unsafe Json.PathArgument** StdValType(Json.PathArgument** ptr)
     {
         return null;
     }
 
-    internal static unsafe Json.PathArgument** hdf(Json.PathArgument** _First, Json.PathArgument** _Last, Json.PathArgument** _Dest, std.pl* allocator, Json.PathArgument** category, std._Scalar_ptr_iterator_tag tag)
+    internal static unsafe Json.PathArgument** StdUninitializedCopy(Json.PathArgument** _First, Json.PathArgument** _Last, Json.PathArgument** _Dest, std.pl* allocator, Json.PathArgument** category, std._Scalar_ptr_iterator_tag tag)
     {
         // The count is in elements of 4 bytes; for 3 pointers 12 bytes are moved and the result is
         // _Dest plus 3.
@@ -391,14 +391,14 @@ internal partial class Module1
         return (Json.PathArgument**)(((int)memmove((void*)_Dest, (void*)_First, count * 4u)) + (int)(count * 4u));
     }
 
-    internal static unsafe Json.PathArgument* hdg(Json.PathArgument* ptr)
+    internal static unsafe Json.PathArgument* StdValType(Json.PathArgument* ptr)
     {
         return null;
     }
 
-    internal static unsafe void hdi(std.pn* _Alval, Json.PathArgument* _Pdest)
+    internal static unsafe void AllocatorDestroyValue(std.pn* _Alval, Json.PathArgument* _Pdest)
     {
-        hdn(_Alval, _Pdest);
+        AllocatorDestroy(_Alval, _Pdest);
     }
 
     internal static unsafe bool* hdk(bool* _Arg)
@@ -406,41 +406,41 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe void hdm(std.pj* allocator, std.ew* _Ptr)
+    internal static unsafe void AllocatorDestroy(std.pj* allocator, std.ew* _Ptr)
     {
-        hdv(_Ptr);
+        StdDestroy(_Ptr);
     }
 
-    internal static unsafe void hdn(std.pn* allocator, Json.PathArgument* _Ptr)
+    internal static unsafe void AllocatorDestroy(std.pn* allocator, Json.PathArgument* _Ptr)
     {
-        hdw(_Ptr);
+        StdDestroy(_Ptr);
     }
 
     internal static unsafe std.oy* hdo(std.ou* self, std.oy* result)
     {
-        gzd(result, *(int*)self, (std.pz*)hec((std._Iterator_base0*)self));
+        gzd(result, *(int*)self, (std.pz*)IteratorGetContainer((std._Iterator_base0*)self));
         return result;
     }
 
-    internal static unsafe std.pa* hdp(std.oy* self)
+    internal static unsafe std.pa* TreeIteratorDereference(std.oy* self)
     {
         return gxp(*(int*)self);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool hdq(std.oy* self, std.oy* _Right)
+    internal static unsafe bool TreeIteratorEqual(std.oy* self, std.oy* _Right)
     {
         return *(int*)self == *(int*)_Right;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool hdr(std.oy* self, std.oy* _Right)
+    internal static unsafe bool TreeIteratorNotEqual(std.oy* self, std.oy* _Right)
     {
-        return !hdq(self, _Right);
+        return !TreeIteratorEqual(self, _Right);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool hds(std.pa* _Left, std.pa* _Right)
+    internal static unsafe bool PairLess(std.pa* _Left, std.pa* _Right)
     {
         return JsonValueCZStringLess((Json.Value.CZString*)_Left, (Json.Value.CZString*)_Right)
             || (!JsonValueCZStringLess((Json.Value.CZString*)_Right, (Json.Value.CZString*)_Left)
@@ -448,30 +448,30 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool hdt(std.pa* _Left, std.pa* _Right)
+    internal static unsafe bool PairEqual(std.pa* _Left, std.pa* _Right)
     {
         return JsonValueCZStringEqual((Json.Value.CZString*)_Left, (Json.Value.CZString*)_Right)
             && gsn((Json.Value*)(((int)_Left) + 8), (Json.Value*)(((int)_Right) + 8));
     }
 
-    internal static unsafe std.pa* hdu(std.pa* self, std.pa* _Right)
+    internal static unsafe std.pa* PairConstruct(std.pa* self, std.pa* _Right)
     {
         hdz((std.pc*)self, (Json.Value.CZString*)_Right, (Json.Value*)(((int)_Right) + 8));
         return self;
     }
 
-    internal static unsafe void hdv(std.ew* _Ptr)
+    internal static unsafe void StdDestroy(std.ew* _Ptr)
     {
         // Passing 0 destroys in place; the storage belongs to the container.
-        hdx(_Ptr, 0u);
+        StringDeletingDestructor(_Ptr, 0u);
     }
 
-    internal static unsafe void hdw(Json.PathArgument* _Ptr)
+    internal static unsafe void StdDestroy(Json.PathArgument* _Ptr)
     {
-        hdy(_Ptr, 0u);
+        JsonPathArgumentDeletingDestructor(_Ptr, 0u);
     }
 
-    internal static unsafe void* hdx(std.ew* self, uint flags)
+    internal static unsafe void* StringDeletingDestructor(std.ew* self, uint flags)
     {
         fjc(self);
         if ((flags & 1u) != 0u)
@@ -481,7 +481,7 @@ internal partial class Module1
         return (void*)self;
     }
 
-    internal static unsafe void* hdy(Json.PathArgument* self, uint flags)
+    internal static unsafe void* JsonPathArgumentDeletingDestructor(Json.PathArgument* self, uint flags)
     {
         JsonPathArgumentDestroy(self);
         if ((flags & 1u) != 0u)
@@ -491,17 +491,17 @@ internal partial class Module1
         return (void*)self;
     }
 
-    internal static unsafe Json.Value.CZString* hea(Json.Value.CZString* _Arg)
+    internal static unsafe Json.Value.CZString* StdMove(Json.Value.CZString* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe Json.Value* heb(Json.Value* _Arg)
+    internal static unsafe Json.Value* StdMove(Json.Value* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe std._Container_base0* hec(std._Iterator_base0* self)
+    internal static unsafe std._Container_base0* IteratorGetContainer(std._Iterator_base0* self)
     {
         return null;
     }
@@ -511,25 +511,25 @@ internal partial class Module1
         return ibp(self, StdMove(_Right));
     }
 
-    internal static unsafe int* hed(int* _Arg)
+    internal static unsafe int* StdMove(int* _Arg)
     {
         return _Arg;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool hei(sbyte ch)
+    internal static bool JsonIsControlCharacter(sbyte ch)
     {
         return ch > 0 && ch <= 31;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool hej(sbyte* str)
+    internal static unsafe bool JsonContainsControlCharacter(sbyte* str)
     {
         while ((*str) != 0)
         {
             sbyte ch = *str;
             str = (sbyte*)(((int)str) + 1);
-            if (hei(ch))
+            if (JsonIsControlCharacter(ch))
             {
                 return true;
             }
@@ -543,13 +543,13 @@ internal partial class Module1
         huj((std.bp*)(((int)self) + 80));
     }
 
-    internal static unsafe void hes(Json.FastWriter* self)
+    internal static unsafe void JsonFastWriterEnableYamlCompatibility(Json.FastWriter* self)
     {
         *((sbyte*)(((int)self) + 32)) = (sbyte)((byte)1);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool hez(Json.StyledWriter* self, Json.Value* value)
+    internal static unsafe bool JsonStyledWriterIsMultilineArray(Json.StyledWriter* self, Json.Value* value)
     {
         int size = (int)gsw(value);
         // The array is multi-line at once when three times the child count reaches the right
@@ -572,9 +572,9 @@ internal partial class Module1
             for (int index = 0; index < size; index++)
             {
                 hex(self, ibr(value, (uint)index));
-                lineLength += (int)frp(hfz((std.pd*)(((int)self) + 4), (uint)index));
+                lineLength += (int)frp(VectorElementAt((std.pd*)(((int)self) + 4), (uint)index));
                 // A child with a comment before or after it also forces multi-line output.
-                isMultiLine = isMultiLine || hfh(self, ibr(value, (uint)index));
+                isMultiLine = isMultiLine || JsonStyledWriterHasCommentForValue(self, ibr(value, (uint)index));
             }
             *((sbyte*)(((int)self) + 84)) = 0;
             // A single-line candidate becomes multi-line when its total length reaches the margin.
@@ -583,7 +583,7 @@ internal partial class Module1
         return isMultiLine;
     }
 
-    internal static unsafe void hfa(Json.StyledWriter* self, std.ew* value)
+    internal static unsafe void JsonStyledWriterPushValue(Json.StyledWriter* self, std.ew* value)
     {
         // Sends text to the child vector while a single-line layout is being measured, and to the
         // document otherwise.
@@ -597,7 +597,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void hfb(Json.StyledWriter* self)
+    internal static unsafe void JsonStyledWriterWriteIndent(Json.StyledWriter* self)
     {
         std.ew* document = (std.ew*)(((int)self) + 20);
         // With an empty document the indent is written with no line break before it.
@@ -620,14 +620,14 @@ internal partial class Module1
         StringAppend(document, (std.ew*)(((int)self) + 0x30));
     }
 
-    internal static unsafe void hfc(Json.StyledWriter* self, std.ew* value)
+    internal static unsafe void JsonStyledWriterWriteWithIndent(Json.StyledWriter* self, std.ew* value)
     {
-        hfb(self);
+        JsonStyledWriterWriteIndent(self);
         StringAppend((std.ew*)(((int)self) + 20), value);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool hfh(Json.StyledWriter* self, Json.Value* value)
+    internal static unsafe bool JsonStyledWriterHasCommentForValue(Json.StyledWriter* self, Json.Value* value)
     {
         return gtw(value, Json.CommentPlacement.commentBefore)
             || gtw(value, Json.CommentPlacement.commentAfterOnSameLine)
@@ -635,7 +635,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool hfn(Json.StyledStreamWriter* self, Json.Value* value)
+    internal static unsafe bool JsonStyledStreamWriterIsMultilineArray(Json.StyledStreamWriter* self, Json.Value* value)
     {
         int size = (int)gsw(value);
         bool isMultiLine = size * 3 >= *((int*)(((int)self) + 0x30));
@@ -653,8 +653,8 @@ internal partial class Module1
             for (int index = 0; index < size; index++)
             {
                 hfl(self, ibr(value, (uint)index));
-                lineLength += (int)frp(hfz((std.pd*)self, (uint)index));
-                isMultiLine = isMultiLine || hfv(self, ibr(value, (uint)index));
+                lineLength += (int)frp(VectorElementAt((std.pd*)self, (uint)index));
+                isMultiLine = isMultiLine || JsonStyledStreamWriterHasCommentForValue(self, ibr(value, (uint)index));
             }
             *((sbyte*)(((int)self) + 80)) = 0;
             isMultiLine = isMultiLine || lineLength >= *((int*)(((int)self) + 0x30));
@@ -662,7 +662,7 @@ internal partial class Module1
         return isMultiLine;
     }
 
-    internal static unsafe void hfo(Json.StyledStreamWriter* self, std.ew* value)
+    internal static unsafe void JsonStyledStreamWriterPushValue(Json.StyledStreamWriter* self, std.ew* value)
     {
         // Same rule, with the stream at offset 0x10 as the normal target.
         if (*((sbyte*)(((int)self) + 80)) != 0)
@@ -675,26 +675,26 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void hfp(Json.StyledStreamWriter* self)
+    internal static unsafe void JsonStyledStreamWriterWriteIndent(Json.StyledStreamWriter* self)
     {
         // Writes a line break and then the current indent string at offset 0x14.
         fuu(OstreamInsertChar(*((int*)(((int)self) + 0x10)), (sbyte)10), (std.ew*)(((int)self) + 0x14));
     }
 
-    internal static unsafe void hfq(Json.StyledStreamWriter* self, std.ew* value)
+    internal static unsafe void JsonStyledStreamWriterWriteWithIndent(Json.StyledStreamWriter* self, std.ew* value)
     {
-        hfp(self);
+        JsonStyledStreamWriterWriteIndent(self);
         fuu(*((int*)(((int)self) + 0x10)), value);
     }
 
-    internal static unsafe void hfr(Json.StyledStreamWriter* self)
+    internal static unsafe void JsonStyledStreamWriterIndent(Json.StyledStreamWriter* self)
     {
         // Adds one indent unit to the current indent string, deepening nesting by one level.
         StringAppend((std.ew*)(((int)self) + 0x14), (std.ew*)(((int)self) + 0x34));
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool hfv(Json.StyledStreamWriter* self, Json.Value* value)
+    internal static unsafe bool JsonStyledStreamWriterHasCommentForValue(Json.StyledStreamWriter* self, Json.Value* value)
     {
         return gtw(value, Json.CommentPlacement.commentBefore)
             || gtw(value, Json.CommentPlacement.commentAfterOnSameLine)
@@ -702,13 +702,13 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool hfy(std.pd* self)
+    internal static unsafe bool VectorEmpty(std.pd* self)
     {
         // The vector is empty when its begin and end pointers match.
         return (*((int*)self)) == (*((int*)(((int)self) + 4)));
     }
 
-    internal static unsafe std.ew* hfz(std.pd* self, uint _Pos)
+    internal static unsafe std.ew* VectorElementAt(std.pd* self, uint _Pos)
     {
         // The position is not range-checked; elements are 28 bytes apart.
         return (std.ew*)((*((int*)self)) + ((int)(_Pos * 28u)));
@@ -746,7 +746,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe int hgg(std.ri* self)
+    internal static unsafe int StringbufUnderflow(std.ri* self)
     {
         int result;
         if (htv((std.bo*)self) == null)
@@ -779,7 +779,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe void hgn(std.ri* self)
+    internal static unsafe void StringbufTidy(std.ri* self)
     {
         // Bit 1 of the state means this object allocated the buffer, so only then is it handed
         // back to the allocator at offset 0x44.
@@ -806,7 +806,7 @@ internal partial class Module1
         *((int*)(((int)self) + 0x40)) = (*((int*)(((int)self) + 0x40))) & -2;
     }
 
-    internal static unsafe void hgo(std.ri* self, sbyte* _Ptr, uint _Count, int _State)
+    internal static unsafe void StringbufInit(std.ri* self, sbyte* _Ptr, uint _Count, int _State)
     {
         *((int*)(((int)self) + 60)) = 0;
         *((int*)(((int)self) + 0x40)) = _State;
@@ -847,7 +847,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe int hgp(std.ri* self, int _Mode)
+    internal static unsafe int StringbufGetState(std.ri* self, int _Mode)
     {
         int state = 0;
         if ((_Mode & 1) == 0)
@@ -887,10 +887,10 @@ internal partial class Module1
 
     internal static unsafe void hgv(std.pj* _Alval, std.ew* _Pdest, std.ew* _Src)
     {
-        ibw(_Alval, _Pdest, hgz(_Src));
+        AllocatorConstruct(_Alval, _Pdest, hgz(_Src));
     }
 
-    internal static unsafe void ibw(std.pj* allocator, std.ew* _Ptr, std.ew* _Val)
+    internal static unsafe void AllocatorConstruct(std.pj* allocator, std.ew* _Ptr, std.ew* _Val)
     {
         hha(_Ptr, _Val);
     }
@@ -912,7 +912,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool hhb(sbyte* _Left, sbyte* _Right)
+    internal static unsafe bool CharTraitsEq(sbyte* _Left, sbyte* _Right)
     {
         // Only the first character of each pointer is compared.
         return (*_Left) == (*_Right);
