@@ -260,11 +260,11 @@ partial class Module1
     /// The document is copied into the reader's string at offset 48 first, so the begin and end
     /// pointers refer to that copy, not to the caller's string.
     /// </summary>
-    internal unsafe static bool JsonReaderParse(Json.Reader* a, std.ew* document, Json.Value* root, bool collectComments)
+    internal unsafe static bool JsonReaderParse(Json.Reader* a, std.basic_string* document, Json.Value* root, bool collectComments)
     {
-        Module1.fyj((std.ew*)((byte*)a + (int)48), document);
-        sbyte* pointer = Module1.fxv((std.ew*)((byte*)a + (int)48));
-        sbyte* pointer1 = pointer + (int)Module1.frp((std.ew*)((byte*)a + (int)48));
+        Module1.fyj((std.basic_string*)((byte*)a + (int)48), document);
+        sbyte* pointer = Module1.fxv((std.basic_string*)((byte*)a + (int)48));
+        sbyte* pointer1 = pointer + (int)Module1.frp((std.basic_string*)((byte*)a + (int)48));
         bool flag = Module1.JsonReaderParse(a, pointer, pointer1, root, collectComments);
         return flag;
     }
@@ -363,19 +363,19 @@ partial class Module1
     }
     internal unsafe static Json.Reader.ErrorInfo* JsonErrorInfoConstruct(Json.Reader.ErrorInfo* a)
     {
-        Module1.fiu((std.ew*)((byte*)a + (int)12));
+        Module1.fiu((std.basic_string*)((byte*)a + (int)12));
         return a;
     }
     internal unsafe static void JsonErrorInfoDestroy(Json.Reader.ErrorInfo* a)
     {
-        Module1.fjc((std.ew*)((byte*)a + (int)12));
+        Module1.fjc((std.basic_string*)((byte*)a + (int)12));
         return;
     }
     /// <summary>
     /// Records the error with no extra location, then returns whatever skipping to skipUntilToken
     /// returns.
     /// </summary>
-    internal unsafe static bool JsonReaderAddErrorAndRecover(Json.Reader* a, std.ew* message, Json.Reader.Token* token, Json.Reader.TokenType skipUntilToken)
+    internal unsafe static bool JsonReaderAddErrorAndRecover(Json.Reader* a, std.basic_string* message, Json.Reader.Token* token, Json.Reader.TokenType skipUntilToken)
     {
         Module1.gjw(a, message, token, 0);
         bool flag = Module1.gjz(a, skipUntilToken);
@@ -420,12 +420,12 @@ partial class Module1
         Module1.ecb((std._Iterator_base12*)a);
         return;
     }
-    internal unsafe static std.ew* StringAppend(std.ew* a, sbyte* _Ptr)
+    internal unsafe static std.basic_string* StringAppend(std.basic_string* a, sbyte* _Ptr)
     {
-        std.ew* ewPointer = Module1.fix(a, _Ptr);
-        return ewPointer;
+        std.basic_string* stringPointer = Module1.fix(a, _Ptr);
+        return stringPointer;
     }
-    internal unsafe static void StringResize(std.ew* a, uint _Newsize)
+    internal unsafe static void StringResize(std.basic_string* a, uint _Newsize)
     {
         Module1.StringResize(a, _Newsize, 0);
         return;
@@ -434,7 +434,7 @@ partial class Module1
     /// Does nothing when the request is below the length at offset 16 or equal to the value at
     /// offset 20.
     /// </summary>
-    internal unsafe static void StringReserve(std.ew* a, uint _Newcap)
+    internal unsafe static void StringReserve(std.basic_string* a, uint _Newcap)
     {
         if ((uint)*(int*)((byte*)a + 16) <= _Newcap && (uint)*(int*)((byte*)a + (int)20) != _Newcap) {
             uint num = (uint)*(int*)((byte*)a + (int)16);
@@ -444,7 +444,7 @@ partial class Module1
         }
         return;
     }
-    internal unsafe static bool StringEmpty(std.ew* a)
+    internal unsafe static bool StringEmpty(std.basic_string* a)
     {
         int num;
         num = ((*(int*)((byte*)a + 16) != 0) ? 0 : 1);
@@ -504,16 +504,16 @@ partial class Module1
         Module1.DequeIteratorDestroy((std.nn*)a);
         return;
     }
-    internal unsafe static std.ew* fix(std.ew* a, sbyte* _Ptr)
+    internal unsafe static std.basic_string* fix(std.basic_string* a, sbyte* _Ptr)
     {
-        std.ew* ewPointer = Module1.fix(a, _Ptr, Module1.dxg(_Ptr));
-        return ewPointer;
+        std.basic_string* stringPointer = Module1.fix(a, _Ptr, Module1.dxg(_Ptr));
+        return stringPointer;
     }
     /// <summary>
     /// Shrinking erases from _Newsize to the end. Growing appends (_Newsize - length) copies of
     /// _Ch. The two-argument form pads with 0.
     /// </summary>
-    internal unsafe static void StringResize(std.ew* a, uint _Newsize, sbyte _Ch)
+    internal unsafe static void StringResize(std.basic_string* a, uint _Newsize, sbyte _Ch)
     {
         if (_Newsize <= (uint)*(int*)((byte*)a + 16)) {
             Module1.fit(a, _Newsize, uint.MaxValue);
@@ -802,7 +802,7 @@ partial class Module1
         Module1.eby((std._Iterator_base12*)a, (std._Container_base12*)_Pdeque);
         return;
     }
-    internal unsafe static std.hm* StdGetline(std.hm* _Istr, std.ew* _Str, sbyte _Delim)
+    internal unsafe static std.hm* StdGetline(std.hm* _Istr, std.basic_string* _Str, sbyte _Delim)
     {
         std.hm* hmPointer = Module1.ibl(Module1.StdForward(_Istr), _Str, _Delim);
         return hmPointer;

@@ -6,7 +6,7 @@ internal partial class Module1
     /// Reads the size field at offset 16 of the string. Every bounds and overflow check in the
     /// insert and append helpers depends on it.
     /// </summary>
-    private static unsafe uint StringSize(std.ew* text)
+    private static unsafe uint StringSize(std.basic_string* text)
     {
         return *(uint*)((byte*)text + 16);
     }
@@ -80,7 +80,7 @@ internal partial class Module1
         AllocatorDestroy(_Alval, _Pdest);
     }
 
-    internal static unsafe std.ew* StringInsert(std.ew* self, uint _Off, sbyte* _Ptr)
+    internal static unsafe std.basic_string* StringInsert(std.basic_string* self, uint _Off, sbyte* _Ptr)
     {
         return StringInsert(self, _Off, _Ptr, dxg(_Ptr));
     }
@@ -114,7 +114,7 @@ internal partial class Module1
     /// Inserts up to _Count chars of _Right, starting at _Roff, into self at _Off. An offset past
     /// either string's size goes to fir. _Count is clamped to what _Right holds after _Roff.
     /// </summary>
-    internal static unsafe std.ew* StringInsert(std.ew* self, uint _Off, std.ew* _Right, uint _Roff, uint _Count)
+    internal static unsafe std.basic_string* StringInsert(std.basic_string* self, uint _Off, std.basic_string* _Right, uint _Roff, uint _Count)
     {
         if (StringSize(self) < _Off || fiy(_Right) < _Roff)
         {
@@ -174,7 +174,7 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe std.ew* StdForward(std.ew* _Arg)
+    internal static unsafe std.basic_string* StdForward(std.basic_string* _Arg)
     {
         return _Arg;
     }
@@ -345,7 +345,7 @@ internal partial class Module1
         gpw((std.hm._Sentry_base*)self);
     }
 
-    internal static unsafe std.ew* StringAppend(std.ew* self, sbyte _Ch)
+    internal static unsafe std.basic_string* StringAppend(std.basic_string* self, sbyte _Ch)
     {
         return fix(self, 1u, _Ch);
     }
@@ -354,7 +354,7 @@ internal partial class Module1
     /// Appends up to _Count chars of _Right from _Roff. The overflow bound here is atq, not
     /// uint.MaxValue as in the insert at 110.
     /// </summary>
-    internal static unsafe std.ew* fix(std.ew* self, std.ew* _Right, uint _Roff, uint _Count)
+    internal static unsafe std.basic_string* fix(std.basic_string* self, std.basic_string* _Right, uint _Roff, uint _Count)
     {
         if (fiy(_Right) < _Roff)
         {
@@ -381,13 +381,13 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.ew* fix(std.ew* self, std.ew* _Right)
+    internal static unsafe std.basic_string* fix(std.basic_string* self, std.basic_string* _Right)
     {
         // Passing atq as the count relies on the clamp at 326 to cut it down to all of _Right.
         return fix(self, _Right, 0u, atq);
     }
 
-    internal static unsafe std.ew* StringAppend(std.ew* self, std.ew* _Right)
+    internal static unsafe std.basic_string* StringAppend(std.basic_string* self, std.basic_string* _Right)
     {
         return fix(self, _Right);
     }
@@ -409,29 +409,29 @@ internal partial class Module1
         return !AllocatorEqual(_Left, _Right);
     }
 
-    internal static unsafe std.fe* StringGetAllocator(std.ew* self, std.fe* result)
+    internal static unsafe std.fe* StringGetAllocator(std.basic_string* self, std.fe* result)
     {
         // Builds result from the std.fe stored 24 bytes into the string.
         eis(result, (std.fe*)((byte*)self + 24));
         return result;
     }
 
-    internal static unsafe std.ew* StringAssign(std.ew* self, std.ew* _Right)
+    internal static unsafe std.basic_string* StringAssign(std.basic_string* self, std.basic_string* _Right)
     {
         return StringAssign(self, _Right, 0u, atq);
     }
 
-    internal static unsafe std.ew* fyj(std.ew* self, std.ew* _Right)
+    internal static unsafe std.basic_string* fyj(std.basic_string* self, std.basic_string* _Right)
     {
         return StringAssign(self, _Right);
     }
 
-    internal static unsafe std.ew* StdMove(std.ew* _Arg)
+    internal static unsafe std.basic_string* StdMove(std.basic_string* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe sbyte* StringElementAt(std.ew* self, uint _Off)
+    internal static unsafe sbyte* StringElementAt(std.basic_string* self, uint _Off)
     {
         return fjr(self) + _Off;
     }
@@ -454,7 +454,7 @@ internal partial class Module1
 
     internal static unsafe void JsonPathArgumentDestroy(Json.PathArgument* self)
     {
-        fjc((std.ew*)self);
+        fjc((std.basic_string*)self);
     }
 
     /// <summary>
@@ -776,12 +776,12 @@ internal partial class Module1
         return index < gsw(self);
     }
 
-    internal static unsafe Json.Value* JsonValueElementAt(Json.Value* self, std.ew* key)
+    internal static unsafe Json.Value* JsonValueElementAt(Json.Value* self, std.basic_string* key)
     {
         return JsonValueElementAt(self, fxv(key));
     }
 
-    internal static unsafe Json.Value* ibt(Json.Value* self, std.ew* key)
+    internal static unsafe Json.Value* ibt(Json.Value* self, std.basic_string* key)
     {
         return ibs(self, fxv(key));
     }
@@ -800,7 +800,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool JsonValueIsMember(Json.Value* self, std.ew* key)
+    internal static unsafe bool JsonValueIsMember(Json.Value* self, std.basic_string* key)
     {
         return JsonValueIsMember(self, fxv(key));
     }
@@ -871,12 +871,12 @@ internal partial class Module1
         return type == Json.ValueType.nullValue || type == Json.ValueType.objectValue;
     }
 
-    internal static unsafe void JsonValueSetComment(Json.Value* self, std.ew* comment, Json.CommentPlacement placement)
+    internal static unsafe void JsonValueSetComment(Json.Value* self, std.basic_string* comment, Json.CommentPlacement placement)
     {
         JsonValueSetComment(self, fxv(comment), placement);
     }
 
-    internal static unsafe void JsonPathInvalidPath(Json.Path* self, std.ew* path, int location)
+    internal static unsafe void JsonPathInvalidPath(Json.Path* self, std.basic_string* path, int location)
     {
     }
 
@@ -886,11 +886,11 @@ internal partial class Module1
     /// can reallocate. The copy source is then rebuilt from the new first pointer. Example: _Val at
     /// first+56 gives index 2.
     /// </summary>
-    internal static unsafe void VectorPushBack(std.pd* self, std.ew* _Val)
+    internal static unsafe void VectorPushBack(std.pd* self, std.basic_string* _Val)
     {
-        std.ew** first = (std.ew**)self;
-        std.ew** last = (std.ew**)((byte*)self + 4);
-        std.ew** end = (std.ew**)((byte*)self + 8);
+        std.basic_string** first = (std.basic_string**)self;
+        std.basic_string** last = (std.basic_string**)((byte*)self + 4);
+        std.basic_string** end = (std.basic_string**)((byte*)self + 8);
         if (gwa(self, StdAddressOf(_Val)))
         {
             uint index = (uint)(((byte*)StdAddressOf(_Val) - (byte*)*first) / 28);
@@ -901,8 +901,8 @@ internal partial class Module1
             gwe(self, *last, *last);
             // Construct the new element at *last before advancing last, so last never counts an
             // unbuilt slot.
-            AllocatorConstructValue((std.pj*)((byte*)self + 12), *last, StdMove((std.ew*)((byte*)*first + index * 28u)));
-            *last = (std.ew*)((byte*)*last + 28);
+            AllocatorConstructValue((std.pj*)((byte*)self + 12), *last, StdMove((std.basic_string*)((byte*)*first + index * 28u)));
+            *last = (std.basic_string*)((byte*)*last + 28);
         }
         else
         {
@@ -912,7 +912,7 @@ internal partial class Module1
             }
             gwe(self, *last, *last);
             AllocatorConstructValue((std.pj*)((byte*)self + 12), *last, StdMove(_Val));
-            *last = (std.ew*)((byte*)*last + 28);
+            *last = (std.basic_string*)((byte*)*last + 28);
         }
     }
 }

@@ -3,7 +3,7 @@ using Json;
 
 internal partial class Module1
 {
-    internal static unsafe std.ow* VectorIteratorConstruct(std.ow* self, std.ew* _Parg, std._Container_base0* _Pvector)
+    internal static unsafe std.ow* VectorIteratorConstruct(std.ow* self, std.basic_string* _Parg, std._Container_base0* _Pvector)
     {
         *(int*)self = (int)_Parg;
         dxh((std._Iterator_base0*)self, (void*)_Pvector);
@@ -31,17 +31,17 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe std.ew* StdAddressOf(std.ew* _Val)
+    internal static unsafe std.basic_string* StdAddressOf(std.basic_string* _Val)
     {
         return _Val;
     }
 
-    internal static unsafe void AllocatorConstructValue(std.pj* _Alval, std.ew* _Pdest, std.ew* _Src)
+    internal static unsafe void AllocatorConstructValue(std.pj* _Alval, std.basic_string* _Pdest, std.basic_string* _Src)
     {
         hbj(_Alval, _Pdest, StdMove(_Src));
     }
 
-    internal static unsafe std.ew* hag(std.pd* self, std.ew* _First, std.ew* _Last, std.ew* _Ptr)
+    internal static unsafe std.basic_string* hag(std.pd* self, std.basic_string* _First, std.basic_string* _Last, std.basic_string* _Ptr)
     {
         return StdUninitializedCopy(_First, _Last, _Ptr, (std.pj*)((int)self + 12));
     }
@@ -107,7 +107,7 @@ internal partial class Module1
         return !AllocatorEqual(_Left, _Right);
     }
 
-    internal static unsafe void StdDestroyRange(std.ew* _First, std.ew* _Last, std.pj* _Al)
+    internal static unsafe void StdDestroyRange(std.basic_string* _First, std.basic_string* _Last, std.pj* _Al)
     {
         std._Nonscalar_ptr_iterator_tag tag = StdPtrCategory(_First, _Last);
         StdDestroyRange(_First, _Last, _Al, tag);
@@ -146,7 +146,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.ew* StdCopy(std.ew* _First, std.ew* _Last, std.ew* _Dest)
+    internal static unsafe std.basic_string* StdCopy(std.basic_string* _First, std.basic_string* _Last, std.basic_string* _Dest)
     {
         std._Nonscalar_ptr_iterator_tag tag = StdPtrCategory(_First, _Dest);
         return StdCopy(_First, _Last, _Dest, tag);
@@ -235,7 +235,7 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe std.ew* StdUninitializedCopy(std.ew* _First, std.ew* _Last, std.ew* _Dest, std.pj* _Al)
+    internal static unsafe std.basic_string* StdUninitializedCopy(std.basic_string* _First, std.basic_string* _Last, std.basic_string* _Dest, std.pj* _Al)
     {
         std._Nonscalar_ptr_iterator_tag tag = StdPtrCategory(_First, _Dest);
         return hdc(_First, _Last, _Dest, _Al, StdValType(_First), tag);
@@ -262,18 +262,18 @@ internal partial class Module1
         return true;
     }
 
-    internal static unsafe std._Nonscalar_ptr_iterator_tag StdPtrCategory(std.ew* first, std.ew* dest)
+    internal static unsafe std._Nonscalar_ptr_iterator_tag StdPtrCategory(std.basic_string* first, std.basic_string* dest)
     {
         return default(std._Nonscalar_ptr_iterator_tag);
     }
 
-    internal static unsafe void StdDestroyRange(std.ew* _First, std.ew* _Last, std.pj* _Al, std._Nonscalar_ptr_iterator_tag tag)
+    internal static unsafe void StdDestroyRange(std.basic_string* _First, std.basic_string* _Last, std.pj* _Al, std._Nonscalar_ptr_iterator_tag tag)
     {
         // Destroys each element in [_First, _Last), stepping 28 bytes per element.
         while (_First != _Last)
         {
             AllocatorDestroyValue(_Al, _First);
-            _First = (std.ew*)((int)_First + 28);
+            _First = (std.basic_string*)((int)_First + 28);
         }
     }
 
@@ -318,14 +318,14 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe std.ew* StdCopy(std.ew* _First, std.ew* _Last, std.ew* _Dest, std._Nonscalar_ptr_iterator_tag tag)
+    internal static unsafe std.basic_string* StdCopy(std.basic_string* _First, std.basic_string* _Last, std.basic_string* _Dest, std._Nonscalar_ptr_iterator_tag tag)
     {
         // Copy-assigns element by element and returns the end of the written destination range.
         while (_First != _Last)
         {
             ibq(_Dest, StdForward(_First));
-            _Dest = (std.ew*)((int)_Dest + 28);
-            _First = (std.ew*)((int)_First + 28);
+            _Dest = (std.basic_string*)((int)_Dest + 28);
+            _First = (std.basic_string*)((int)_First + 28);
         }
         return _Dest;
     }
@@ -367,12 +367,12 @@ internal partial class Module1
         return (void*)self;
     }
 
-    internal static unsafe std.ew* StdValType(std.ew* ptr)
+    internal static unsafe std.basic_string* StdValType(std.basic_string* ptr)
     {
         return null;
     }
 
-    internal static unsafe void AllocatorDestroyValue(std.pj* _Alval, std.ew* _Pdest)
+    internal static unsafe void AllocatorDestroyValue(std.pj* _Alval, std.basic_string* _Pdest)
     {
         AllocatorDestroy(_Alval, _Pdest);
     }
@@ -406,7 +406,7 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe void AllocatorDestroy(std.pj* allocator, std.ew* _Ptr)
+    internal static unsafe void AllocatorDestroy(std.pj* allocator, std.basic_string* _Ptr)
     {
         StdDestroy(_Ptr);
     }
@@ -460,7 +460,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void StdDestroy(std.ew* _Ptr)
+    internal static unsafe void StdDestroy(std.basic_string* _Ptr)
     {
         // Passing 0 destroys in place; the storage belongs to the container.
         StringDeletingDestructor(_Ptr, 0u);
@@ -471,7 +471,7 @@ internal partial class Module1
         JsonPathArgumentDeletingDestructor(_Ptr, 0u);
     }
 
-    internal static unsafe void* StringDeletingDestructor(std.ew* self, uint flags)
+    internal static unsafe void* StringDeletingDestructor(std.basic_string* self, uint flags)
     {
         fjc(self);
         if ((flags & 1u) != 0u)
@@ -506,7 +506,7 @@ internal partial class Module1
         return null;
     }
 
-    internal static unsafe std.ew* ibq(std.ew* self, std.ew* _Right)
+    internal static unsafe std.basic_string* ibq(std.basic_string* self, std.basic_string* _Right)
     {
         return ibp(self, StdMove(_Right));
     }
@@ -583,7 +583,7 @@ internal partial class Module1
         return isMultiLine;
     }
 
-    internal static unsafe void JsonStyledWriterPushValue(Json.StyledWriter* self, std.ew* value)
+    internal static unsafe void JsonStyledWriterPushValue(Json.StyledWriter* self, std.basic_string* value)
     {
         // Sends text to the child vector while a single-line layout is being measured, and to the
         // document otherwise.
@@ -593,13 +593,13 @@ internal partial class Module1
         }
         else
         {
-            StringAppend((std.ew*)(((int)self) + 20), value);
+            StringAppend((std.basic_string*)(((int)self) + 20), value);
         }
     }
 
     internal static unsafe void JsonStyledWriterWriteIndent(Json.StyledWriter* self)
     {
-        std.ew* document = (std.ew*)(((int)self) + 20);
+        std.basic_string* document = (std.basic_string*)(((int)self) + 20);
         // With an empty document the indent is written with no line break before it.
         if (!StringEmpty(document))
         {
@@ -617,13 +617,13 @@ internal partial class Module1
                 StringAppend(document, (sbyte)10);
             }
         }
-        StringAppend(document, (std.ew*)(((int)self) + 0x30));
+        StringAppend(document, (std.basic_string*)(((int)self) + 0x30));
     }
 
-    internal static unsafe void JsonStyledWriterWriteWithIndent(Json.StyledWriter* self, std.ew* value)
+    internal static unsafe void JsonStyledWriterWriteWithIndent(Json.StyledWriter* self, std.basic_string* value)
     {
         JsonStyledWriterWriteIndent(self);
-        StringAppend((std.ew*)(((int)self) + 20), value);
+        StringAppend((std.basic_string*)(((int)self) + 20), value);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -662,7 +662,7 @@ internal partial class Module1
         return isMultiLine;
     }
 
-    internal static unsafe void JsonStyledStreamWriterPushValue(Json.StyledStreamWriter* self, std.ew* value)
+    internal static unsafe void JsonStyledStreamWriterPushValue(Json.StyledStreamWriter* self, std.basic_string* value)
     {
         // Same rule, with the stream at offset 0x10 as the normal target.
         if (*((sbyte*)(((int)self) + 80)) != 0)
@@ -678,10 +678,10 @@ internal partial class Module1
     internal static unsafe void JsonStyledStreamWriterWriteIndent(Json.StyledStreamWriter* self)
     {
         // Writes a line break and then the current indent string at offset 0x14.
-        fuu(OstreamInsertChar(*((int*)(((int)self) + 0x10)), (sbyte)10), (std.ew*)(((int)self) + 0x14));
+        fuu(OstreamInsertChar(*((int*)(((int)self) + 0x10)), (sbyte)10), (std.basic_string*)(((int)self) + 0x14));
     }
 
-    internal static unsafe void JsonStyledStreamWriterWriteWithIndent(Json.StyledStreamWriter* self, std.ew* value)
+    internal static unsafe void JsonStyledStreamWriterWriteWithIndent(Json.StyledStreamWriter* self, std.basic_string* value)
     {
         JsonStyledStreamWriterWriteIndent(self);
         fuu(*((int*)(((int)self) + 0x10)), value);
@@ -690,7 +690,7 @@ internal partial class Module1
     internal static unsafe void JsonStyledStreamWriterIndent(Json.StyledStreamWriter* self)
     {
         // Adds one indent unit to the current indent string, deepening nesting by one level.
-        StringAppend((std.ew*)(((int)self) + 0x14), (std.ew*)(((int)self) + 0x34));
+        StringAppend((std.basic_string*)(((int)self) + 0x14), (std.basic_string*)(((int)self) + 0x34));
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -708,13 +708,13 @@ internal partial class Module1
         return (*((int*)self)) == (*((int*)(((int)self) + 4)));
     }
 
-    internal static unsafe std.ew* VectorElementAt(std.pd* self, uint _Pos)
+    internal static unsafe std.basic_string* VectorElementAt(std.pd* self, uint _Pos)
     {
         // The position is not range-checked; elements are 28 bytes apart.
-        return (std.ew*)((*((int*)self)) + ((int)(_Pos * 28u)));
+        return (std.basic_string*)((*((int*)self)) + ((int)(_Pos * 28u)));
     }
 
-    internal static unsafe void ibu(std.pd* self, std.ew* _Val)
+    internal static unsafe void ibu(std.pd* self, std.basic_string* _Val)
     {
         // This branch runs when _Val does not point into this vector, so it is copied straight
         // from _Val after any growth.
@@ -727,7 +727,7 @@ internal partial class Module1
                 gwb(self, 1u);
             }
             gwe(self, *((int*)(((int)self) + 4)), *((int*)(((int)self) + 4)));
-            hgv((std.pj*)(((int)self) + 12), (std.ew*)(*((int*)(((int)self) + 4))), _Val);
+            hgv((std.pj*)(((int)self) + 12), (std.basic_string*)(*((int*)(((int)self) + 4))), _Val);
             *((int*)(((int)self) + 4)) = (*((int*)(((int)self) + 4))) + 28;
         }
         else
@@ -741,7 +741,7 @@ internal partial class Module1
                 gwb(self, 1u);
             }
             gwe(self, *((int*)(((int)self) + 4)), *((int*)(((int)self) + 4)));
-            hgu((std.pj*)(((int)self) + 12), (std.ew*)(*((int*)(((int)self) + 4))), (std.ew*)((*((int*)self)) + ((int)(index * 28u))));
+            hgu((std.pj*)(((int)self) + 12), (std.basic_string*)(*((int*)(((int)self) + 4))), (std.basic_string*)((*((int*)self)) + ((int)(index * 28u))));
             *((int*)(((int)self) + 4)) = (*((int*)(((int)self) + 4))) + 28;
         }
     }
@@ -875,22 +875,22 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.ew* hgt(std.ew* _Val)
+    internal static unsafe std.basic_string* hgt(std.basic_string* _Val)
     {
         return _Val;
     }
 
-    internal static unsafe void hgu(std.pj* _Alval, std.ew* _Pdest, std.ew* _Src)
+    internal static unsafe void hgu(std.pj* _Alval, std.basic_string* _Pdest, std.basic_string* _Src)
     {
         hgy(_Alval, _Pdest, hgx(_Src));
     }
 
-    internal static unsafe void hgv(std.pj* _Alval, std.ew* _Pdest, std.ew* _Src)
+    internal static unsafe void hgv(std.pj* _Alval, std.basic_string* _Pdest, std.basic_string* _Src)
     {
         AllocatorConstruct(_Alval, _Pdest, hgz(_Src));
     }
 
-    internal static unsafe void AllocatorConstruct(std.pj* allocator, std.ew* _Ptr, std.ew* _Val)
+    internal static unsafe void AllocatorConstruct(std.pj* allocator, std.basic_string* _Ptr, std.basic_string* _Val)
     {
         hha(_Ptr, _Val);
     }
@@ -901,12 +901,12 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.ew* hgx(std.ew* _Arg)
+    internal static unsafe std.basic_string* hgx(std.basic_string* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe std.ew* hgz(std.ew* _Arg)
+    internal static unsafe std.basic_string* hgz(std.basic_string* _Arg)
     {
         return _Arg;
     }
