@@ -174,7 +174,7 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe std.basic_string* StdForward(std.basic_string* _Arg)
+    internal static unsafe std.basic_string* StdMove(std.basic_string* _Arg)
     {
         return _Arg;
     }
@@ -426,7 +426,7 @@ internal partial class Module1
         return StringAssign(self, _Right);
     }
 
-    internal static unsafe std.basic_string* StdMove(std.basic_string* _Arg)
+    internal static unsafe std.basic_string* StdForward(std.basic_string* _Arg)
     {
         return _Arg;
     }
@@ -760,7 +760,7 @@ internal partial class Module1
         return JsonValueIsNull(self);
     }
 
-    internal static unsafe void gtc(std.pa* self)
+    internal static unsafe void PairDestroy(std.pa* self)
     {
         gtd((std.pc*)self);
     }
@@ -901,7 +901,7 @@ internal partial class Module1
             gwe(self, *last, *last);
             // Construct the new element at *last before advancing last, so last never counts an
             // unbuilt slot.
-            AllocatorConstructValue((std.pj*)((byte*)self + 12), *last, StdMove((std.basic_string*)((byte*)*first + index * 28u)));
+            AllocatorConstructValue((std.pj*)((byte*)self + 12), *last, StdForward((std.basic_string*)((byte*)*first + index * 28u)));
             *last = (std.basic_string*)((byte*)*last + 28);
         }
         else
@@ -911,7 +911,7 @@ internal partial class Module1
                 gwb(self, 1u);
             }
             gwe(self, *last, *last);
-            AllocatorConstructValue((std.pj*)((byte*)self + 12), *last, StdMove(_Val));
+            AllocatorConstructValue((std.pj*)((byte*)self + 12), *last, StdForward(_Val));
             *last = (std.basic_string*)((byte*)*last + 28);
         }
     }

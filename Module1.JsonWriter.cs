@@ -38,12 +38,12 @@ internal partial class Module1
 
     internal static unsafe void AllocatorConstructValue(std.pj* _Alval, std.basic_string* _Pdest, std.basic_string* _Src)
     {
-        hbj(_Alval, _Pdest, StdMove(_Src));
+        hbj(_Alval, _Pdest, StdForward(_Src));
     }
 
-    internal static unsafe std.basic_string* hag(std.pd* self, std.basic_string* _First, std.basic_string* _Last, std.basic_string* _Ptr)
+    internal static unsafe std.basic_string* VectorUninitializedMove(std.pd* self, std.basic_string* _First, std.basic_string* _Last, std.basic_string* _Ptr)
     {
-        return StdUninitializedCopy(_First, _Last, _Ptr, (std.pj*)((int)self + 12));
+        return StdUninitializedMove(_First, _Last, _Ptr, (std.pj*)((int)self + 12));
     }
 
     internal static unsafe Json.PathArgument** StdAddressOf(Json.PathArgument** _Val)
@@ -118,9 +118,9 @@ internal partial class Module1
         return (Json.Value.CZString*)_Val;
     }
 
-    internal static unsafe Json.PathArgument** hay(std.pe* self, Json.PathArgument** _First, Json.PathArgument** _Last, Json.PathArgument** _Ptr)
+    internal static unsafe Json.PathArgument** VectorUninitializedMove(std.pe* self, Json.PathArgument** _First, Json.PathArgument** _Last, Json.PathArgument** _Ptr)
     {
-        return StdUninitializedCopy(_First, _Last, _Ptr, (std.pl*)((int)self + 12));
+        return StdUninitializedMove(_First, _Last, _Ptr, (std.pl*)((int)self + 12));
     }
 
     internal static unsafe void StdDestroyRange(Json.PathArgument** _First, Json.PathArgument** _Last, std.pl* _Al)
@@ -129,9 +129,9 @@ internal partial class Module1
         StdDestroyRange(_First, _Last, _Al, tag);
     }
 
-    internal static unsafe Json.PathArgument* hba(std.pg* self, Json.PathArgument* _First, Json.PathArgument* _Last, Json.PathArgument* _Ptr)
+    internal static unsafe Json.PathArgument* VectorUninitializedMove(std.pg* self, Json.PathArgument* _First, Json.PathArgument* _Last, Json.PathArgument* _Ptr)
     {
-        return StdUninitializedCopy(_First, _Last, _Ptr, (std.pn*)((int)self + 12));
+        return StdUninitializedMove(_First, _Last, _Ptr, (std.pn*)((int)self + 12));
     }
 
     internal static unsafe void StdDestroyRange(Json.PathArgument* _First, Json.PathArgument* _Last, std.pn* _Al)
@@ -146,10 +146,10 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.basic_string* StdCopy(std.basic_string* _First, std.basic_string* _Last, std.basic_string* _Dest)
+    internal static unsafe std.basic_string* StdMoveRange(std.basic_string* _First, std.basic_string* _Last, std.basic_string* _Dest)
     {
         std._Nonscalar_ptr_iterator_tag tag = StdPtrCategory(_First, _Dest);
-        return StdCopy(_First, _Last, _Dest, tag);
+        return StdMoveRange(_First, _Last, _Dest, tag);
     }
 
     internal static unsafe std.qa* AllocatorCopyConstruct(std.qa* self, std.ps* other)
@@ -235,7 +235,7 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe std.basic_string* StdUninitializedCopy(std.basic_string* _First, std.basic_string* _Last, std.basic_string* _Dest, std.pj* _Al)
+    internal static unsafe std.basic_string* StdUninitializedMove(std.basic_string* _First, std.basic_string* _Last, std.basic_string* _Dest, std.pj* _Al)
     {
         std._Nonscalar_ptr_iterator_tag tag = StdPtrCategory(_First, _Dest);
         return hdc(_First, _Last, _Dest, _Al, StdValType(_First), tag);
@@ -277,10 +277,10 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe Json.PathArgument** StdUninitializedCopy(Json.PathArgument** _First, Json.PathArgument** _Last, Json.PathArgument** _Dest, std.pl* _Al)
+    internal static unsafe Json.PathArgument** StdUninitializedMove(Json.PathArgument** _First, Json.PathArgument** _Last, Json.PathArgument** _Dest, std.pl* _Al)
     {
         std._Scalar_ptr_iterator_tag tag = StdPtrCategory(_First, _Dest);
-        return StdUninitializedCopy(_First, _Last, _Dest, _Al, StdValType(_First), tag);
+        return StdUninitializedMove(_First, _Last, _Dest, _Al, StdValType(_First), tag);
     }
 
     internal static unsafe std._Scalar_ptr_iterator_tag StdPtrCategory(Json.PathArgument** first, Json.PathArgument** dest)
@@ -292,7 +292,7 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe Json.PathArgument* StdUninitializedCopy(Json.PathArgument* _First, Json.PathArgument* _Last, Json.PathArgument* _Dest, std.pn* _Al)
+    internal static unsafe Json.PathArgument* StdUninitializedMove(Json.PathArgument* _First, Json.PathArgument* _Last, Json.PathArgument* _Dest, std.pn* _Al)
     {
         std._Nonscalar_ptr_iterator_tag tag = StdPtrCategory(_First, _Dest);
         return hdh(_First, _Last, _Dest, _Al, StdValType(_First), tag);
@@ -318,12 +318,12 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe std.basic_string* StdCopy(std.basic_string* _First, std.basic_string* _Last, std.basic_string* _Dest, std._Nonscalar_ptr_iterator_tag tag)
+    internal static unsafe std.basic_string* StdMoveRange(std.basic_string* _First, std.basic_string* _Last, std.basic_string* _Dest, std._Nonscalar_ptr_iterator_tag tag)
     {
         // Copy-assigns element by element and returns the end of the written destination range.
         while (_First != _Last)
         {
-            ibq(_Dest, StdForward(_First));
+            StringMoveAssign(_Dest, StdMove(_First));
             _Dest = (std.basic_string*)((int)_Dest + 28);
             _First = (std.basic_string*)((int)_First + 28);
         }
@@ -359,7 +359,7 @@ internal partial class Module1
 
     internal static unsafe void* PairDeletingDestructor(std.pa* self, uint flags)
     {
-        gtc(self);
+        PairDestroy(self);
         if ((flags & 1u) != 0u)
         {
             delete((void*)self);
@@ -382,7 +382,7 @@ internal partial class Module1
         return null;
     }
 
-    internal static unsafe Json.PathArgument** StdUninitializedCopy(Json.PathArgument** _First, Json.PathArgument** _Last, Json.PathArgument** _Dest, std.pl* allocator, Json.PathArgument** category, std._Scalar_ptr_iterator_tag tag)
+    internal static unsafe Json.PathArgument** StdUninitializedMove(Json.PathArgument** _First, Json.PathArgument** _Last, Json.PathArgument** _Dest, std.pl* allocator, Json.PathArgument** category, std._Scalar_ptr_iterator_tag tag)
     {
         // The count is in elements of 4 bytes; for 3 pointers 12 bytes are moved and the result is
         // _Dest plus 3.
@@ -506,9 +506,9 @@ internal partial class Module1
         return null;
     }
 
-    internal static unsafe std.basic_string* ibq(std.basic_string* self, std.basic_string* _Right)
+    internal static unsafe std.basic_string* StringMoveAssign(std.basic_string* self, std.basic_string* _Right)
     {
-        return ibp(self, StdMove(_Right));
+        return ibp(self, StdForward(_Right));
     }
 
     internal static unsafe int* StdMove(int* _Arg)

@@ -373,7 +373,7 @@ internal partial class Module1 {
     /// example, 3 values give 24 bytes. An empty range copies nothing and returns _Dest. The return
     /// value is the end of the written range.
     /// </summary>
-    internal static unsafe long* StdUninitializedCopy(long* _First, long* _Last, long* _Dest, std.qc* allocator, long* valueTag, std._Scalar_ptr_iterator_tag iteratorTag) {
+    internal static unsafe long* StdUninitializedMove(long* _First, long* _Last, long* _Dest, std.qc* allocator, long* valueTag, std._Scalar_ptr_iterator_tag iteratorTag) {
         uint byteCount;
 
         byteCount = (uint)(int)(((nint)_Last - (nint)_First >> 3) * 8);
@@ -383,10 +383,10 @@ internal partial class Module1 {
     internal static unsafe ip** StdValType(ip** self) => null;
 
     /// <summary>
-    /// Same as the 8-byte StdUninitializedCopy, for 4-byte pointer slots. For example, 5 pointers
+    /// Same as the 8-byte StdUninitializedMove, for 4-byte pointer slots. For example, 5 pointers
     /// give 20 bytes.
     /// </summary>
-    internal static unsafe ip** StdUninitializedCopy(ip** _First, ip** _Last, ip** _Dest, std.mt* allocator, ip** valueTag, std._Scalar_ptr_iterator_tag iteratorTag) {
+    internal static unsafe ip** StdUninitializedMove(ip** _First, ip** _Last, ip** _Dest, std.mt* allocator, ip** valueTag, std._Scalar_ptr_iterator_tag iteratorTag) {
         uint byteCount;
 
         byteCount = (uint)(int)(((nint)_Last - (nint)_First >> 2) * 4);
@@ -430,7 +430,7 @@ internal partial class Module1 {
         return tag;
     }
 
-    internal static unsafe hz* ehg(hz* _First, hz* _Last, hz* _Dest, std.ri* _Al) {
+    internal static unsafe hz* StdUninitializedCopy(hz* _First, hz* _Last, hz* _Dest, std.ri* _Al) {
         std._Nonscalar_ptr_iterator_tag tag;
         std._Nonscalar_ptr_iterator_tag blank;
 
@@ -488,7 +488,7 @@ internal partial class Module1 {
         return tag;
     }
 
-    internal static unsafe std.jd* ehk(std.jd* _First, std.jd* _Last, std.jd* _Dest, std.rr* _Al) {
+    internal static unsafe std.jd* StdUninitializedMove(std.jd* _First, std.jd* _Last, std.jd* _Dest, std.rr* _Al) {
         std._Nonscalar_ptr_iterator_tag tag;
         std._Nonscalar_ptr_iterator_tag blank;
 
@@ -517,7 +517,7 @@ internal partial class Module1 {
 
     internal static unsafe std.bidirectional_iterator_tag* ehl(std.bidirectional_iterator_tag* self, std.hm* other) => self;
 
-    internal static unsafe gp.gq* ehn(gp.gq* _First, gp.gq* _Last, gp.gq* _Dest, std.kr* _Al) {
+    internal static unsafe gp.gq* StdUninitializedMove(gp.gq* _First, gp.gq* _Last, gp.gq* _Dest, std.kr* _Al) {
         std._Nonscalar_ptr_iterator_tag tag;
         std._Nonscalar_ptr_iterator_tag blank;
 
@@ -568,7 +568,7 @@ internal partial class Module1 {
     internal static unsafe void StdDestroyRange(TriangleIndex* _First, TriangleIndex* _Last, std.rd* _Al, std._Nonscalar_ptr_iterator_tag iteratorTag) {
     }
 
-    internal static unsafe lb* ehu(lb* _First, lb* _Last, lb* _Dest, std.rb* _Al) {
+    internal static unsafe lb* StdUninitializedMove(lb* _First, lb* _Last, lb* _Dest, std.rb* _Al) {
         std._Nonscalar_ptr_iterator_tag tag;
         std._Nonscalar_ptr_iterator_tag blank;
 
@@ -685,7 +685,7 @@ internal partial class Module1 {
     /// <summary>
     /// The allocator passed on sits 12 bytes into self.
     /// </summary>
-    internal static unsafe hz* eis(std.qx* self, hz* _First, hz* _Last, hz* _Ptr) {
+    internal static unsafe hz* VectorUninitializedMove(std.qx* self, hz* _First, hz* _Last, hz* _Ptr) {
         std._Nonscalar_ptr_iterator_tag tag;
         std._Nonscalar_ptr_iterator_tag blank;
 
@@ -700,7 +700,7 @@ internal partial class Module1 {
     /// <summary>
     /// The allocator passed on sits 12 bytes into self.
     /// </summary>
-    internal static unsafe ia* eiy(std.qy* self, ia* _First, ia* _Last, ia* _Ptr) {
+    internal static unsafe ia* VectorUninitializedMove(std.qy* self, ia* _First, ia* _Last, ia* _Ptr) {
         std._Nonscalar_ptr_iterator_tag tag;
         std._Nonscalar_ptr_iterator_tag blank;
 
@@ -779,7 +779,7 @@ internal partial class Module1 {
     }
 
     /// <summary>
-    /// Same copy as the 8-byte StdUninitializedCopy, without the allocator and tag arguments. It
+    /// Same copy as the 8-byte StdUninitializedMove, without the allocator and tag arguments. It
     /// returns _Dest plus the byte count.
     /// </summary>
     internal static unsafe long* ejl(long* _First, long* _Last, long* _Dest) {

@@ -377,7 +377,7 @@ internal partial class Module1
   {
   }
 
-  internal static unsafe std.of* cuj(std.na* b, std.of* c) => c;
+  internal static unsafe std.of* VectorGetAllocator(std.na* b, std.of* c) => c;
 
   internal static unsafe std.oy* VectorIteratorIncrement(std.oy* b)
   {
