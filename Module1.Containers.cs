@@ -6,7 +6,7 @@ partial class Module1
     /// 3840 * 4 = 63432, then three 1920-float blocks ending at 86472. Moving any block means
     /// updating every offset after it.
     /// </summary>
-    internal unsafe static OneLaserLine* OneLaserLineAssign(OneLaserLine* a, OneLaserLine* b)
+    internal unsafe static OneLaserLine* OneLaserLineCopy(OneLaserLine* a, OneLaserLine* b)
     {
         *(float*)a = *(float*)b;
         *((byte*)a + (int)4) = *((byte*)b + (int)4);
