@@ -392,27 +392,27 @@ internal partial class Module1
         return fix(self, _Right);
     }
 
-    internal static unsafe std.fe* StdForward(std.fe* _Arg)
+    internal static unsafe std.allocator_char* StdForward(std.allocator_char* _Arg)
     {
         return _Arg;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool AllocatorEqual(std.fe* self, std.fe* other)
+    internal static unsafe bool AllocatorEqual(std.allocator_char* self, std.allocator_char* other)
     {
         return true;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool AllocatorNotEqual(std.fe* _Left, std.fe* _Right)
+    internal static unsafe bool AllocatorNotEqual(std.allocator_char* _Left, std.allocator_char* _Right)
     {
         return !AllocatorEqual(_Left, _Right);
     }
 
-    internal static unsafe std.fe* StringGetAllocator(std.basic_string* self, std.fe* result)
+    internal static unsafe std.allocator_char* StringGetAllocator(std.basic_string* self, std.allocator_char* result)
     {
-        // Builds result from the std.fe stored 24 bytes into the string.
-        eis(result, (std.fe*)((byte*)self + 24));
+        // Builds result from the std.allocator_char stored 24 bytes into the string.
+        eis(result, (std.allocator_char*)((byte*)self + 24));
         return result;
     }
 

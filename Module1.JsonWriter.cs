@@ -796,7 +796,7 @@ internal partial class Module1
             {
                 end = hsz((std.bo*)self);
             }
-            fjm((std.fe*)(((int)self) + 0x44), hsy((std.bo*)self), (uint)(end - hsy((std.bo*)self)));
+            fjm((std.allocator_char*)(((int)self) + 0x44), hsy((std.bo*)self), (uint)(end - hsy((std.bo*)self)));
         }
         // All areas and the high-water mark are reset and bit 1 is cleared (& -2), so a second
         // call frees nothing.
@@ -814,7 +814,7 @@ internal partial class Module1
         // otherwise the object stays with no areas.
         if ((_Count != 0) && (((*((int*)(((int)self) + 0x40))) & 6) != 6))
         {
-            sbyte* buffer = fjj((std.fe*)(((int)self) + 0x44), _Count);
+            sbyte* buffer = fjj((std.allocator_char*)(((int)self) + 0x44), _Count);
             fjl(buffer, _Ptr, _Count);
             *((int*)(((int)self) + 60)) = ((int)buffer) + ((int)_Count);
             // With bit 4 clear the whole copied text is readable from its start.

@@ -40,7 +40,7 @@ internal partial class Module1 {
     /// Scales a double vector by a float factor that is widened to double. Each component is read
     /// before it is written, so result may be the same vector as source.
     /// </summary>
-    internal static unsafe gv* Point3Multiply(gv* source, gv* result, float scale) {
+    internal static unsafe Point3DDouble* Point3Multiply(Point3DDouble* source, Point3DDouble* result, float scale) {
         *(double*)result = (double)scale * *(double*)source;
         *(double*)((nint)result + 8) = *(double*)((nint)source + 8) * (double)scale;
         *(double*)((nint)result + 16) = *(double*)((nint)source + 16) * (double)scale;
@@ -51,7 +51,7 @@ internal partial class Module1 {
     /// Narrows a double vector to float. Precision is lost, and values beyond the float range
     /// become infinity.
     /// </summary>
-    internal static unsafe go* Point3Convert(go* result, gv* source) {
+    internal static unsafe Point3DFloat* Point3Convert(Point3DFloat* result, Point3DDouble* source) {
         *(float*)result = (float)*(double*)source;
         *(float*)((nint)result + 4) = (float)*(double*)((nint)source + 8);
         *(float*)((nint)result + 8) = (float)*(double*)((nint)source + 16);
@@ -113,7 +113,7 @@ internal partial class Module1 {
     /// Scales the float vector in place. The int factor is first turned into a float, so factors
     /// above 2^24 are rounded. Each product is formed in double and then rounded back to float.
     /// </summary>
-    internal static unsafe go* Point3MultiplyAssign(go* vector, int scale) {
+    internal static unsafe Point3DFloat* Point3MultiplyAssign(Point3DFloat* vector, int scale) {
         float factor = scale;
         *(float*)vector = (float)((double)factor * (double)*(float*)vector);
         *(float*)((nint)vector + 4) = (float)((double)*(float*)((nint)vector + 4) * (double)factor);
@@ -125,7 +125,7 @@ internal partial class Module1 {
     /// Writes p = p1 x p2, each term formed in double and rounded to float. p must not overlap p1
     /// or p2, because x is written before y and z read p1 and p2 again.
     /// </summary>
-    internal static unsafe void Point3CrossProduct(go* p1, go* p2, go* p) {
+    internal static unsafe void Point3CrossProduct(Point3DFloat* p1, Point3DFloat* p2, Point3DFloat* p) {
         *(float*)p = (float)((double)*(float*)((nint)p1 + 4) * (double)*(float*)((nint)p2 + 8) - (double)*(float*)((nint)p1 + 8) * (double)*(float*)((nint)p2 + 4));
         *(float*)((nint)p + 4) = (float)((double)*(float*)((nint)p1 + 8) * (double)*(float*)p2 - (double)*(float*)p1 * (double)*(float*)((nint)p2 + 8));
         *(float*)((nint)p + 8) = (float)((double)*(float*)p1 * (double)*(float*)((nint)p2 + 4) - (double)*(float*)p2 * (double)*(float*)((nint)p1 + 4));
@@ -356,7 +356,7 @@ internal partial class Module1 {
 
     internal static unsafe std.nu* StdForward(std.nu* _Arg) => _Arg;
 
-    internal static unsafe go* StdValType(go* self) => null;
+    internal static unsafe Point3DFloat* StdValType(Point3DFloat* self) => null;
 
     internal static unsafe ip.iz* StdForward(ip.iz* _Arg) => _Arg;
 
@@ -654,7 +654,7 @@ internal partial class Module1 {
 
     internal static unsafe float* eih(float* _Arg) => _Arg;
 
-    internal static unsafe go* StdForward(go* _Arg) => _Arg;
+    internal static unsafe Point3DFloat* StdForward(Point3DFloat* _Arg) => _Arg;
 
     internal static unsafe void StdUninitializedFillN(TriangleIndex* _First, uint _Count, TriangleIndex* _Pval, std.rd* _Al) {
         std._Nonscalar_ptr_iterator_tag tag;
@@ -871,7 +871,7 @@ internal partial class Module1 {
     /// <summary>
     /// Negates each component. Each one is read before it is written, so result may be source.
     /// </summary>
-    internal static unsafe go* Point3Negate(go* source, go* result) {
+    internal static unsafe Point3DFloat* Point3Negate(Point3DFloat* source, Point3DFloat* result) {
         *(float*)result = -*(float*)source;
         *(float*)((nint)result + 4) = -*(float*)((nint)source + 4);
         *(float*)((nint)result + 8) = -*(float*)((nint)source + 8);
@@ -882,7 +882,7 @@ internal partial class Module1 {
     /// Address of double component i. There is no bounds check. Vectors here hold 3 doubles, so i
     /// must be 0 to 2. For example, i = 2 gives offset 16.
     /// </summary>
-    internal static unsafe double* Point3ElementAt(gv* vector, int i) => (double*)(i * 8 + (nint)vector);
+    internal static unsafe double* Point3ElementAt(Point3DDouble* vector, int i) => (double*)(i * 8 + (nint)vector);
 
     /// <summary>
     /// Adds 2^depth + depth - 1 to offset. For example, depth 2 and offset 3 give 3 + 4 + 2 - 1 =

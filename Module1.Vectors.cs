@@ -685,7 +685,7 @@ internal partial class Module1
   /// <summary>
   /// Squared length of a 3-float vector, summed in double.
   /// </summary>
-  internal static unsafe double Point3SquareNorm(go* p)
+  internal static unsafe double Point3SquareNorm(Point3DFloat* p)
   {
     double z = (double) *(float*) ((IntPtr) p + 8);
     return (double) *(float*) p * (double) *(float*) p + (double) *(float*) ((IntPtr) p + 4) * (double) *(float*) ((IntPtr) p + 4) + z * z;
@@ -723,7 +723,7 @@ internal partial class Module1
   /// 4^-depth. A node weight of at least 1 gives depth = log4(weight) + stored depth - 1. Example:
   /// weight 16 on a node with stored depth 3 gives depth 4 and weight 1/256.
   /// </summary>
-  internal static unsafe void OctreeGetSampleDepthAndWeight(gp* b, jt* densityWeights, ip* node, go position, lb* weightKey, float* depth, float* weight)
+  internal static unsafe void OctreeGetSampleDepthAndWeight(gp* b, jt* densityWeights, ip* node, Point3DFloat position, lb* weightKey, float* depth, float* weight)
   {
     ip* current = node;
     float nodeWeight = Module1.bxx(b, densityWeights, node, position, weightKey);
@@ -764,7 +764,7 @@ internal partial class Module1
   /// Divides by r through a float reciprocal, so the result can differ from direct division in the
   /// last bit. r = 0 yields infinities or NaN under IEEE rules.
   /// </summary>
-  internal static unsafe go* Point3Divide(go* b, go* c, float r)
+  internal static unsafe Point3DFloat* Point3Divide(Point3DFloat* b, Point3DFloat* c, float r)
   {
     float inverse = (float) (1.0 / r);
     *(float*) c = (float) ((double) *(float*) b * (double) inverse);
@@ -819,7 +819,7 @@ internal partial class Module1
   /// <summary>
   /// r is rounded to float before scaling, so double precision beyond float is lost.
   /// </summary>
-  internal static unsafe go* Point3Multiply(go* b, go* c, double r)
+  internal static unsafe Point3DFloat* Point3Multiply(Point3DFloat* b, Point3DFloat* c, double r)
   {
     float scale = (float) r;
     *(float*) c = (float) ((double) *(float*) b * (double) scale);
@@ -840,7 +840,7 @@ internal partial class Module1
 
   internal static unsafe void cxt(ng* b) => Module1.doz(b, (int*) 0);
 
-  internal static unsafe gv* Point3Construct(gv* b, double v0, double v1, double v2)
+  internal static unsafe Point3DDouble* Point3Construct(Point3DDouble* b, double v0, double v1, double v2)
   {
     *(double*) b = v0;
     *(double*) ((IntPtr) b + 8) = v1;
@@ -883,7 +883,7 @@ internal partial class Module1
 
   internal static unsafe gp.FaceEdges* AllocPointerFaceEdges(uint size, sbyte* name) => (gp.FaceEdges*) Module1.malloc(size * 40U);
 
-  internal static unsafe go* AllocPointerPoint3(uint size, sbyte* name) => (go*) Module1.malloc(size * 12U);
+  internal static unsafe Point3DFloat* AllocPointerPoint3(uint size, sbyte* name) => (Point3DFloat*) Module1.malloc(size * 12U);
 
   internal static unsafe std._Nonscalar_ptr_iterator_tag StdPtrCategory(std.gj* b, int** c)
   {
@@ -894,7 +894,7 @@ internal partial class Module1
   {
   }
 
-  internal static unsafe void AllocatorDestroyValue(std.kg* _Alval, go* _Pdest)
+  internal static unsafe void AllocatorDestroyValue(std.kg* _Alval, Point3DFloat* _Pdest)
   {
   }
 
