@@ -30,13 +30,13 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// The vertex that the viewer draws at its panel point (x, y) (ewi): of the vertices drawn within
+    /// The vertex that the viewer draws at its panel point (x, y) (GraphicViewerMergePickPoint): of the vertices drawn within
     /// 8 pixels of it, the one nearest the viewer; -1 when there is none.
     /// </summary>
     internal static int MeshPickVertex(WinGraphicViewerMerge* viewer, XYZMesh* mesh, int x, int y)
     {
         Vector3f p;
-        ewi(viewer, &p, x, y);
+        GraphicViewerMergePickPoint(viewer, &p, x, y);
         float* m = viewer->m_painter.m_rotate;
         float reach = 8 * viewer->m_painter.m_pixel_size;
         float front = float.MinValue;

@@ -226,7 +226,7 @@ internal unsafe partial class Module1
         if ((flags & 1) != 0)
             delete(merge);
     }
-    // Frees the block behind a smoothing handle (Smooth, esv/esw), which holds what malloc gave.
+    // Frees the block behind a smoothing handle (Smooth, SmoothInit/SmoothFree), which holds what malloc gave.
     internal static void FreeMemory(int handle)
     {
         free((void*)(nint)handle);

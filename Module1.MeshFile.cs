@@ -15,7 +15,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static ENUM_FILE_TYPE ezq(XYZMesh* mesh, char* wfile_path)
     {
-        ewj(&mesh->m_file_path, wfile_path);
+        MeshCopyFilePath(&mesh->m_file_path, wfile_path);
         string path = new string(wfile_path);
         if (!File.Exists(path))
             return ENUM_FILE_TYPE.ENUM_FILE_TYPE_NONE;

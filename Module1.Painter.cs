@@ -15,19 +15,19 @@ internal unsafe partial class Module1
     #region creation and GL context
 
     /// <summary>
-    /// A merge viewer drawing in a GL context of its own on the window: double-buffered (eux),
-    /// shown by a swap, or single-buffered (euy), shown by a flush.
+    /// A merge viewer drawing in a GL context of its own on the window: double-buffered (GraphicViewerMergeCreateContext),
+    /// shown by a swap, or single-buffered (GraphicViewerMergeCreateContextSingleBuffer), shown by a flush.
     /// </summary>
     internal static WinGraphicViewerMerge* GraphicViewerMergeCreate(HWND__* hWnd, Boolean bSingleBuffer)
     {
         WinGraphicViewerMerge* viewer = New<WinGraphicViewerMerge>();
         if (bSingleBuffer)
         {
-            euy(&viewer->m_hWnd, &viewer->m_hDC, &viewer->m_hRC, hWnd);
+            GraphicViewerMergeCreateContextSingleBuffer(&viewer->m_hWnd, &viewer->m_hDC, &viewer->m_hRC, hWnd);
         }
         else
         {
-            eux(&viewer->m_hWnd, &viewer->m_hDC, &viewer->m_hRC, hWnd);
+            GraphicViewerMergeCreateContext(&viewer->m_hWnd, &viewer->m_hDC, &viewer->m_hRC, hWnd);
         }
         viewer->m_painter.m_hDC = viewer->m_hDC;
         viewer->m_painter.m_hRC = viewer->m_hRC;
@@ -37,22 +37,22 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// A single viewer on the window: double-buffered (etn) or single-buffered (eto), as above.
+    /// A single viewer on the window: double-buffered (GraphicViewerCreateContext) or single-buffered (GraphicViewerCreateContextSingleBuffer), as above.
     /// </summary>
     internal static WinGraphicViewer* GraphicViewerCreate(HWND__* hWnd, Boolean bSingleBuffer)
     {
         WinGraphicViewer* viewer = New<WinGraphicViewer>();
         if (bSingleBuffer)
         {
-            eto(&viewer->m_hWnd, &viewer->m_hDC, &viewer->m_hRC, hWnd);
+            GraphicViewerCreateContextSingleBuffer(&viewer->m_hWnd, &viewer->m_hDC, &viewer->m_hRC, hWnd);
         }
         else
         {
-            etn(&viewer->m_hWnd, &viewer->m_hDC, &viewer->m_hRC, hWnd);
+            GraphicViewerCreateContext(&viewer->m_hWnd, &viewer->m_hDC, &viewer->m_hRC, hWnd);
         }
         viewer->m_painter.m_hDC = viewer->m_hDC;
         viewer->m_painter.m_hRC = viewer->m_hRC;
-        etg(viewer);
+        GraphicViewerInit(viewer);
         return viewer;
     }
 
@@ -114,7 +114,7 @@ internal unsafe partial class Module1
         euw(hWnd, hDC, hRC);
     }
 
-    // Deleting destructor of the single viewer (its context goes with etx): bit 0 of flags frees it.
+    // Deleting destructor of the single viewer (its context goes with GraphicViewerRelease): bit 0 of flags frees it.
     internal static void fzb(WinGraphicViewer* viewer, uint flags)
     {
         if ((flags & 1) != 0)
@@ -136,7 +136,7 @@ internal unsafe partial class Module1
         int w = Math.Max(painter->m_width, 1);
         int h = Math.Max(painter->m_height, 1);
         float r = GLViewRadius(mesh_position);
-        // Zoom level 3, where esd starts, shows the whole box; each level is a tenth closer.
+        // Zoom level 3, where GLPainterMergeResetZoom starts, shows the whole box; each level is a tenth closer.
         float half = (float)(r * 1.1 / Math.Pow(1.1, painter->m_zoom_level - 3));
         painter->m_pixel_size = 2 * half / h;
 
@@ -240,12 +240,12 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// The selection drawn over the mesh, unlit, by erq.
+    /// The selection drawn over the mesh, unlit, by GLPainterMergeDrawSelectionByType.
     /// </summary>
     internal static void erp(GLPainterMerge* painter, XYZMesh* now_mesh, XYZMesh* select_mesh, int iType)
     {
         glDisable(GL_LIGHTING);
-        erq(painter, now_mesh, select_mesh, iType);
+        GLPainterMergeDrawSelectionByType(painter, now_mesh, select_mesh, iType);
     }
 
     // The selected points, unlit.
@@ -316,11 +316,11 @@ internal unsafe partial class Module1
         painter->m_move_y = 0;
     }
 
-    // The whole view back to the start: front, unmoved, zoom of esd.
+    // The whole view back to the start: front, unmoved, zoom of GLPainterMergeResetZoom.
     internal static void esg(GLPainterMerge* painter)
     {
         ert(painter, painter->m_view_position);
-        esd(painter);
+        GLPainterMergeResetZoom(painter);
     }
 
     // The viewer's panel starts panel_left pixels from its window's left edge (viewers side by side).
@@ -333,7 +333,7 @@ internal unsafe partial class Module1
     internal static void evv(WinGraphicViewerMerge* viewer, MeshCoordinate mesh_position)
     {
         viewer->m_mesh_position = mesh_position;
-        esd(&viewer->m_painter);
+        GLPainterMergeResetZoom(&viewer->m_painter);
     }
 
     /// <summary>
@@ -344,7 +344,7 @@ internal unsafe partial class Module1
     {
         float x_angle = (y - painter->m_mouse_y) * ROTATE_DEGREE_PER_PIXEL;
         float y_angle = (x - painter->m_mouse_x) * ROTATE_DEGREE_PER_PIXEL;
-        erw(painter, x, y);
+        GLPainterMergeSetMousePoint(painter, x, y);
         GLRotate(painter->m_rotate, x_angle, 1, 0);
         GLRotate(painter->m_rotate, y_angle, 0, 1);
     }
@@ -372,10 +372,10 @@ internal unsafe partial class Module1
     {
         painter->m_move_x += (x - painter->m_mouse_x) * painter->m_pixel_size;
         painter->m_move_y -= (y - painter->m_mouse_y) * painter->m_pixel_size;
-        erw(painter, x, y);
+        GLPainterMergeSetMousePoint(painter, x, y);
     }
 
-    // One zoom step closer, and one further, within esd's limits.
+    // One zoom step closer, and one further, within GLPainterMergeResetZoom's limits.
     internal static void eqf(GLPainterMerge* painter)
     {
         if (painter->m_zoom_level < painter->m_zoom_level_level_max)
@@ -466,13 +466,13 @@ internal unsafe partial class Module1
     #region the single viewer's painter
 
     // The painter's start: the whole view, grey mesh colour, and the context's clear colour and
-    // depth test (era).
+    // depth test (GLPainterMergeInitContext).
     internal static void emx(GLPainterMerge* painter)
     {
         esg(painter);
         erc(painter, (int)ENUM_GL_DRAW_COLOR.ENUM_GL_DRAW_COLOR_GRAY);
         wglMakeCurrent(painter->m_hDC, painter->m_hRC);
-        era(painter, 1);
+        GLPainterMergeInitContext(painter, 1);
     }
     internal static void enh(GLPainterMerge* painter, int panel_width)
     {
@@ -564,7 +564,7 @@ internal unsafe partial class Module1
     }
     internal static void eos(GLPainterMerge* painter, int x, int y)
     {
-        erw(painter, x, y);
+        GLPainterMergeSetMousePoint(painter, x, y);
     }
     internal static void eot(GLPainterMerge* painter, int x, int y)
     {
@@ -593,12 +593,12 @@ internal unsafe partial class Module1
     }
     internal static void epc(GLPainterMerge* painter)
     {
-        esk(painter);
+        GLPainterMergeDeleteList(painter);
     }
     // The viewer's box for the next frames, seen whole from the front.
     internal static void euh(WinGraphicViewer* viewer, MeshCoordinate mesh_position)
     {
-        esd(&viewer->m_painter);
+        GLPainterMergeResetZoom(&viewer->m_painter);
         ert(&viewer->m_painter, mesh_position);
     }
 

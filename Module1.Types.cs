@@ -335,7 +335,7 @@ internal unsafe partial class Module1
     internal static int now_scrolling_index;
     internal static bool bScanDebug;
     internal static int iScanThreshold;
-    // The display list of the model in each viewer's context (eru builds it, esk deletes it).
+    // The display list of the model in each viewer's context (eru builds it, GLPainterMergeDeleteList deletes it).
     internal static uint ModelMerge_list_name_1 = 1;
 }
 

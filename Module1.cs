@@ -14,7 +14,7 @@ internal unsafe partial class Module1
 
         #region GLPainterMerge
 
-        internal static void era(GLPainterMerge* painter, int iColor)
+        internal static void GLPainterMergeInitContext(GLPainterMerge* painter, int iColor)
         {
             // A colour code of 1 gives a light grey background. Any other value gives black with
             // zero alpha.
@@ -39,7 +39,7 @@ internal unsafe partial class Module1
 	        glDepthFunc(GL_LEQUAL);								// The Type Of Depth Testing To Do
 	        glHint(GL_PERSPECTIVE_CORRECTION_HINT, GL_NICEST);	// Really Nice Perspective Calculations
         }
-        internal static void erh(GLPainterMerge* painter)
+        internal static void GLPainterMergeUpdateOrigin(GLPainterMerge* painter)
         {
             // The origin vertex is set to twice the stored minimum on each axis. For example, a
             // minimum of -5 gives -10.
@@ -52,7 +52,7 @@ internal unsafe partial class Module1
         /// any other value draws nothing. The push and pop keep the routine's matrix changes out of
         /// the caller's modelview.
         /// </summary>
-        internal static void erq(GLPainterMerge* painter, XYZMesh* now_mesh, XYZMesh* select_mesh, int iType)
+        internal static void GLPainterMergeDrawSelectionByType(GLPainterMerge* painter, XYZMesh* now_mesh, XYZMesh* select_mesh, int iType)
         {
             glMatrixMode(GL_MODELVIEW);
             glPushMatrix();
@@ -72,7 +72,7 @@ internal unsafe partial class Module1
         /// Marks the corners of the mesh bounding box with short grey lines. Lighting is turned off
         /// so the lines keep their flat colour.
         /// </summary>
-        internal static void err(GLPainterMerge* painter, XYZMesh* now_mesh)
+        internal static void GLPainterMergeDrawBoxCorners(GLPainterMerge* painter, XYZMesh* now_mesh)
         {
             glMatrixMode(GL_MODELVIEW);
              glPushMatrix();
@@ -173,7 +173,7 @@ internal unsafe partial class Module1
         /// Draws the selection area box from the select_area_position bounds, with lighting turned
         /// off.
         /// </summary>
-        internal static void ers(GLPainterMerge* painter, XYZMesh* now_mesh)
+        internal static void GLPainterMergeDrawSelectAreaBox(GLPainterMerge* painter, XYZMesh* now_mesh)
         {
             float x0, x1, y0, y1, z0, z1;
             x0 = (float)(now_mesh->select_area_position_x_0);
@@ -255,7 +255,7 @@ internal unsafe partial class Module1
 
             glPopMatrix();
         }
-        internal static void erw(GLPainterMerge* painter, int x, int y)
+        internal static void GLPainterMergeSetMousePoint(GLPainterMerge* painter, int x, int y)
         {
             painter->m_mouse_x = x;
             painter->m_mouse_y = y;
@@ -263,14 +263,14 @@ internal unsafe partial class Module1
         /// <summary>
         /// Default zoom state. The current level starts at 3 and is bounded between -20 and 100000.
         /// </summary>
-        internal static void esd(GLPainterMerge* painter)
+        internal static void GLPainterMergeResetZoom(GLPainterMerge* painter)
         {
             painter->m_zoom_level = 3;
             painter->m_save_zoom_level = 1;
             painter->m_zoom_level_level_max = 100000;
             painter->m_zoom_level_level_min = -20;
         }
-        internal static void esk(GLPainterMerge* painter)
+        internal static void GLPainterMergeDeleteList(GLPainterMerge* painter)
         {
             // The display list is deleted only if it exists, so calling this twice, or before the
             // list is built, does nothing. It is the list of the painter's own context.
@@ -291,14 +291,14 @@ internal unsafe partial class Module1
 		
 		return (sqrtf(_X));
         }
-        internal static GraphicMath* esl(GraphicMath* math)
+        internal static GraphicMath* GraphicMathInit(GraphicMath* math)
         {
             return math;
         }
-        internal static void esm(GraphicMath* math)
+        internal static void GraphicMathRelease(GraphicMath* math)
         {
         }
-        internal static float esn(GraphicMath* math, Vector3f* p_in_vector)
+        internal static float GraphicMathVectorLength(GraphicMath* math, Vector3f* p_in_vector)
         {
             float len;
             len = sqrt((float)((*p_in_vector).x * (*p_in_vector).x + (*p_in_vector).y * (*p_in_vector).y + (*p_in_vector).z * (*p_in_vector).z));
@@ -307,7 +307,7 @@ internal unsafe partial class Module1
         /// <summary>
         /// Triangle area from its three corner points, using the lengths of the three edges.
         /// </summary>
-        internal static double est(GraphicMath* math, Vector3f v1, Vector3f v2, Vector3f v3)
+        internal static double GraphicMathTriangleArea(GraphicMath* math, Vector3f v1, Vector3f v2, Vector3f v3)
         {
             double p, tri_a, tri_b, tri_c, tri_area;
             tri_a = ess(math, v1, v2);
@@ -325,14 +325,14 @@ internal unsafe partial class Module1
             return Math.Sqrt(_X);
         }
         /// <summary>
-        /// Starts the handle at zero, meaning nothing is allocated, so esw skips the free.
+        /// Starts the handle at zero, meaning nothing is allocated, so SmoothFree skips the free.
         /// </summary>
-        internal static Smooth* esv(Smooth* smooth)
+        internal static Smooth* SmoothInit(Smooth* smooth)
         {
             *smooth = 0;
             return smooth;
         }
-        internal static void esw(Smooth* smooth)
+        internal static void SmoothFree(Smooth* smooth)
         {
 		    // A value of zero means nothing is held. Resetting it to zero after freeing stops a
 		    // second call from freeing it again.
@@ -426,15 +426,15 @@ internal unsafe partial class Module1
 
         #region GraphicViewer->
 
-        internal static void etg(WinGraphicViewer* viewer)
+        internal static void GraphicViewerInit(WinGraphicViewer* viewer)
         {
             emx(&viewer->m_painter);
         }
-        internal static ENUM_RENGER_MODE eth(WinGraphicViewer* viewer)
+        internal static ENUM_RENGER_MODE GraphicViewerGetRenderMode(WinGraphicViewer* viewer)
         {
             return (ENUM_RENGER_MODE)(viewer->m_enum_render_mode);
         }
-        internal static void eti(WinGraphicViewer* viewer, ENUM_RENGER_MODE number)
+        internal static void GraphicViewerSetRenderMode(WinGraphicViewer* viewer, ENUM_RENGER_MODE number)
         {
             viewer->m_enum_render_mode = (int)number;
         }
@@ -443,7 +443,7 @@ internal unsafe partial class Module1
         /// first step must succeed before the rendering context step is tried, and a failure in
         /// either returns false.
         /// </summary>
-        internal static Boolean etn(HWND__** p_hWnd, HDC__** p_hDC, HGLRC__** p_hRC, HWND__* _hWnd)
+        internal static Boolean GraphicViewerCreateContext(HWND__** p_hWnd, HDC__** p_hDC, HGLRC__** p_hRC, HWND__* _hWnd)
         {
             *p_hWnd = _hWnd;
             *p_hDC = GetDC(_hWnd);
@@ -461,9 +461,9 @@ internal unsafe partial class Module1
             return true;
         }
         /// <summary>
-        /// Same sequence as etn, but uses etk for the first setup step.
+        /// Same sequence as GraphicViewerCreateContext, but uses etk for the first setup step.
         /// </summary>
-        internal static Boolean eto(HWND__** p_hWnd, HDC__** p_hDC, HGLRC__** p_hRC, HWND__* _hWnd)
+        internal static Boolean GraphicViewerCreateContextSingleBuffer(HWND__** p_hWnd, HDC__** p_hDC, HGLRC__** p_hRC, HWND__* _hWnd)
         {
             *p_hWnd = _hWnd;
             *p_hDC = GetDC(_hWnd);
@@ -480,35 +480,35 @@ internal unsafe partial class Module1
 
             return true;
         }
-        internal static void etp(WinGraphicViewer* viewer, Boolean bflag)
+        internal static void GraphicViewerSetLeftPushFlag(WinGraphicViewer* viewer, Boolean bflag)
         {
         }
-        internal static void etq(WinGraphicViewer* viewer, int panel_width, int panel_height)
+        internal static void GraphicViewerSetPanelSize(WinGraphicViewer* viewer, int panel_width, int panel_height)
         {
             enh(&viewer->m_painter, panel_width);
             eni(&viewer->m_painter, panel_height);
         }
-        internal static void etr(WinGraphicViewer* viewer)
+        internal static void GraphicViewerZoomIn(WinGraphicViewer* viewer)
         {
             eno(&viewer->m_painter);
         }
-        internal static void ets(WinGraphicViewer* viewer)
+        internal static void GraphicViewerZoomOut(WinGraphicViewer* viewer)
         {
             enp(&viewer->m_painter);
         }
-        internal static void ett(WinGraphicViewer* viewer)
+        internal static void GraphicViewerRotateLeft(WinGraphicViewer* viewer)
         {
             enq(&viewer->m_painter);
         }
-        internal static void etu(WinGraphicViewer* viewer)
+        internal static void GraphicViewerRotateRight(WinGraphicViewer* viewer)
         {
             enr(&viewer->m_painter);
         }
-        internal static void etv(WinGraphicViewer* viewer)
+        internal static void GraphicViewerRotateUp(WinGraphicViewer* viewer)
         {
             ens(&viewer->m_painter);
         }
-        internal static void etw(WinGraphicViewer* viewer)
+        internal static void GraphicViewerRotateDown(WinGraphicViewer* viewer)
         {
             ent(&viewer->m_painter);
         }
@@ -516,13 +516,13 @@ internal unsafe partial class Module1
         /// The painter cleanup calls come before the window, device and rendering handles are
         /// passed to etm.
         /// </summary>
-        internal static void etx(WinGraphicViewer* viewer)
+        internal static void GraphicViewerRelease(WinGraphicViewer* viewer)
         {
             epb(&viewer->m_painter);
             epc(&viewer->m_painter);
             etm(viewer->m_hWnd, viewer->m_hDC, viewer->m_hRC);
         }
-        internal static void eua(WinGraphicViewer* viewer, XYZMesh* now_mesh)
+        internal static void GraphicViewerBuildList(WinGraphicViewer* viewer, XYZMesh* now_mesh)
         {
             eoe(&viewer->m_painter, now_mesh);
             eof(&viewer->m_painter, now_mesh);
@@ -534,7 +534,7 @@ internal unsafe partial class Module1
         /// Render mode 2 takes a separate single call. Every other mode repeats the setup steps and
         /// then draws. Both paths finish by swapping buffers to show the frame.
         /// </summary>
-        internal static void eub(WinGraphicViewer* viewer, XYZMesh* now_mesh)
+        internal static void GraphicViewerDraw(WinGraphicViewer* viewer, XYZMesh* now_mesh)
         {
             if (viewer->m_enum_render_mode == 2)
             {
@@ -550,23 +550,23 @@ internal unsafe partial class Module1
             // The frame is built in the back buffer, so nothing appears until this swap.
             SwapBuffers(viewer->m_hDC);
         }
-        internal static void euc(WinGraphicViewer* viewer)
+        internal static void GraphicViewerResetView(WinGraphicViewer* viewer)
         {
             eoo(&viewer->m_painter);
         }
-        internal static void eud(WinGraphicViewer* viewer, XYZMesh* now_mesh)
+        internal static void GraphicViewerDrawScanSample(WinGraphicViewer* viewer, XYZMesh* now_mesh)
         {
             eop(&viewer->m_painter, now_mesh);
         }
-        internal static void eue(WinGraphicViewer* viewer, int x, int y)
+        internal static void GraphicViewerSetMousePoint(WinGraphicViewer* viewer, int x, int y)
         {
             eos(&viewer->m_painter, x, y);
         }
-        internal static void euf(WinGraphicViewer* viewer, int x, int y)
+        internal static void GraphicViewerDragRotate(WinGraphicViewer* viewer, int x, int y)
         {
             eot(&viewer->m_painter, x, y);
         }
-        internal static void eug(WinGraphicViewer* viewer, int x, int y)
+        internal static void GraphicViewerDragMove(WinGraphicViewer* viewer, int x, int y)
         {
             eou(&viewer->m_painter, x, y);
         }
@@ -574,7 +574,7 @@ internal unsafe partial class Module1
         /// Resets the stored mouse point to the origin, then feeds a fixed sequence of moves
         /// through eot to reach preset view iIndex. Indexes outside 0 to 6 only reset the position.
         /// </summary>
-        internal static void eui(WinGraphicViewer* viewer, MeshCoordinate mesh_position, int iIndex)
+        internal static void GraphicViewerPresetView(WinGraphicViewer* viewer, MeshCoordinate mesh_position, int iIndex)
         {
             euh(viewer, mesh_position);
 
@@ -615,34 +615,34 @@ internal unsafe partial class Module1
             }
             
         }
-        internal static void euj(WinGraphicViewer* viewer, ENUM_GL_DRAW_COLOR iColor)
+        internal static void GraphicViewerSetColor(WinGraphicViewer* viewer, ENUM_GL_DRAW_COLOR iColor)
         {
             eob(&viewer->m_painter, (int)iColor);
         }
-        internal static void euj(WinGraphicViewer* viewer, int iColorR, int iColorG, int iColorB)
+        internal static void GraphicViewerSetColor(WinGraphicViewer* viewer, int iColorR, int iColorG, int iColorB)
         {
             eob(&viewer->m_painter, iColorR, iColorG, iColorB);
         }
-        internal static void euk(WinGraphicViewer* viewer, float R, float G, float B, float Alpha)
+        internal static void GraphicViewerClearColor(WinGraphicViewer* viewer, float R, float G, float B, float Alpha)
         {
             eoz(&viewer->m_painter, R, G, B, Alpha);
             SwapBuffers(viewer->m_hDC);
         }
-        internal static void eul(WinGraphicViewer* viewer, int iWidth, int iHeight)
+        internal static void GraphicViewerSetSize(WinGraphicViewer* viewer, int iWidth, int iHeight)
         {
             epa(&viewer->m_painter, iWidth, iHeight);
         }
-        internal static void eum(WinGraphicViewer* viewer)
+        internal static void GraphicViewerClear(WinGraphicViewer* viewer)
         {
             epb(&viewer->m_painter);
             SwapBuffers(viewer->m_hDC);
         }
-        internal static void eun(WinGraphicViewer* viewer)
+        internal static void GraphicViewerClearDeleteList(WinGraphicViewer* viewer)
         {
             epb(&viewer->m_painter);
             epc(&viewer->m_painter);
         }
-        internal static void euo(WinGraphicViewer* viewer)
+        internal static void GraphicViewerClearFlush(WinGraphicViewer* viewer)
         {
             epb(&viewer->m_painter);
             glFlush();
@@ -654,18 +654,18 @@ internal unsafe partial class Module1
 
         #region GraphicViewerMerge->
 
-        internal static ENUM_RENGER_MODE eur(WinGraphicViewerMerge* viewer)
+        internal static ENUM_RENGER_MODE GraphicViewerMergeGetRenderMode(WinGraphicViewerMerge* viewer)
         {
             return (ENUM_RENGER_MODE)(viewer->m_enum_render_mode);
         }
-        internal static void eus(WinGraphicViewerMerge* viewer, ENUM_RENGER_MODE number)
+        internal static void GraphicViewerMergeSetRenderMode(WinGraphicViewerMerge* viewer, ENUM_RENGER_MODE number)
         {
             viewer->m_enum_render_mode = (int)number;
         }
         /// <summary>
-        /// Same setup as etn, but for the merge viewer, using eut and then euv.
+        /// Same setup as GraphicViewerCreateContext, but for the merge viewer, using eut and then euv.
         /// </summary>
-        internal static Boolean eux(HWND__** p_hWnd, HDC__** p_hDC, HGLRC__** p_hRC, HWND__* _hWnd)
+        internal static Boolean GraphicViewerMergeCreateContext(HWND__** p_hWnd, HDC__** p_hDC, HGLRC__** p_hRC, HWND__* _hWnd)
         {
             *p_hWnd = _hWnd;
             *p_hDC = GetDC(_hWnd);
@@ -683,9 +683,9 @@ internal unsafe partial class Module1
             return true;
         }
         /// <summary>
-        /// Same as eux, but uses euu for the first setup step.
+        /// Same as GraphicViewerMergeCreateContext, but uses euu for the first setup step.
         /// </summary>
-        internal static Boolean euy(HWND__** p_hWnd, HDC__** p_hDC, HGLRC__** p_hRC, HWND__* _hWnd)
+        internal static Boolean GraphicViewerMergeCreateContextSingleBuffer(HWND__** p_hWnd, HDC__** p_hDC, HGLRC__** p_hRC, HWND__* _hWnd)
         {
             *p_hWnd = _hWnd;
             *p_hDC = GetDC(_hWnd);
@@ -702,11 +702,11 @@ internal unsafe partial class Module1
 
             return true;
         }
-        internal static void euz(WinGraphicViewerMerge* viewer, Boolean bflag)
+        internal static void GraphicViewerMergeSetLeftPushFlag(WinGraphicViewerMerge* viewer, Boolean bflag)
         {
             viewer->m_Left_Push_Flag = bflag;
         }
-        internal static void eva(WinGraphicViewerMerge* viewer, Boolean bflag)
+        internal static void GraphicViewerMergeSetFirstRenderFlag(WinGraphicViewerMerge* viewer, Boolean bflag)
         {
             viewer->m_Frist_Render_Flag = bflag;
         }
@@ -714,7 +714,7 @@ internal unsafe partial class Module1
         /// Both the editor and the painter get the new panel size, so their coordinate mapping
         /// stays in step.
         /// </summary>
-        internal static void evb(WinGraphicViewerMerge* viewer, int panel_width, int panel_height)
+        internal static void GraphicViewerMergeSetPanelSize(WinGraphicViewerMerge* viewer, int panel_width, int panel_height)
         {
             ejk(&viewer->m_editor, panel_width);
             ejl(&viewer->m_editor, panel_height);
@@ -722,57 +722,57 @@ internal unsafe partial class Module1
             epy(&viewer->m_painter, panel_width);
             epz(&viewer->m_painter, panel_height);
         }
-        internal static void evc(WinGraphicViewerMerge* viewer)
+        internal static void GraphicViewerMergeZoomIn(WinGraphicViewerMerge* viewer)
         {
             eqf(&viewer->m_painter);
         }
-        internal static void evd(WinGraphicViewerMerge* viewer)
+        internal static void GraphicViewerMergeZoomOut(WinGraphicViewerMerge* viewer)
         {
             eqg(&viewer->m_painter);
         }
-        internal static void eve(WinGraphicViewerMerge* viewer)
+        internal static void GraphicViewerMergeRotateLeft(WinGraphicViewerMerge* viewer)
         {
             eqh(&viewer->m_painter);
         }
-        internal static void evf(WinGraphicViewerMerge* viewer)
+        internal static void GraphicViewerMergeRotateRight(WinGraphicViewerMerge* viewer)
         {
             eqi(&viewer->m_painter);
         }
-        internal static void evg(WinGraphicViewerMerge* viewer)
+        internal static void GraphicViewerMergeRotateUp(WinGraphicViewerMerge* viewer)
         {
             eqj(&viewer->m_painter);
         }
-        internal static void evh(WinGraphicViewerMerge* viewer)
+        internal static void GraphicViewerMergeRotateDown(WinGraphicViewerMerge* viewer)
         {
             eqk(&viewer->m_painter);
         }
-        internal static void evi(WinGraphicViewerMerge* viewer)
+        internal static void GraphicViewerMergeRelease(WinGraphicViewerMerge* viewer)
         {
-            esk(&viewer->m_painter);
+            GLPainterMergeDeleteList(&viewer->m_painter);
             euw(viewer->m_hWnd, viewer->m_hDC, viewer->m_hRC);
         }
         /// <summary>
-        /// The steps run in a set order: ere, the origin update in erh, eri, ert with the mesh
+        /// The steps run in a set order: ere, the origin update in GLPainterMergeUpdateOrigin, eri, ert with the mesh
         /// position, erl, and only then eru builds list ListNum.
         /// </summary>
-        internal static void evk(WinGraphicViewerMerge* viewer, XYZMesh* now_mesh, int ListNum)
+        internal static void GraphicViewerMergeSetMesh(WinGraphicViewerMerge* viewer, XYZMesh* now_mesh, int ListNum)
         {
             ere(&viewer->m_painter, now_mesh);
-            erh(&viewer->m_painter);
+            GLPainterMergeUpdateOrigin(&viewer->m_painter);
             eri(&viewer->m_painter);
             ert(&viewer->m_painter, now_mesh->m_mesh_position);
 
             erl(&viewer->m_painter, now_mesh);
             eru(&viewer->m_painter, now_mesh, (ENUM_RENGER_MODE)(viewer->m_enum_render_mode), ListNum, viewer->m_mesh_position);
         }
-        internal static void evl(WinGraphicViewerMerge* viewer, XYZMesh* now_mesh, int iList)
+        internal static void GraphicViewerMergeBuildList(WinGraphicViewerMerge* viewer, XYZMesh* now_mesh, int iList)
         {
             eru(&viewer->m_painter, now_mesh, (ENUM_RENGER_MODE)(viewer->m_enum_render_mode), iList, viewer->m_mesh_position);
         }
-        internal static void evm(WinGraphicViewerMerge* viewer, XYZMesh* now_mesh, int iList)
+        internal static void GraphicViewerMergeDrawList(WinGraphicViewerMerge* viewer, XYZMesh* now_mesh, int iList)
         {
             esj(&viewer->m_painter, viewer->m_mesh_position);
-            erh(&viewer->m_painter);
+            GLPainterMergeUpdateOrigin(&viewer->m_painter);
             eri(&viewer->m_painter);
 
             erl(&viewer->m_painter, now_mesh);
@@ -785,10 +785,10 @@ internal unsafe partial class Module1
         /// set, and the selection box only while the first render flag is set. The frame is shown
         /// once, by the swap at the end.
         /// </summary>
-        internal static void evn(WinGraphicViewerMerge* viewer, XYZMesh* now_mesh, XYZMesh* select_mesh)
+        internal static void GraphicViewerMergeDraw(WinGraphicViewerMerge* viewer, XYZMesh* now_mesh, XYZMesh* select_mesh)
         {
             esj(&viewer->m_painter, viewer->m_mesh_position);
-            erh(&viewer->m_painter);
+            GLPainterMergeUpdateOrigin(&viewer->m_painter);
             eri(&viewer->m_painter);
 
             erl(&viewer->m_painter, now_mesh);
@@ -796,11 +796,11 @@ internal unsafe partial class Module1
 
             if (viewer->m_Left_Push_Flag != false)
             {
-                err(&viewer->m_painter, now_mesh);
+                GLPainterMergeDrawBoxCorners(&viewer->m_painter, now_mesh);
             }
             if (viewer->m_Frist_Render_Flag != false)
             {
-                ers(&viewer->m_painter, now_mesh);
+                GLPainterMergeDrawSelectAreaBox(&viewer->m_painter, now_mesh);
             }
 
             erp(&viewer->m_painter, now_mesh, select_mesh, 1);
@@ -810,9 +810,9 @@ internal unsafe partial class Module1
         /// <summary>
         /// Draws without swapping buffers. The caller is responsible for presenting the frame.
         /// </summary>
-        internal static void evo(WinGraphicViewerMerge* viewer, XYZMesh* now_mesh, XYZMesh* select_mesh, int iList, Boolean bIsSingleBuffer)
+        internal static void GraphicViewerMergeDrawNoSwapUnlit(WinGraphicViewerMerge* viewer, XYZMesh* now_mesh, XYZMesh* select_mesh, int iList, Boolean bIsSingleBuffer)
         {
-            erh(&viewer->m_painter);
+            GLPainterMergeUpdateOrigin(&viewer->m_painter);
             eri(&viewer->m_painter);
 
             erl(&viewer->m_painter, now_mesh);
@@ -822,32 +822,32 @@ internal unsafe partial class Module1
 
         }
         /// <summary>
-        /// Same as evo, but draws the selection through erq instead of erp.
+        /// Same as GraphicViewerMergeDrawNoSwapUnlit, but draws the selection through GLPainterMergeDrawSelectionByType instead of erp.
         /// </summary>
-        internal static void evp(WinGraphicViewerMerge* viewer, XYZMesh* now_mesh, XYZMesh* select_mesh, int iList, Boolean bIsSingleBuffer)
+        internal static void GraphicViewerMergeDrawNoSwap(WinGraphicViewerMerge* viewer, XYZMesh* now_mesh, XYZMesh* select_mesh, int iList, Boolean bIsSingleBuffer)
         {
-            erh(&viewer->m_painter);
+            GLPainterMergeUpdateOrigin(&viewer->m_painter);
             eri(&viewer->m_painter);
 
             erl(&viewer->m_painter, now_mesh);
             erv(&viewer->m_painter, now_mesh, (ENUM_RENGER_MODE)(viewer->m_enum_render_mode), viewer->m_mesh_position, iList);
 
-            erq(&viewer->m_painter, now_mesh, select_mesh, 1);
+            GLPainterMergeDrawSelectionByType(&viewer->m_painter, now_mesh, select_mesh, 1);
 
         }
-        internal static void evq(WinGraphicViewerMerge* viewer, int x, int y)
+        internal static void GraphicViewerMergeSetMousePoint(WinGraphicViewerMerge* viewer, int x, int y)
         {
-            erw(&viewer->m_painter, x, y);
+            GLPainterMergeSetMousePoint(&viewer->m_painter, x, y);
         }
-        internal static void evr(WinGraphicViewerMerge* viewer, int x, int y)
+        internal static void GraphicViewerMergeDragRotate(WinGraphicViewerMerge* viewer, int x, int y)
         {
             erz(&viewer->m_painter, x, y);
         }
-        internal static void evs(WinGraphicViewerMerge* viewer, int x, int y)
+        internal static void GraphicViewerMergeDragMove(WinGraphicViewerMerge* viewer, int x, int y)
         {
             esb(&viewer->m_painter, x, y);
         }
-        internal static void evt(WinGraphicViewerMerge* viewer)
+        internal static void GraphicViewerMergeResetView(WinGraphicViewerMerge* viewer)
         {
             esg(&viewer->m_painter);
         }
@@ -855,7 +855,7 @@ internal unsafe partial class Module1
         /// Resets the stored mouse point to the origin, then applies one fixed move to reach preset
         /// view iIndex. Index 3 and any unlisted value apply no move.
         /// </summary>
-        internal static void evw(WinGraphicViewerMerge* viewer, XYZMesh* now_mesh, int iIndex)
+        internal static void GraphicViewerMergePresetView(WinGraphicViewerMerge* viewer, XYZMesh* now_mesh, int iIndex)
         {
             ere(&viewer->m_painter, now_mesh);
             evv(viewer, now_mesh->m_mesh_position);
@@ -863,7 +863,7 @@ internal unsafe partial class Module1
 
 
             // The move below is applied relative to this origin, so this reset must come first.
-            erw(&viewer->m_painter, 0, 0);
+            GLPainterMergeSetMousePoint(&viewer->m_painter, 0, 0);
         
             switch (iIndex)
             {
@@ -886,22 +886,22 @@ internal unsafe partial class Module1
                     break;
             }
         }
-        internal static void evz(WinGraphicViewerMerge* viewer, ENUM_AREA_SIZE area_size)
+        internal static void GraphicViewerMergeSetAreaSize(WinGraphicViewerMerge* viewer, ENUM_AREA_SIZE area_size)
         {
             viewer->m_iAreaSize = (int)area_size;
         }
-        internal static void ewa(WinGraphicViewerMerge* viewer, XYZMesh* now_mesh, XYZMesh* select_mesh)
+        internal static void GraphicViewerMergeEraseSelection(WinGraphicViewerMerge* viewer, XYZMesh* now_mesh, XYZMesh* select_mesh)
         {
             ejt(&viewer->m_editor, now_mesh, select_mesh);
             erl(&viewer->m_painter, now_mesh);
             eru(&viewer->m_painter, now_mesh, (ENUM_RENGER_MODE)(viewer->m_enum_render_mode), 1, viewer->m_mesh_position);
         }
-        internal static void ewb(WinGraphicViewerMerge* viewer)
+        internal static void GraphicViewerMergeClear(WinGraphicViewerMerge* viewer)
         {
             esj(&viewer->m_painter, viewer->m_mesh_position);
             SwapBuffers(viewer->m_hDC);
         }
-        internal static void ewc(WinGraphicViewerMerge* viewer)
+        internal static void GraphicViewerMergeClearFlush(WinGraphicViewerMerge* viewer)
         {
             esj(&viewer->m_painter, viewer->m_mesh_position);
             glFlush();
@@ -910,32 +910,32 @@ internal unsafe partial class Module1
         /// <summary>
         /// Runs esj and then deletes the merge display list.
         /// </summary>
-        internal static void ewd(WinGraphicViewerMerge* viewer)
+        internal static void GraphicViewerMergeClearDeleteList(WinGraphicViewerMerge* viewer)
         {
             esj(&viewer->m_painter, viewer->m_mesh_position);
-            esk(&viewer->m_painter);
+            GLPainterMergeDeleteList(&viewer->m_painter);
         }
-        internal static void ewe(WinGraphicViewerMerge* viewer, MeshCoordinate mesh_position)
+        internal static void GraphicViewerMergeSetViewPosition(WinGraphicViewerMerge* viewer, MeshCoordinate mesh_position)
         {
             esi(&viewer->m_painter, mesh_position);
         }
-        internal static void ewf(WinGraphicViewerMerge* viewer)
+        internal static void GraphicViewerMergeBeginFrame(WinGraphicViewerMerge* viewer)
         {
             esj(&viewer->m_painter, viewer->m_mesh_position);
         }
-        internal static void ewg(WinGraphicViewerMerge* viewer)
+        internal static void GraphicViewerMergeFlush(WinGraphicViewerMerge* viewer)
         {
             glFlush();
         }
-        internal static void ewh(WinGraphicViewerMerge* viewer, ENUM_GL_DRAW_COLOR iColor)
+        internal static void GraphicViewerMergeSetColor(WinGraphicViewerMerge* viewer, ENUM_GL_DRAW_COLOR iColor)
         {
             erc(&viewer->m_painter, (int)iColor);
         }
-        internal static void ewh(WinGraphicViewerMerge* viewer, int iColorR, int iColorG, int iColorB)
+        internal static void GraphicViewerMergeSetColor(WinGraphicViewerMerge* viewer, int iColorR, int iColorG, int iColorB)
         {
             erc(&viewer->m_painter, iColorR, iColorG, iColorB);
         }
-        internal static Vector3f* ewi(WinGraphicViewerMerge* viewer, Vector3f* out_vector, int x, int y)
+        internal static Vector3f* GraphicViewerMergePickPoint(WinGraphicViewerMerge* viewer, Vector3f* out_vector, int x, int y)
         {
             ejo(&viewer->m_editor, out_vector, x, y);
             return out_vector;
@@ -950,7 +950,7 @@ internal unsafe partial class Module1
     /// Copies a wide string into _Dest with a limit of 260 characters, which includes the
     /// terminator. _Dest must have room for that many characters.
     /// </summary>
-    internal static int ewj(g.gr* _Dest, char* _Source)
+    internal static int MeshCopyFilePath(g.gr* _Dest, char* _Source)
         {
             return wcscpy_s((char*)_Dest, 260, _Source);
             
@@ -960,7 +960,7 @@ internal unsafe partial class Module1
         /// <summary>
         /// Resets every stored position and extent to zero.
         /// </summary>
-        internal static void ewk(XYZMesh* mesh)
+        internal static void MeshResetBound(XYZMesh* mesh)
         {
 
             mesh->m_mesh_position.vertex_position_x_0 = 0;
@@ -981,7 +981,7 @@ internal unsafe partial class Module1
         /// For example, bytes 0x78 0x56 0x34 0x12 give 0x12345678. The caller must supply at least
         /// 4 readable bytes.
         /// </summary>
-        internal static UInt32 ewp(byte* in_bytes)
+        internal static UInt32 BytesToUInt32(byte* in_bytes)
         {
             UInt32 out_number = 0;
             out_number = (out_number << 8) + in_bytes[3];
@@ -992,18 +992,18 @@ internal unsafe partial class Module1
             return out_number;
         }
         /// <summary>
-        /// Writes number as four little-endian bytes, the mirror of ewp, so ewp reads back the same
+        /// Writes number as four little-endian bytes, the mirror of BytesToUInt32, so BytesToUInt32 reads back the same
         /// bit pattern as an unsigned value. -1 becomes FF FF FF FF. out_bytes must have room for 4
         /// bytes.
         /// </summary>
-        internal static void ewr(int number, byte* out_bytes)
+        internal static void IntToBytes(int number, byte* out_bytes)
         {
 	        out_bytes[0] = (BYTE)(number & 0xFF);
 	        out_bytes[1] = (BYTE)((number >> 8) & 0xFF);
 	        out_bytes[2] = (BYTE)((number >> 16) & 0xFF);
 	        out_bytes[3] = (BYTE)((number >> 24) & 0xFF);
         }
-        internal static ENUM_SOURCE_TYPE exb(XYZMesh* mesh)
+        internal static ENUM_SOURCE_TYPE MeshGetSourceType(XYZMesh* mesh)
         {
             return (ENUM_SOURCE_TYPE)(mesh->stl_source);
         }

@@ -36,14 +36,14 @@ public partial class Form1 : Form
 
     private unsafe void GraphicSetMeshColor(int iColorR, int iColorG, int iColorB)
     {
-        Module1.ewh(Module1.graphic_3d_viewer, iColorR, iColorG, iColorB);
+        Module1.GraphicViewerMergeSetColor(Module1.graphic_3d_viewer, iColorR, iColorG, iColorB);
         // The colour change shows only after the mesh list is rebuilt.
         GraphicReloadMeshListOnly();
     }
 
     private unsafe void GraphicSetMeshColor(ENUM_GL_DRAW_COLOR eColor)
     {
-        Module1.ewh(Module1.graphic_3d_viewer, eColor);
+        Module1.GraphicViewerMergeSetColor(Module1.graphic_3d_viewer, eColor);
         GraphicReloadMeshListOnly();
     }
 
@@ -52,7 +52,7 @@ public partial class Form1 : Form
         // Drawing happens only in form mode 4; in any other mode this call does nothing.
         if (iFormMode == 4)
         {
-            Module1.evn(Module1.graphic_3d_viewer, Module1.mesh_1, Module1.mesh_1_select);
+            Module1.GraphicViewerMergeDraw(Module1.graphic_3d_viewer, Module1.mesh_1, Module1.mesh_1_select);
         }
     }
 
@@ -72,19 +72,19 @@ public partial class Form1 : Form
         // with the same flag do nothing.
         if ((RawFlag ? 1 : 0) != *(byte*)((nint)Module1.graphic_3d_viewer + 304))
         {
-            Module1.euz(Module1.graphic_3d_viewer, RawFlag);
+            Module1.GraphicViewerMergeSetLeftPushFlag(Module1.graphic_3d_viewer, RawFlag);
             GraphicReloadMeshListOnly();
         }
     }
 
     private unsafe void GraphicRotate(int index)
     {
-        Module1.evw(Module1.graphic_3d_viewer, Module1.mesh_1, index);
+        Module1.GraphicViewerMergePresetView(Module1.graphic_3d_viewer, Module1.mesh_1, index);
     }
 
     private unsafe void GraphicMouseDown(int iTye, int x, int y)
     {
-        Module1.evq(Module1.graphic_3d_viewer, x, y);
+        Module1.GraphicViewerMergeSetMousePoint(Module1.graphic_3d_viewer, x, y);
     }
 
     /// <summary>
@@ -95,15 +95,15 @@ public partial class Form1 : Form
     {
         if (iFormMode == 4)
         {
-            Module1.evr(Module1.graphic_3d_viewer, x, y);
+            Module1.GraphicViewerMergeDragRotate(Module1.graphic_3d_viewer, x, y);
             GraphicShow();
         }
     }
 
     private unsafe void GraphicMouseTransfer(int x, int y)
     {
-        Module1.evs(Module1.graphic_3d_viewer, x, y);
-        Module1.evn(Module1.graphic_3d_viewer, Module1.mesh_1, Module1.mesh_1_select);
+        Module1.GraphicViewerMergeDragMove(Module1.graphic_3d_viewer, x, y);
+        Module1.GraphicViewerMergeDraw(Module1.graphic_3d_viewer, Module1.mesh_1, Module1.mesh_1_select);
     }
 
     private unsafe void GraphicMouseWheel(int Delta)
@@ -112,18 +112,18 @@ public partial class Form1 : Form
         // the view is redrawn either way.
         if (Delta > 0)
         {
-            Module1.evc(Module1.graphic_3d_viewer);
+            Module1.GraphicViewerMergeZoomIn(Module1.graphic_3d_viewer);
         }
         else
         {
-            Module1.evd(Module1.graphic_3d_viewer);
+            Module1.GraphicViewerMergeZoomOut(Module1.graphic_3d_viewer);
         }
-        Module1.evn(Module1.graphic_3d_viewer, Module1.mesh_1, Module1.mesh_1_select);
+        Module1.GraphicViewerMergeDraw(Module1.graphic_3d_viewer, Module1.mesh_1, Module1.mesh_1_select);
     }
 
     private unsafe void GraphicReloadMeshListOnly()
     {
-        Module1.evl(Module1.graphic_3d_viewer, Module1.mesh_1, 1);
+        Module1.GraphicViewerMergeBuildList(Module1.graphic_3d_viewer, Module1.mesh_1, 1);
     }
 
     private unsafe void clear_mesh_Merge()

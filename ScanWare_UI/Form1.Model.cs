@@ -25,12 +25,12 @@ namespace ScanWare_UI
             if (Module1.graphic_3d_video == null)
             {
                 Module1.graphic_3d_video = Module1.GraphicViewerCreate((HWND__*)pictureBox_Viedo.Handle, false);
-                Module1.etq(Module1.graphic_3d_video, pictureBox_Viedo.Width, pictureBox_Viedo.Height);
+                Module1.GraphicViewerSetPanelSize(Module1.graphic_3d_video, pictureBox_Viedo.Width, pictureBox_Viedo.Height);
             }
             if (Module1.graphic_3d_sample == null)
             {
                 Module1.graphic_3d_sample = Module1.GraphicViewerCreate((HWND__*)pictureBox_PointCloud.Handle, true);
-                Module1.etq(Module1.graphic_3d_sample, pictureBox_PointCloud.Width, pictureBox_PointCloud.Height);
+                Module1.GraphicViewerSetPanelSize(Module1.graphic_3d_sample, pictureBox_PointCloud.Width, pictureBox_PointCloud.Height);
             }
             if (Module1.mesh_1 == null)
                 Module1.mesh_1 = Module1.New<XYZMesh>();
@@ -49,7 +49,7 @@ namespace ScanWare_UI
             Scan_MeshMemoryClean();
             if (Module1.graphic_3d_viewer != null)
             {
-                Module1.evi(Module1.graphic_3d_viewer);
+                Module1.GraphicViewerMergeRelease(Module1.graphic_3d_viewer);
                 Module1.delete(Module1.graphic_3d_viewer);
                 Module1.graphic_3d_viewer = null;
             }
@@ -180,7 +180,7 @@ namespace ScanWare_UI
 
         private unsafe void GraphicResize(int iWidth, int iHeight)
         {
-            Module1.evb(Module1.graphic_3d_viewer, iWidth, iHeight);
+            Module1.GraphicViewerMergeSetPanelSize(Module1.graphic_3d_viewer, iWidth, iHeight);
         }
 
         // mesh_1, the mesh drawn, made from the working model with its face normals and bounds.
@@ -321,7 +321,7 @@ namespace ScanWare_UI
         {
             Vector3f point;
             MeshCoordinate region;
-            Module1.ewi(Module1.graphic_3d_viewer, &point, x, y);
+            Module1.GraphicViewerMergePickPoint(Module1.graphic_3d_viewer, &point, x, y);
             MouseDownPoint3f_x = point.x;
             MouseDownPoint3f_y = point.y;
             MouseDownPoint3f_z = point.z;

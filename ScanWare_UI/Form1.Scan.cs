@@ -430,7 +430,7 @@ namespace ScanWare_UI
             if (panel_InfoGroup.Visible)
             {
                 // The result's preview turns iVideoRotateStep a tick.
-                Module1.eue(Module1.graphic_3d_video, 0, 0);
+                Module1.GraphicViewerSetMousePoint(Module1.graphic_3d_video, 0, 0);
                 Video_Rotate(iVideoRotateStep, 0);
                 Video_Show();
             }

@@ -705,24 +705,24 @@ namespace ScanWare_UI
 
         private unsafe void Video_Show()
         {
-            Module1.eub(Module1.graphic_3d_video, Module1.mesh_1);
+            Module1.GraphicViewerDraw(Module1.graphic_3d_video, Module1.mesh_1);
         }
         private unsafe void Video_Rotate( int x, int y)
         { 
-            Module1.euf(Module1.graphic_3d_video, x, y);
+            Module1.GraphicViewerDragRotate(Module1.graphic_3d_video, x, y);
         }
         private void Video_Resize(int iWidth , int iHeight)
         {
         }
         private unsafe void Video_Clean()
         {
-            Module1.eun(Module1.graphic_3d_video);
+            Module1.GraphicViewerClearDeleteList(Module1.graphic_3d_video);
         }
         private unsafe void Video_Delete()
         {
             // The pointer is cleared after release, so a second call does nothing.
             if( Module1.graphic_3d_video != null){
-            Module1.etx(Module1.graphic_3d_video);
+            Module1.GraphicViewerRelease(Module1.graphic_3d_video);
             Module1.fzb(Module1.graphic_3d_video, 1u);
             Module1.graphic_3d_video= null;
             }
@@ -912,7 +912,7 @@ namespace ScanWare_UI
             }
             if (Module1.graphic_3d_sample != null)
             {
-                Module1.etx(Module1.graphic_3d_sample);
+                Module1.GraphicViewerRelease(Module1.graphic_3d_sample);
                 Module1.fzb(Module1.graphic_3d_sample, 1u);
                 Module1.graphic_3d_sample = null;
             }
@@ -936,12 +936,12 @@ namespace ScanWare_UI
             if (Module1.mesh_sample != null)
             {  
 
-                Module1.eud(Module1.graphic_3d_sample, Module1.mesh_sample);
+                Module1.GraphicViewerDrawScanSample(Module1.graphic_3d_sample, Module1.mesh_sample);
             }
         }
         private unsafe void ScanCleanSceneView()
         {
-            Module1.euo(Module1.graphic_3d_sample);
+            Module1.GraphicViewerClearFlush(Module1.graphic_3d_sample);
         }
        
         /// <summary>

@@ -111,19 +111,19 @@ namespace ScanWare_UI
                 {
                     if (bView1_mouse_down)//WinGraphicViewerMerge1
                     {
-                        Module1.ewf(win_graphic_SelectViewer1);
-                        Module1.evr(win_graphic_SelectViewer1, X, Y);
-                        Module1.evp(win_graphic_SelectViewer1, meshLeft, meshLeft_Image1Select, 1, true);
+                        Module1.GraphicViewerMergeBeginFrame(win_graphic_SelectViewer1);
+                        Module1.GraphicViewerMergeDragRotate(win_graphic_SelectViewer1, X, Y);
+                        Module1.GraphicViewerMergeDrawNoSwap(win_graphic_SelectViewer1, meshLeft, meshLeft_Image1Select, 1, true);
                     }
                     else//WinGraphicViewerMerge2
                     {
-                        Module1.ewf(win_graphic_SelectViewer2);
+                        Module1.GraphicViewerMergeBeginFrame(win_graphic_SelectViewer2);
                         Size size = ClientSize;
                         // The right viewer takes X relative to its own half of the form. With a
                         // 960-wide client area, a mouse X of 700 reaches the viewer as 700 - 480 =
                         // 220. Width / 2 is integer division, so a width of 961 also gives 480.
-                        Module1.evr(win_graphic_SelectViewer2, X - size.Width / 2, Y);
-                        Module1.evp(win_graphic_SelectViewer2, meshRight, meshRight_Image2Select, 2, true);
+                        Module1.GraphicViewerMergeDragRotate(win_graphic_SelectViewer2, X - size.Width / 2, Y);
+                        Module1.GraphicViewerMergeDrawNoSwap(win_graphic_SelectViewer2, meshRight, meshRight_Image2Select, 2, true);
                     }
                 }
                 //Middle Button Action - Rotate Model
@@ -131,19 +131,19 @@ namespace ScanWare_UI
                 {
                     if (bView1_mouse_down)//WinGraphicViewerMerge1
                     {
-                        Module1.ewf(win_graphic_SelectViewer1);
-                        Module1.evs(win_graphic_SelectViewer1, X, Y);
-                        Module1.evp(win_graphic_SelectViewer1, meshLeft, meshLeft_Image1Select, 1, true);
+                        Module1.GraphicViewerMergeBeginFrame(win_graphic_SelectViewer1);
+                        Module1.GraphicViewerMergeDragMove(win_graphic_SelectViewer1, X, Y);
+                        Module1.GraphicViewerMergeDrawNoSwap(win_graphic_SelectViewer1, meshLeft, meshLeft_Image1Select, 1, true);
                     }
                     else//WinGraphicViewerMerge2
                     {
-                        Module1.ewf(win_graphic_SelectViewer2);
+                        Module1.GraphicViewerMergeBeginFrame(win_graphic_SelectViewer2);
                         Size size = ClientSize;
-                        Module1.evs(win_graphic_SelectViewer2, X - size.Width / 2, Y);
-                        Module1.evp(win_graphic_SelectViewer2, meshRight, meshRight_Image2Select, 2, true);
+                        Module1.GraphicViewerMergeDragMove(win_graphic_SelectViewer2, X - size.Width / 2, Y);
+                        Module1.GraphicViewerMergeDrawNoSwap(win_graphic_SelectViewer2, meshRight, meshRight_Image2Select, 2, true);
                     }
                 }
-                Module1.ewg(win_graphic_SelectViewer1);
+                Module1.GraphicViewerMergeFlush(win_graphic_SelectViewer1);
             }
         }
 
@@ -159,52 +159,52 @@ namespace ScanWare_UI
             {
                 if (X <= iFormHalfWidth)
                 {
-                    Module1.evc(win_graphic_SelectViewer1);
+                    Module1.GraphicViewerMergeZoomIn(win_graphic_SelectViewer1);
                 }
                 else
                 {
-                    Module1.evc(win_graphic_SelectViewer2);
+                    Module1.GraphicViewerMergeZoomIn(win_graphic_SelectViewer2);
                 }
             }
             else
             {
                 if (X <= (int)iFormHalfWidth)
                 {
-                    Module1.evd(win_graphic_SelectViewer1);
+                    Module1.GraphicViewerMergeZoomOut(win_graphic_SelectViewer1);
                 }
                 else
                 {
-                    Module1.evd(win_graphic_SelectViewer2);
+                    Module1.GraphicViewerMergeZoomOut(win_graphic_SelectViewer2);
                 }
             }
             if (X <= iFormHalfWidth)
             {
-                Module1.ewf(win_graphic_SelectViewer1);
-                Module1.evp(win_graphic_SelectViewer1, meshLeft, meshLeft_Image1Select, 1, true);
+                Module1.GraphicViewerMergeBeginFrame(win_graphic_SelectViewer1);
+                Module1.GraphicViewerMergeDrawNoSwap(win_graphic_SelectViewer1, meshLeft, meshLeft_Image1Select, 1, true);
             }
             else
             {
-                Module1.ewf(win_graphic_SelectViewer2);
-                Module1.evp(win_graphic_SelectViewer2, meshRight, meshRight_Image2Select, 2, true);
+                Module1.GraphicViewerMergeBeginFrame(win_graphic_SelectViewer2);
+                Module1.GraphicViewerMergeDrawNoSwap(win_graphic_SelectViewer2, meshRight, meshRight_Image2Select, 2, true);
             }
-            Module1.ewg(win_graphic_SelectViewer1);
+            Module1.GraphicViewerMergeFlush(win_graphic_SelectViewer1);
         }
 
         private unsafe void Align_ViewMeshShow()
         {
-            Module1.ewf(win_graphic_SelectViewer1);//Display WinGraphicViewerMerge1
-            Module1.evp(win_graphic_SelectViewer1, meshLeft, meshLeft_Image1Select, 1, true);
-            Module1.ewg(win_graphic_SelectViewer1);
+            Module1.GraphicViewerMergeBeginFrame(win_graphic_SelectViewer1);//Display WinGraphicViewerMerge1
+            Module1.GraphicViewerMergeDrawNoSwap(win_graphic_SelectViewer1, meshLeft, meshLeft_Image1Select, 1, true);
+            Module1.GraphicViewerMergeFlush(win_graphic_SelectViewer1);
 
-            Module1.ewf(win_graphic_SelectViewer2);//Display WinGraphicViewerMerge2
-            Module1.evp(win_graphic_SelectViewer2, meshRight, meshRight_Image2Select, 2, true);
-            Module1.ewg(win_graphic_SelectViewer2);
+            Module1.GraphicViewerMergeBeginFrame(win_graphic_SelectViewer2);//Display WinGraphicViewerMerge2
+            Module1.GraphicViewerMergeDrawNoSwap(win_graphic_SelectViewer2, meshRight, meshRight_Image2Select, 2, true);
+            Module1.GraphicViewerMergeFlush(win_graphic_SelectViewer2);
         }
 
         private unsafe void Align_ImportModel_AfterMerge()
         {
-            Module1.eus(win_graphic_SelectViewer1, ENUM_RENGER_MODE.ENUM_RENGER_MODE_WIREFRAME);//Change Render Mode
-            Module1.eus(win_graphic_SelectViewer2, ENUM_RENGER_MODE.ENUM_RENGER_MODE_WIREFRAME);//Change Render Mode
+            Module1.GraphicViewerMergeSetRenderMode(win_graphic_SelectViewer1, ENUM_RENGER_MODE.ENUM_RENGER_MODE_WIREFRAME);//Change Render Mode
+            Module1.GraphicViewerMergeSetRenderMode(win_graphic_SelectViewer2, ENUM_RENGER_MODE.ENUM_RENGER_MODE_WIREFRAME);//Change Render Mode
             Aling_ViewCreation();
         }
 
@@ -634,9 +634,9 @@ namespace ScanWare_UI
                         // The left viewer is checked first, so it wins if both flags are ever set.
                         if (bView1_mouse_down)//WinGraphicViewerMerge1
                         {
-                            Module1.evr(win_graphic_SelectViewer1, e.X, e.Y);
-                            Module1.ewf(win_graphic_SelectViewer1);
-                            Module1.evp(win_graphic_SelectViewer1, meshLeft, meshLeft_Image1Select, 1, true);
+                            Module1.GraphicViewerMergeDragRotate(win_graphic_SelectViewer1, e.X, e.Y);
+                            Module1.GraphicViewerMergeBeginFrame(win_graphic_SelectViewer1);
+                            Module1.GraphicViewerMergeDrawNoSwap(win_graphic_SelectViewer1, meshLeft, meshLeft_Image1Select, 1, true);
                         }
                         else//WinGraphicViewerMerge2
                         {
@@ -644,9 +644,9 @@ namespace ScanWare_UI
                             // Uses the outer Size rather than ClientSize for the offset. The form
                             // has no border, so for a 960 x 600 form an X of 700 again maps to 220
                             // in the right viewer.
-                            Module1.evr(win_graphic_SelectViewer2, e.X - size.Width / 2, e.Y);
-                            Module1.ewf(win_graphic_SelectViewer2);
-                            Module1.evp(win_graphic_SelectViewer2, meshRight, meshRight_Image2Select, 2, true);
+                            Module1.GraphicViewerMergeDragRotate(win_graphic_SelectViewer2, e.X - size.Width / 2, e.Y);
+                            Module1.GraphicViewerMergeBeginFrame(win_graphic_SelectViewer2);
+                            Module1.GraphicViewerMergeDrawNoSwap(win_graphic_SelectViewer2, meshRight, meshRight_Image2Select, 2, true);
                         }
                     }
                     //Middle Button Action - Rotate Model
@@ -654,19 +654,19 @@ namespace ScanWare_UI
                     {
                         if (bView1_mouse_down)//WinGraphicViewerMerge1
                         {
-                            Module1.ewf(win_graphic_SelectViewer1);
-                            Module1.evs(win_graphic_SelectViewer1, e.X, e.Y);
-                            Module1.evp(win_graphic_SelectViewer1, meshLeft, meshLeft_Image1Select, 1, true);
+                            Module1.GraphicViewerMergeBeginFrame(win_graphic_SelectViewer1);
+                            Module1.GraphicViewerMergeDragMove(win_graphic_SelectViewer1, e.X, e.Y);
+                            Module1.GraphicViewerMergeDrawNoSwap(win_graphic_SelectViewer1, meshLeft, meshLeft_Image1Select, 1, true);
                         }
                         else//WinGraphicViewerMerge2
                         {
-                            Module1.ewf(win_graphic_SelectViewer2);
+                            Module1.GraphicViewerMergeBeginFrame(win_graphic_SelectViewer2);
                             Size size = this.Size;
-                            Module1.evs(win_graphic_SelectViewer2, e.X - size.Width / 2, e.Y);
-                            Module1.evp(win_graphic_SelectViewer2, meshRight, meshRight_Image2Select, 2, true);
+                            Module1.GraphicViewerMergeDragMove(win_graphic_SelectViewer2, e.X - size.Width / 2, e.Y);
+                            Module1.GraphicViewerMergeDrawNoSwap(win_graphic_SelectViewer2, meshRight, meshRight_Image2Select, 2, true);
                         }
                     }
-                    Module1.ewg(win_graphic_SelectViewer1);
+                    Module1.GraphicViewerMergeFlush(win_graphic_SelectViewer1);
                 }
             }
         }
@@ -684,35 +684,35 @@ namespace ScanWare_UI
                 {
                     if (e.X <= iFormHalfWidth)
                     {
-                        Module1.evd(win_graphic_SelectViewer1);
+                        Module1.GraphicViewerMergeZoomOut(win_graphic_SelectViewer1);
                     }
                     else
                     {
-                        Module1.evd(win_graphic_SelectViewer2);
+                        Module1.GraphicViewerMergeZoomOut(win_graphic_SelectViewer2);
                     }
                 }
                 else
                 {
                     if (e.X <= (int)iFormHalfWidth)
                     {
-                        Module1.evc(win_graphic_SelectViewer1);
+                        Module1.GraphicViewerMergeZoomIn(win_graphic_SelectViewer1);
                     }
                     else
                     {
-                        Module1.evc(win_graphic_SelectViewer2);
+                        Module1.GraphicViewerMergeZoomIn(win_graphic_SelectViewer2);
                     }
                 }
                 if (e.X <= iFormHalfWidth)
                 {
-                    Module1.ewf(win_graphic_SelectViewer1);
-                    Module1.evp(win_graphic_SelectViewer1, meshLeft, meshLeft_Image1Select, 1, true);
+                    Module1.GraphicViewerMergeBeginFrame(win_graphic_SelectViewer1);
+                    Module1.GraphicViewerMergeDrawNoSwap(win_graphic_SelectViewer1, meshLeft, meshLeft_Image1Select, 1, true);
                 }
                 else
                 {
-                    Module1.ewf(win_graphic_SelectViewer2);
-                    Module1.evp(win_graphic_SelectViewer2, meshRight, meshRight_Image2Select, 2, true);
+                    Module1.GraphicViewerMergeBeginFrame(win_graphic_SelectViewer2);
+                    Module1.GraphicViewerMergeDrawNoSwap(win_graphic_SelectViewer2, meshRight, meshRight_Image2Select, 2, true);
                 }
-                Module1.ewg(win_graphic_SelectViewer1);
+                Module1.GraphicViewerMergeFlush(win_graphic_SelectViewer1);
             }
         }
 
@@ -777,8 +777,8 @@ namespace ScanWare_UI
             // Relies on MergePointAddr1/2 and uiMergePointNum1/2 still holding the point pairs
             // from the last merge.
             Align_ImportPointData(this.MergePointAddr1, this.MergePointAddr2, this.uiMergePointNum1, this.uiMergePointNum2);//Recover the previous 3 points position which were selected when Merge.
-            Module1.eus(win_graphic_SelectViewer1, ENUM_RENGER_MODE.ENUM_RENGER_MODE_WIREFRAME);//Display Mesh1 and Mesh2
-            Module1.eus(win_graphic_SelectViewer2, ENUM_RENGER_MODE.ENUM_RENGER_MODE_WIREFRAME);//Display Mesh1 and Mesh2
+            Module1.GraphicViewerMergeSetRenderMode(win_graphic_SelectViewer1, ENUM_RENGER_MODE.ENUM_RENGER_MODE_WIREFRAME);//Display Mesh1 and Mesh2
+            Module1.GraphicViewerMergeSetRenderMode(win_graphic_SelectViewer2, ENUM_RENGER_MODE.ENUM_RENGER_MODE_WIREFRAME);//Display Mesh1 and Mesh2
 
             // The viewers are rebuilt only after both are switched to wireframe, so the rebuilt
             // views start in that mode.
@@ -916,16 +916,16 @@ namespace ScanWare_UI
         {
             Align_ViewResize(ClientSize.Width, ClientSize.Height);
             Module1.evv(win_graphic_SelectViewer1, meshLeft->m_mesh_position);
-            Module1.ewf(win_graphic_SelectViewer1);
-            Module1.evk(win_graphic_SelectViewer1, meshLeft, 1);
+            Module1.GraphicViewerMergeBeginFrame(win_graphic_SelectViewer1);
+            Module1.GraphicViewerMergeSetMesh(win_graphic_SelectViewer1, meshLeft, 1);
             Module1.evv(win_graphic_SelectViewer2, meshRight->m_mesh_position);
-            Module1.ewf(win_graphic_SelectViewer2);
-            Module1.evk(win_graphic_SelectViewer2, meshRight, 2);
+            Module1.GraphicViewerMergeBeginFrame(win_graphic_SelectViewer2);
+            Module1.GraphicViewerMergeSetMesh(win_graphic_SelectViewer2, meshRight, 2);
             Align_ViewMeshShow();
         }
 
         /// <summary>
-        /// The two viewers draw on this window, single-buffered (ewg shows a frame by a flush), side
+        /// The two viewers draw on this window, single-buffered (GraphicViewerMergeFlush shows a frame by a flush), side
         /// by side (Align_ViewResize). The meshes are the two scans, with no picks yet.
         /// </summary>
         private unsafe void Align_ViewInitialize()
@@ -943,8 +943,8 @@ namespace ScanWare_UI
         // middle, where the mouse handlers start its coordinates.
         private unsafe void Align_ViewResize(int w, int h)
         {
-            Module1.evb(win_graphic_SelectViewer1, w / 2, h);
-            Module1.evb(win_graphic_SelectViewer2, w - w / 2, h);
+            Module1.GraphicViewerMergeSetPanelSize(win_graphic_SelectViewer1, w / 2, h);
+            Module1.GraphicViewerMergeSetPanelSize(win_graphic_SelectViewer2, w - w / 2, h);
             Module1.GraphicViewerMergeMove(win_graphic_SelectViewer2, w / 2);
         }
 
@@ -953,8 +953,8 @@ namespace ScanWare_UI
         {
             if (win_graphic_SelectViewer1 != null)
             {
-                Module1.evi(win_graphic_SelectViewer1);
-                Module1.evi(win_graphic_SelectViewer2);
+                Module1.GraphicViewerMergeRelease(win_graphic_SelectViewer1);
+                Module1.GraphicViewerMergeRelease(win_graphic_SelectViewer2);
                 Module1.delete(win_graphic_SelectViewer1);
                 Module1.delete(win_graphic_SelectViewer2);
                 Module1.fmq(meshLeft, 1u);
@@ -1020,7 +1020,7 @@ namespace ScanWare_UI
             }
             this.bView1_mouse_down = bLeft;
             this.bView2_mouse_down = !bLeft;
-            Module1.evq(viewer, x, e.Y);
+            Module1.GraphicViewerMergeSetMousePoint(viewer, x, e.Y);
         }
 
         // Leaves the merge; the main window keeps the second scan.

@@ -98,13 +98,13 @@ namespace ScanWare_UI
 		// VideoShow
 		public unsafe void VideoShow()
 		{
-			Module1.eub(Module1.graphic_3d_video, Module1.mesh_1);
+			Module1.GraphicViewerDraw(Module1.graphic_3d_video, Module1.mesh_1);
 		}
 
 		// VideoRotate
 		public unsafe void VideoRotate(int x, int y)
 		{
-			Module1.euf(Module1.graphic_3d_video, x, y);
+			Module1.GraphicViewerDragRotate(Module1.graphic_3d_video, x, y);
 		}
 
 		// VideoDelete
@@ -112,7 +112,7 @@ namespace ScanWare_UI
 		{
 			if (Module1.graphic_3d_video != null)
 			{
-				Module1.etx(Module1.graphic_3d_video);
+				Module1.GraphicViewerRelease(Module1.graphic_3d_video);
 				// The pointer is kept so delete receives it after fzb has run.
 				WinGraphicViewer* labelGraphic_3d_video = Module1.graphic_3d_video;
 				if (Module1.graphic_3d_video != null)
@@ -441,7 +441,7 @@ namespace ScanWare_UI
 		{
 			this.VideoDelete();
 			Module1.graphic_3d_video = Module1.GraphicViewerCreate((HWND__*)this.pictureBox_Image.Handle, false);
-			Module1.etq(Module1.graphic_3d_video, this.pictureBox_Image.Width, this.pictureBox_Image.Height);
+			Module1.GraphicViewerSetPanelSize(Module1.graphic_3d_video, this.pictureBox_Image.Width, this.pictureBox_Image.Height);
 		}
 	}
 }

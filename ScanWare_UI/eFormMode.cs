@@ -9,7 +9,7 @@ namespace ScanWare_UI
         public const int MODE_EXITING = 5;
     }
 
-    // The preset views of the 3D area, numbered as Module1.evw takes them; any other value restores.
+    // The preset views of the 3D area, numbered as Module1.GraphicViewerMergePresetView takes them; any other value restores.
     internal enum eCameraView
     {
         eRETURN = 0,
