@@ -43,9 +43,9 @@ internal unsafe partial class Module1
         {
             // The origin vertex is set to twice the stored minimum on each axis. For example, a
             // minimum of -5 gives -10.
-            painter->MeshPosition.vertex_position_x_0 = (float)(painter->m_MeshPosition.m_fEleXOrgMin * 2);
-            painter->MeshPosition.vertex_position_y_0 = (float)(painter->m_MeshPosition.m_fEleYOrgMin * 2);
-            painter->MeshPosition.vertex_position_z_0 = (float)(painter->m_MeshPosition.m_fEleZOrgMin * 2);
+            painter->MeshPosition.vertex_position_x_0 = painter->m_MeshPosition.m_fEleXOrgMin * 2;
+            painter->MeshPosition.vertex_position_y_0 = painter->m_MeshPosition.m_fEleYOrgMin * 2;
+            painter->MeshPosition.vertex_position_z_0 = painter->m_MeshPosition.m_fEleZOrgMin * 2;
         }
         /// <summary>
         /// Picks the selection drawing routine by type: 0 and 1 each call a different routine, and
@@ -83,27 +83,27 @@ internal unsafe partial class Module1
             float x0, x1, y0, y1, z0, z1;
             float size_of_box;
             float min_width;
-            x0 = (float)(now_mesh->vertex_position_x_0);
-            x1 = (float)(now_mesh->vertex_position_x_1);
-            y0 = (float)(now_mesh->vertex_position_y_0);
-            y1 = (float)(now_mesh->vertex_position_y_1);
-            z0 = (float)(now_mesh->vertex_position_z_0);
-            z1 = (float)(now_mesh->vertex_position_z_1);
+            x0 = now_mesh->vertex_position_x_0;
+            x1 = now_mesh->vertex_position_x_1;
+            y0 = now_mesh->vertex_position_y_0;
+            y1 = now_mesh->vertex_position_y_1;
+            z0 = now_mesh->vertex_position_z_0;
+            z1 = now_mesh->vertex_position_z_1;
 
             // Takes the smallest of the three extents. The code assumes each *_1 bound is not
             // below its *_0 bound; otherwise the ticks point outward.
             min_width = x1 - x0;
             if (min_width > y1 - y0)
             {
-                min_width = (float)(y1 - y0);
+                min_width = y1 - y0;
             }
             if (min_width > z1 - z0)
             {
-                min_width = (float)(z1 - z0);
+                min_width = z1 - z0;
             }
             // Tick length is one eighth of the shortest box side, so the corner marks never meet
             // along any edge. For a 40 by 20 by 16 box each tick is 2 units long.
-            size_of_box = (float)(min_width / 8);
+            size_of_box = min_width / 8;
 
             // Draws three short ticks at each of the 8 corners, each pointing inward along one
             // axis. That is 24 segments, or 48 vertices, and they must stay in pairs for GL_LINES.
@@ -111,60 +111,60 @@ internal unsafe partial class Module1
             glColor3f(0.4F, 0.4F, 0.4F);
 
             glVertex3f(x0, y0, z0);
-            glVertex3f((float)(x0 + size_of_box), y0, z0);
+            glVertex3f(x0 + size_of_box, y0, z0);
             glVertex3f(x0, y0, z0);
-            glVertex3f(x0, (float)(y0 + size_of_box), z0);
+            glVertex3f(x0, y0 + size_of_box, z0);
             glVertex3f(x0, y0, z0);
-            glVertex3f(x0, y0, (float)(z0 + size_of_box));
+            glVertex3f(x0, y0, z0 + size_of_box);
 
             glVertex3f(x0, y1, z0);
-            glVertex3f((float)(x0 + size_of_box), y1, z0);
+            glVertex3f(x0 + size_of_box, y1, z0);
             glVertex3f(x0, y1, z0);
-            glVertex3f(x0, (float)(y1 - size_of_box), z0);
+            glVertex3f(x0, y1 - size_of_box, z0);
             glVertex3f(x0, y1, z0);
-            glVertex3f(x0, y1, (float)(z0 + size_of_box));
+            glVertex3f(x0, y1, z0 + size_of_box);
 
             glVertex3f(x1, y0, z0);
-            glVertex3f((float)(x1 - size_of_box), y0, z0);
+            glVertex3f(x1 - size_of_box, y0, z0);
             glVertex3f(x1, y0, z0);
-            glVertex3f(x1, (float)	(y0 + size_of_box), z0);
+            glVertex3f(x1, y0 + size_of_box, z0);
             glVertex3f(x1, y0, z0);
-            glVertex3f(x1, y0, (float)(z0 + size_of_box));
+            glVertex3f(x1, y0, z0 + size_of_box);
 
             glVertex3f(x1, y1, z0);
-            glVertex3f((float)(x1 - size_of_box), y1, z0);
+            glVertex3f(x1 - size_of_box, y1, z0);
             glVertex3f(x1, y1, z0);
-            glVertex3f(x1, (float)(y1 - size_of_box), z0);
+            glVertex3f(x1, y1 - size_of_box, z0);
             glVertex3f(x1, y1, z0);
-            glVertex3f(x1, y1, (float)(z0 + size_of_box));
+            glVertex3f(x1, y1, z0 + size_of_box);
 
             glVertex3f(x0, y0, z1);
-            glVertex3f((float)(x0 + size_of_box), y0, z1);
+            glVertex3f(x0 + size_of_box, y0, z1);
             glVertex3f(x0, y0, z1);
-            glVertex3f(x0, (float)(y0 + size_of_box), z1);
+            glVertex3f(x0, y0 + size_of_box, z1);
             glVertex3f(x0, y0, z1);
-            glVertex3f(x0, y0, (float)(z1 - size_of_box));
+            glVertex3f(x0, y0, z1 - size_of_box);
 
             glVertex3f(x0, y1, z1);
-            glVertex3f((float)(x0 + size_of_box), y1, z1);
+            glVertex3f(x0 + size_of_box, y1, z1);
             glVertex3f(x0, y1, z1);
-            glVertex3f(x0, (float)(y1 - size_of_box), z1);
+            glVertex3f(x0, y1 - size_of_box, z1);
             glVertex3f(x0, y1, z1);
-            glVertex3f(x0, y1, (float)(z1 - size_of_box));
+            glVertex3f(x0, y1, z1 - size_of_box);
 
             glVertex3f(x1, y0, z1);
-            glVertex3f((float)(x1 - size_of_box), y0, z1);
+            glVertex3f(x1 - size_of_box, y0, z1);
             glVertex3f(x1, y0, z1);
-            glVertex3f(x1, (float)(y0 + size_of_box), z1);
+            glVertex3f(x1, y0 + size_of_box, z1);
             glVertex3f(x1, y0, z1);
-            glVertex3f(x1, y0, (float)(z1 - size_of_box));
+            glVertex3f(x1, y0, z1 - size_of_box);
 
             glVertex3f(x1, y1, z1);
-            glVertex3f((float)(x1 - size_of_box), y1, z1);
+            glVertex3f(x1 - size_of_box, y1, z1);
             glVertex3f(x1, y1, z1);
-            glVertex3f(x1, (float)(y1 - size_of_box), z1);
+            glVertex3f(x1, y1 - size_of_box, z1);
             glVertex3f(x1, y1, z1);
-            glVertex3f(x1, y1, (float)(z1 - size_of_box));
+            glVertex3f(x1, y1, z1 - size_of_box);
             glEnd();
 
             glPopMatrix();
@@ -176,12 +176,12 @@ internal unsafe partial class Module1
         internal static void GLPainterMergeDrawSelectAreaBox(GLPainterMerge* painter, XYZMesh* now_mesh)
         {
             float x0, x1, y0, y1, z0, z1;
-            x0 = (float)(now_mesh->select_area_position_x_0);
-            x1 = (float)(now_mesh->select_area_position_x_1);
-            y0 = (float)(now_mesh->select_area_position_y_0);
-            y1 = (float)(now_mesh->select_area_position_y_1);
-            z0 = (float)(now_mesh->select_area_position_z_0);
-            z1 = (float)(now_mesh->select_area_position_z_1);
+            x0 = now_mesh->select_area_position_x_0;
+            x1 = now_mesh->select_area_position_x_1;
+            y0 = now_mesh->select_area_position_y_0;
+            y1 = now_mesh->select_area_position_y_1;
+            z0 = now_mesh->select_area_position_z_0;
+            z1 = now_mesh->select_area_position_z_1;
 
 
             glMatrixMode(GL_MODELVIEW);
@@ -283,8 +283,7 @@ internal unsafe partial class Module1
         internal static float sqrtf(float _X)
         {
         // The value is computed in double precision and then narrowed to float.
-        float result = (float)(Math.Sqrt((double)_X));
-		return (result);
+        return (float)Math.Sqrt(_X);
         }
         internal static float sqrt(float _X)
         {
@@ -300,24 +299,21 @@ internal unsafe partial class Module1
         }
         internal static float GraphicMathVectorLength(GraphicMath* math, Vector3f* p_in_vector)
         {
-            float len;
-            len = sqrt((float)((*p_in_vector).x * (*p_in_vector).x + (*p_in_vector).y * (*p_in_vector).y + (*p_in_vector).z * (*p_in_vector).z));
-            return len;
+            return sqrt(p_in_vector->x * p_in_vector->x + p_in_vector->y * p_in_vector->y + p_in_vector->z * p_in_vector->z);
         }
         /// <summary>
         /// Triangle area from its three corner points, using the lengths of the three edges.
         /// </summary>
         internal static double GraphicMathTriangleArea(GraphicMath* math, Vector3f v1, Vector3f v2, Vector3f v3)
         {
-            double p, tri_a, tri_b, tri_c, tri_area;
+            double p, tri_a, tri_b, tri_c;
             tri_a = ess(math, v1, v2);
             tri_b = ess(math, v2, v3);
             tri_c = ess(math, v1, v3);
             p = (tri_a + tri_b + tri_c) / 2;
             // Heron's formula, where p is half the perimeter. For sides 3, 4 and 5, p is 6 and the
             // area is sqrt(6·3·2·1) = 6. A degenerate triangle with collinear points gives 0.
-            tri_area = sqrtl(p * (p - tri_a) * (p - tri_b) * (p - tri_c));
-            return tri_area;
+            return sqrtl(p * (p - tri_a) * (p - tri_b) * (p - tri_c));
         }
         internal static double sqrtl(double _X)
         {
@@ -365,9 +361,7 @@ internal unsafe partial class Module1
         internal static float expf(float _X)
         {
 
-            float result = (float)Math.Exp((double)_X);
-            
-		    return (result);
+            return (float)Math.Exp(_X);
         }
         internal static float exp(float _X)
         {
@@ -380,22 +374,22 @@ internal unsafe partial class Module1
         /// </summary>
         internal static int Is_Sameside_Between_NormalVector(Vertex vector1, Vertex vector2)
         {
-            float zhedata;
+            float len_product;
             int iFlag;
             float cosangle;
             double len1, len2;
             len1 = Vector_Length(vector1);
             len2 = Vector_Length(vector2);
             cosangle = (float)VectorInnerProduct(vector1, vector2);
-            zhedata = (float)(len1 * len2);
+            len_product = (float)(len1 * len2);
 
             // A zero-length vector would make the cosine divide by zero. The tiny divisor keeps
             // the division finite, and in that case the numerator is also 0.
-            if (zhedata == 0)
-                zhedata = (float)0.00000001;
+            if (len_product == 0)
+                len_product = (float)0.00000001;
             // An angle under 90 degrees means the inner product is positive. Two perpendicular
             // normals give exactly π/2, so they count as not on the same side and return 0.
-            if (acos((float)(((double)cosangle) / zhedata)) < Math.PI / 2)
+            if (acos((float)(((double)cosangle) / len_product)) < Math.PI / 2)
             {
                 iFlag = 1;
             }
@@ -412,8 +406,7 @@ internal unsafe partial class Module1
         }
         internal static float acosf(float _X)
         {
-        double d = Math.Acos((double)_X);
-        return (float)d;
+        return (float)Math.Acos(_X);
         }
         internal static float acos(float _X)
         {
@@ -434,9 +427,9 @@ internal unsafe partial class Module1
         {
             return (ENUM_RENGER_MODE)(viewer->m_enum_render_mode);
         }
-        internal static void GraphicViewerSetRenderMode(WinGraphicViewer* viewer, ENUM_RENGER_MODE number)
+        internal static void GraphicViewerSetRenderMode(WinGraphicViewer* viewer, ENUM_RENGER_MODE render_mode)
         {
-            viewer->m_enum_render_mode = (int)number;
+            viewer->m_enum_render_mode = (int)render_mode;
         }
         /// <summary>
         /// Stores the window, gets its device context, then runs two setup steps in order. The
@@ -531,12 +524,12 @@ internal unsafe partial class Module1
             eoq(&viewer->m_painter, now_mesh, (ENUM_RENGER_MODE)(viewer->m_enum_render_mode));
         }
         /// <summary>
-        /// Render mode 2 takes a separate single call. Every other mode repeats the setup steps and
+        /// Point mode takes a separate single call. Every other mode repeats the setup steps and
         /// then draws. Both paths finish by swapping buffers to show the frame.
         /// </summary>
         internal static void GraphicViewerDraw(WinGraphicViewer* viewer, XYZMesh* now_mesh)
         {
-            if (viewer->m_enum_render_mode == 2)
+            if (viewer->m_enum_render_mode == (int)ENUM_RENGER_MODE.ENUM_RENGER_MODE_POINT)
             {
                 eon(&viewer->m_painter, now_mesh, (ENUM_RENGER_MODE)(viewer->m_enum_render_mode));
             }
@@ -658,9 +651,9 @@ internal unsafe partial class Module1
         {
             return (ENUM_RENGER_MODE)(viewer->m_enum_render_mode);
         }
-        internal static void GraphicViewerMergeSetRenderMode(WinGraphicViewerMerge* viewer, ENUM_RENGER_MODE number)
+        internal static void GraphicViewerMergeSetRenderMode(WinGraphicViewerMerge* viewer, ENUM_RENGER_MODE render_mode)
         {
-            viewer->m_enum_render_mode = (int)number;
+            viewer->m_enum_render_mode = (int)render_mode;
         }
         /// <summary>
         /// Same setup as GraphicViewerCreateContext, but for the merge viewer, using eut and then euv.
