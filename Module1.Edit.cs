@@ -6,7 +6,7 @@ using System.Collections.Generic;
 internal unsafe partial class Module1
 {
     /// <summary>
-    /// The model the edits start from. Until the merge holds one (after hvl, or a scan that filled
+    /// The model the edits start from. Until the merge holds one (after MeshMergeClear, or a scan that filled
     /// m_mesh), it is the model in m_mesh: full resolution, unsmoothed.
     /// </summary>
     private static XYZMesh* MeshMergeOrg(MeshMerge* merge)
@@ -24,7 +24,7 @@ internal unsafe partial class Module1
     internal static void MeshMergeNew(MeshMerge* merge)
     {
         MeshMergeEraseHistory(merge, false);
-        ewn(&merge->m_mesh_org);
+        MeshClear(&merge->m_mesh_org);
         MeshMergeOrg(merge);
     }
 
@@ -45,7 +45,7 @@ internal unsafe partial class Module1
     }
 
     // The model at its resolution, smoothed iLevel times (0: not at all).
-    internal static void hvi(MeshMerge* merge, int iLevel)
+    internal static void MeshMergeSmooth(MeshMerge* merge, int iLevel)
     {
         MeshMergeOrg(merge);
         merge->m_iSmooth = iLevel;
@@ -103,7 +103,7 @@ internal unsafe partial class Module1
         int[] vertex = new int[index.Count];
         for (int k = 0; k < index.Count; k++)
             vertex[k] = -1;
-        ewn(dst);
+        MeshClear(dst);
         for (int f = 0; f < src->m_face_num; f++)
         {
             int* t = src->m_triangle + f * 3;
@@ -177,8 +177,8 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void MeshMergeEraseHistory(MeshMerge* merge, Boolean bKeep)
     {
-        ewn(&merge->m_erase_org);
-        ewn(&merge->m_erase);
+        MeshClear(&merge->m_erase_org);
+        MeshClear(&merge->m_erase);
         merge->m_erase_num = 0;
         if (bKeep)
             MeshCopy(&merge->m_erase_org, MeshMergeOrg(merge));
@@ -201,7 +201,7 @@ internal unsafe partial class Module1
         XYZMesh reduce = default(XYZMesh);
         int* map = (int*)malloc((nuint)org->m_vertex_num * sizeof(int));
         MeshReduce(&reduce, org, merge->m_iResolution, map);
-        ewn(&reduce);
+        MeshClear(&reduce);
         merge->m_erase_num = Math.Max(0, Math.Min(iStroke - 1, merge->m_erase_num));
         merge->m_erase.m_vertex_num = merge->m_erase_num == 0 ? 0 : merge->m_erase_end[merge->m_erase_num - 1];
         int start = merge->m_erase.m_vertex_num;
@@ -288,7 +288,7 @@ internal unsafe partial class Module1
     }
 
     // The selected region of the mesh: the box position.
-    internal static void ext(XYZMesh* mesh, MeshCoordinate position)
+    internal static void MeshSetSelectRegion(XYZMesh* mesh, MeshCoordinate position)
     {
         *(MeshCoordinate*)&mesh->select_area_position_x_0 = position;
     }
@@ -297,18 +297,18 @@ internal unsafe partial class Module1
     /// The selected region beyond a cut: the mesh's box with its side cutCase (0 to 5, in the order of
     /// MeshCoordinate's fields: x_0, y_0, z_0, x_1, y_1, z_1) moved to that side of position.
     /// </summary>
-    internal static void ext(XYZMesh* mesh, MeshCoordinate position, int cutCase)
+    internal static void MeshSetSelectRegion(XYZMesh* mesh, MeshCoordinate position, int cutCase)
     {
         MeshCoordinate region = mesh->m_mesh_position;
         ((float*)&region)[cutCase] = ((float*)&position)[cutCase];
-        ext(mesh, region);
+        MeshSetSelectRegion(mesh, region);
     }
 
     /// <summary>
     /// Adds the vertices of the mesh inside its selected region to the selection (mesh_1_select),
-    /// each once; erp draws them over the mesh.
+    /// each once; GLPainterMergeDrawSelection draws them over the mesh.
     /// </summary>
-    internal static void exs(XYZMesh* mesh)
+    internal static void MeshSelectRegion(XYZMesh* mesh)
     {
         HashSet<(float, float, float)> selected = new HashSet<(float, float, float)>();
         for (int i = 0; i < mesh_1_select->m_vertex_num; i++)
@@ -329,14 +329,14 @@ internal unsafe partial class Module1
     }
 
     // Closes every hole of the model, and m_mesh after it.
-    internal static void hvu(MeshMerge* merge)
+    internal static void MeshMergeFillHole(MeshMerge* merge)
     {
         MeshFillHole(MeshMergeOrg(merge), -1, 0);
         MeshMergeUpdate(merge);
     }
 
     // Closes the holes of the model on one side of a cut (MeshFillHole), and m_mesh after it.
-    internal static void hvh(MeshMerge* merge, int cutCase, float cut_boundary)
+    internal static void MeshMergeFillHoleCut(MeshMerge* merge, int cutCase, float cut_boundary)
     {
         MeshFillHole(MeshMergeOrg(merge), cutCase, cut_boundary);
         MeshMergeUpdate(merge);
@@ -399,13 +399,13 @@ internal unsafe partial class Module1
     }
 
     // Empties the working model and all that is kept with it.
-    internal static void hvl(MeshMerge* merge)
+    internal static void MeshMergeClear(MeshMerge* merge)
     {
-        ewn(&merge->m_mesh);
-        ewn(&merge->m_mesh_org);
-        ewn(&merge->m_erase_org);
-        ewn(&merge->m_erase);
-        ewn(&merge->m_merge);
+        MeshClear(&merge->m_mesh);
+        MeshClear(&merge->m_mesh_org);
+        MeshClear(&merge->m_erase_org);
+        MeshClear(&merge->m_erase);
+        MeshClear(&merge->m_merge);
         free(merge->m_erase_end);
         memset(merge, 0, (nuint)sizeof(MeshMerge));
     }

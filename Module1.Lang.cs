@@ -19,7 +19,7 @@ internal unsafe partial class Module1
     /// the column number or its Lang_Tag name), each <m id="..."> a numbered message. A file that
     /// cannot be read or parsed leaves the row as it was.
     /// </summary>
-    internal static void fyi(string[,] LangString, string sFilePath, int iLang)
+    internal static void LangReadFile(string[,] LangString, string sFilePath, int iLang)
     {
         XmlDocument doc = new XmlDocument();
         try

@@ -20,7 +20,7 @@ internal unsafe partial class Module1
     // The mesh made of num points, white, with no faces.
     internal static void MeshPointCloudLoad(XYZMesh* mesh, dImageXYZ* points, uint num)
     {
-        ewn(mesh);
+        MeshClear(mesh);
         for (int i = 0; i < num; i++)
         {
             MeshAddVertex(mesh, (float)points[i].x, (float)points[i].y, (float)points[i].z, 255, 255, 255);
@@ -216,26 +216,26 @@ internal unsafe partial class Module1
         MeshUpdateBound(mesh);
     }
 
-    // What hvr does with the model it holds: keep it and add the merged points (true), or make the
+    // What MeshMergeApply does with the model it holds: keep it and add the merged points (true), or make the
     // model of the merged points alone (false).
-    internal static void hvs(MeshMerge* merge, bool bKeep)
+    internal static void MeshMergeSetKeep(MeshMerge* merge, bool bKeep)
     {
         merge->m_bMergeKeep = bKeep;
     }
 
     /// <summary>
-    /// The merge saved in Form_Align (m_merge) goes into the model, as hvs set, and is emptied; the
+    /// The merge saved in Form_Align (m_merge) goes into the model, as MeshMergeSetKeep set, and is emptied; the
     /// edits start from the new model (MeshMergeNew). iType 0, the only kind, takes the points as
     /// they are. True when the model holds points.
     /// </summary>
-    internal static bool hvr(MeshMerge* merge, int iType)
+    internal static bool MeshMergeApply(MeshMerge* merge, int iType)
     {
         if (merge->m_bMergeKeep == false)
         {
-            ewn(&merge->m_mesh);
+            MeshClear(&merge->m_mesh);
         }
         MeshAppend(&merge->m_mesh, &merge->m_merge);
-        ewn(&merge->m_merge);
+        MeshClear(&merge->m_merge);
         MeshMergeNew(merge);
         return merge->m_mesh.m_vertex_num != 0;
     }

@@ -38,7 +38,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Empties the mesh: frees its arrays and zeroes every count, bound and flag. The object stays.
     /// </summary>
-    internal static void ewn(XYZMesh* mesh)
+    internal static void MeshClear(XYZMesh* mesh)
     {
         free(mesh->m_vertex);
         free(mesh->m_normal);
@@ -48,14 +48,14 @@ internal unsafe partial class Module1
     }
 
     // Deleting destructor: bit 0 of flags frees the object as well.
-    internal static void fmq(XYZMesh* mesh, uint flags)
+    internal static void MeshDelete(XYZMesh* mesh, uint flags)
     {
-        ewn(mesh);
+        MeshClear(mesh);
         if ((flags & 1) != 0)
             delete(mesh);
     }
 
-    internal static MeshCoordinate* exa(XYZMesh* mesh, MeshCoordinate* region)
+    internal static MeshCoordinate* MeshGetRegion(XYZMesh* mesh, MeshCoordinate* region)
     {
         *region = mesh->m_mesh_position;
         return region;
@@ -167,7 +167,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void MeshCopy(XYZMesh* dst, XYZMesh* src)
     {
-        ewn(dst);
+        MeshClear(dst);
         MeshAppend(dst, src);
         dst->m_bColor = src->m_bColor;
         dst->stl_source = src->stl_source;
@@ -215,14 +215,14 @@ internal unsafe partial class Module1
     }
 
     // Empties the working model before it is freed.
-    internal static void hvq(MeshMerge* merge)
+    internal static void MeshMergeDestroy(MeshMerge* merge)
     {
-        hvl(merge);
+        MeshMergeClear(merge);
     }
     // Deleting destructor: bit 0 of flags frees the object as well.
-    internal static void fro(MeshMerge* merge, uint flags)
+    internal static void MeshMergeDelete(MeshMerge* merge, uint flags)
     {
-        hvq(merge);
+        MeshMergeDestroy(merge);
         if ((flags & 1) != 0)
             delete(merge);
     }

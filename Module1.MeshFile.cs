@@ -13,7 +13,7 @@ internal unsafe partial class Module1
     /// is 84 bytes plus 50 a face, a text STL starts with "solid", a PLY with "ply", and an OBJ has
     /// "v" lines. Anything else, an empty or a missing file included, is ENUM_FILE_TYPE_NONE.
     /// </summary>
-    internal static ENUM_FILE_TYPE ezq(XYZMesh* mesh, char* wfile_path)
+    internal static ENUM_FILE_TYPE MeshFileType(XYZMesh* mesh, char* wfile_path)
     {
         ewj(&mesh->m_file_path, wfile_path);
         string path = new string(wfile_path);
@@ -71,11 +71,11 @@ internal unsafe partial class Module1
         }
         if (!bRead || load.m_face_num == 0)
         {
-            ewn(&load);
+            MeshClear(&load);
             return false;
         }
         load.m_file_path = mesh->m_file_path;
-        ewn(mesh);
+        MeshClear(mesh);
         *mesh = load;
         MeshUpdateBound(mesh);
         return true;

@@ -2,14 +2,14 @@ using System;
 
 // The painters and viewers behind the 3D views: create, set up, draw, move and release. The single
 // viewer (WinGraphicViewer) and the merge viewer (WinGraphicViewerMerge) paint with the same
-// painter, GLPainterMerge; the single viewer's painter functions (em*..ep*) are the merge ones
-// (eq*..es*) under their own names. Every function that touches GL makes its painter's context
-// current first, so viewers can draw in turn.
+// painter, GLPainterMerge; the single viewer's painter functions (GLPainterZoomIn...) are
+// the merge ones (GLPainterMergeZoomIn...) under their own names. Every function that touches GL
+// makes its painter's context current first, so viewers can draw in turn.
 internal unsafe partial class Module1
 {
     // Degrees a pixel of drag turns the model: 450 make a quarter turn, as the preset views move.
     private const float ROTATE_DEGREE_PER_PIXEL = 0.2f;
-    // Degrees one step of eqh..eqk turns the model.
+    // Degrees one step of GLPainterMergeRotateLeft, Right, Up or Down turns the model.
     private const float ROTATE_STEP_DEGREE = 15f;
 
     #region creation and GL context
@@ -32,7 +32,7 @@ internal unsafe partial class Module1
         viewer->m_painter.m_hDC = viewer->m_hDC;
         viewer->m_painter.m_hRC = viewer->m_hRC;
         viewer->m_editor.m_painter = &viewer->m_painter;
-        emx(&viewer->m_painter);
+        GLPainterInit(&viewer->m_painter);
         return viewer;
     }
 
@@ -71,51 +71,51 @@ internal unsafe partial class Module1
     }
 
     // Double-buffered pixel format.
-    internal static Boolean eut(HDC__** p_hDC)
+    internal static Boolean GLMergePixelFormatDouble(HDC__** p_hDC)
     {
         return GLSetPixelFormat(*p_hDC, PFD_DOUBLEBUFFER);
     }
 
     // Single-buffered pixel format.
-    internal static Boolean euu(HDC__** p_hDC)
+    internal static Boolean GLMergePixelFormatSingle(HDC__** p_hDC)
     {
         return GLSetPixelFormat(*p_hDC, 0);
     }
 
     // Creates the rendering context and makes it current.
-    internal static Boolean euv(HDC__** p_hDC, HGLRC__** p_hRC)
+    internal static Boolean GLMergeCreateContext(HDC__** p_hDC, HGLRC__** p_hRC)
     {
         *p_hRC = wglCreateContext(*p_hDC);
         return *p_hRC != null && wglMakeCurrent(*p_hDC, *p_hRC);
     }
 
     // Releases the rendering context and the device context.
-    internal static void euw(HWND__* hWnd, HDC__* hDC, HGLRC__* hRC)
+    internal static void GLMergeReleaseContext(HWND__* hWnd, HDC__* hDC, HGLRC__* hRC)
     {
         wglMakeCurrent(null, null);
         wglDeleteContext(hRC);
         ReleaseDC(hWnd, hDC);
     }
 
-    internal static Boolean etj(HDC__** p_hDC)
+    internal static Boolean GLPixelFormatDouble(HDC__** p_hDC)
     {
-        return eut(p_hDC);
+        return GLMergePixelFormatDouble(p_hDC);
     }
-    internal static Boolean etk(HDC__** p_hDC)
+    internal static Boolean GLPixelFormatSingle(HDC__** p_hDC)
     {
-        return euu(p_hDC);
+        return GLMergePixelFormatSingle(p_hDC);
     }
-    internal static Boolean etl(HDC__** p_hDC, HGLRC__** p_hRC)
+    internal static Boolean GLCreateContext(HDC__** p_hDC, HGLRC__** p_hRC)
     {
-        return euv(p_hDC, p_hRC);
+        return GLMergeCreateContext(p_hDC, p_hRC);
     }
-    internal static void etm(HWND__* hWnd, HDC__* hDC, HGLRC__* hRC)
+    internal static void GLReleaseContext(HWND__* hWnd, HDC__* hDC, HGLRC__* hRC)
     {
-        euw(hWnd, hDC, hRC);
+        GLMergeReleaseContext(hWnd, hDC, hRC);
     }
 
     // Deleting destructor of the single viewer (its context goes with etx): bit 0 of flags frees it.
-    internal static void fzb(WinGraphicViewer* viewer, uint flags)
+    internal static void GraphicViewerDelete(WinGraphicViewer* viewer, uint flags)
     {
         if ((flags & 1) != 0)
             delete(viewer);
@@ -129,10 +129,10 @@ internal unsafe partial class Module1
     /// Starts a frame in the painter's context: the viewport, the cleared buffers, and a view that
     /// fits the box mesh_position in the panel at the current zoom, then translates and turns it.
     /// </summary>
-    internal static void esj(GLPainterMerge* painter, MeshCoordinate mesh_position)
+    internal static void GLPainterMergeBeginFrame(GLPainterMerge* painter, MeshCoordinate mesh_position)
     {
         wglMakeCurrent(painter->m_hDC, painter->m_hRC);
-        esi(painter, mesh_position);
+        GLPainterMergeSetViewPosition(painter, mesh_position);
         int w = Math.Max(painter->m_width, 1);
         int h = Math.Max(painter->m_height, 1);
         float r = GLViewRadius(mesh_position);
@@ -171,7 +171,7 @@ internal unsafe partial class Module1
     /// One white light from the viewer's side, fixed to the view, lighting both sides of a face;
     /// the colour drawn is the material.
     /// </summary>
-    internal static void eri(GLPainterMerge* painter)
+    internal static void GLPainterMergeLight(GLPainterMerge* painter)
     {
         float* v = stackalloc float[4];
         glEnable(GL_LIGHTING);
@@ -193,14 +193,14 @@ internal unsafe partial class Module1
     }
 
     // Lighting on (the overlays turn it off) and the plain mesh colour.
-    internal static void erl(GLPainterMerge* painter, XYZMesh* now_mesh)
+    internal static void GLPainterMergeApplyColor(GLPainterMerge* painter, XYZMesh* now_mesh)
     {
         glEnable(GL_LIGHTING);
         glColor3f(painter->m_color_r, painter->m_color_g, painter->m_color_b);
     }
 
     // Builds display list ListNum of the mesh in the render mode.
-    internal static void eru(GLPainterMerge* painter, XYZMesh* now_mesh, ENUM_RENGER_MODE render_mode, int ListNum, MeshCoordinate mesh_position)
+    internal static void GLPainterMergeBuildList(GLPainterMerge* painter, XYZMesh* now_mesh, ENUM_RENGER_MODE render_mode, int ListNum, MeshCoordinate mesh_position)
     {
         wglMakeCurrent(painter->m_hDC, painter->m_hRC);
         glNewList((uint)ListNum, GL_COMPILE);
@@ -208,7 +208,7 @@ internal unsafe partial class Module1
         glEndList();
     }
 
-    internal static void erv(GLPainterMerge* painter, XYZMesh* now_mesh, ENUM_RENGER_MODE render_mode, MeshCoordinate mesh_position, int ListNum)
+    internal static void GLPainterMergeCallList(GLPainterMerge* painter, XYZMesh* now_mesh, ENUM_RENGER_MODE render_mode, MeshCoordinate mesh_position, int ListNum)
     {
         glCallList((uint)ListNum);
     }
@@ -242,14 +242,14 @@ internal unsafe partial class Module1
     /// <summary>
     /// The selection drawn over the mesh, unlit, by erq.
     /// </summary>
-    internal static void erp(GLPainterMerge* painter, XYZMesh* now_mesh, XYZMesh* select_mesh, int iType)
+    internal static void GLPainterMergeDrawSelection(GLPainterMerge* painter, XYZMesh* now_mesh, XYZMesh* select_mesh, int iType)
     {
         glDisable(GL_LIGHTING);
         erq(painter, now_mesh, select_mesh, iType);
     }
 
     // The selected points, unlit.
-    internal static void eqv(XYZMesh* now_mesh, XYZMesh* select_mesh)
+    internal static void GLDrawSelectedPoints(XYZMesh* now_mesh, XYZMesh* select_mesh)
     {
         glDisable(GL_LIGHTING);
         glPointSize(4);
@@ -264,7 +264,7 @@ internal unsafe partial class Module1
     }
 
     // The selected faces, then the selected points.
-    internal static void equ(XYZMesh* now_mesh, XYZMesh* select_mesh)
+    internal static void GLDrawSelectedFaces(XYZMesh* now_mesh, XYZMesh* select_mesh)
     {
         glColor3f(1.0f, 0.3f, 0.2f);
         glBegin(GL_TRIANGLES);
@@ -274,11 +274,11 @@ internal unsafe partial class Module1
             glVertex3f(v[0], v[1], v[2]);
         }
         glEnd();
-        eqv(now_mesh, select_mesh);
+        GLDrawSelectedPoints(now_mesh, select_mesh);
     }
 
     // The colour the mesh lists are built with: its vertex colours, or plain grey.
-    internal static void erc(GLPainterMerge* painter, int iColor)
+    internal static void GLPainterMergeSetColor(GLPainterMerge* painter, int iColor)
     {
         painter->m_bVertexColor = iColor == (int)ENUM_GL_DRAW_COLOR.ENUM_GL_DRAW_COLOR_VERTEX;
         if (iColor == (int)ENUM_GL_DRAW_COLOR.ENUM_GL_DRAW_COLOR_GRAY)
@@ -288,7 +288,7 @@ internal unsafe partial class Module1
     }
 
     // A plain colour, 0 to 255 each.
-    internal static void erc(GLPainterMerge* painter, int iColorR, int iColorG, int iColorB)
+    internal static void GLPainterMergeSetColor(GLPainterMerge* painter, int iColorR, int iColorG, int iColorB)
     {
         painter->m_bVertexColor = false;
         painter->m_color_r = iColorR / 255f;
@@ -296,20 +296,20 @@ internal unsafe partial class Module1
         painter->m_color_b = iColorB / 255f;
     }
 
-    internal static void ere(GLPainterMerge* painter, XYZMesh* now_mesh)
+    internal static void GLPainterMergeSetMeshPosition(GLPainterMerge* painter, XYZMesh* now_mesh)
     {
         painter->m_MeshPosition = now_mesh->m_MeshPosition;
     }
 
-    internal static void esi(GLPainterMerge* painter, MeshCoordinate mesh_position)
+    internal static void GLPainterMergeSetViewPosition(GLPainterMerge* painter, MeshCoordinate mesh_position)
     {
         painter->m_view_position = mesh_position;
     }
 
     // Takes the box and turns and moves the view back to the front.
-    internal static void ert(GLPainterMerge* painter, MeshCoordinate mesh_position)
+    internal static void GLPainterMergeViewFront(GLPainterMerge* painter, MeshCoordinate mesh_position)
     {
-        esi(painter, mesh_position);
+        GLPainterMergeSetViewPosition(painter, mesh_position);
         for (int i = 0; i < 16; i++)
             painter->m_rotate[i] = (i % 5 == 0) ? 1 : 0;
         painter->m_move_x = 0;
@@ -317,9 +317,9 @@ internal unsafe partial class Module1
     }
 
     // The whole view back to the start: front, unmoved, zoom of esd.
-    internal static void esg(GLPainterMerge* painter)
+    internal static void GLPainterMergeResetView(GLPainterMerge* painter)
     {
-        ert(painter, painter->m_view_position);
+        GLPainterMergeViewFront(painter, painter->m_view_position);
         esd(painter);
     }
 
@@ -330,7 +330,7 @@ internal unsafe partial class Module1
     }
 
     // The viewer's box for the next frames, seen whole again.
-    internal static void evv(WinGraphicViewerMerge* viewer, MeshCoordinate mesh_position)
+    internal static void GraphicViewerMergeViewWhole(WinGraphicViewerMerge* viewer, MeshCoordinate mesh_position)
     {
         viewer->m_mesh_position = mesh_position;
         esd(&viewer->m_painter);
@@ -340,7 +340,7 @@ internal unsafe partial class Module1
     /// Turns the view by the drag from the stored point to (x, y), which is stored next: across
     /// turns about the vertical screen axis, down about the horizontal one.
     /// </summary>
-    internal static void erz(GLPainterMerge* painter, int x, int y)
+    internal static void GLPainterMergeDragRotate(GLPainterMerge* painter, int x, int y)
     {
         float x_angle = (y - painter->m_mouse_y) * ROTATE_DEGREE_PER_PIXEL;
         float y_angle = (x - painter->m_mouse_x) * ROTATE_DEGREE_PER_PIXEL;
@@ -368,7 +368,7 @@ internal unsafe partial class Module1
     }
 
     // Moves the view with the drag from the stored point to (x, y), which is stored next.
-    internal static void esb(GLPainterMerge* painter, int x, int y)
+    internal static void GLPainterMergeDragMove(GLPainterMerge* painter, int x, int y)
     {
         painter->m_move_x += (x - painter->m_mouse_x) * painter->m_pixel_size;
         painter->m_move_y -= (y - painter->m_mouse_y) * painter->m_pixel_size;
@@ -376,41 +376,41 @@ internal unsafe partial class Module1
     }
 
     // One zoom step closer, and one further, within esd's limits.
-    internal static void eqf(GLPainterMerge* painter)
+    internal static void GLPainterMergeZoomIn(GLPainterMerge* painter)
     {
         if (painter->m_zoom_level < painter->m_zoom_level_level_max)
             painter->m_zoom_level += 1;
     }
-    internal static void eqg(GLPainterMerge* painter)
+    internal static void GLPainterMergeZoomOut(GLPainterMerge* painter)
     {
         if (painter->m_zoom_level > painter->m_zoom_level_level_min)
             painter->m_zoom_level -= 1;
     }
 
     // One turning step each way: left, right, up, down.
-    internal static void eqh(GLPainterMerge* painter)
+    internal static void GLPainterMergeRotateLeft(GLPainterMerge* painter)
     {
         GLRotate(painter->m_rotate, -ROTATE_STEP_DEGREE, 0, 1);
     }
-    internal static void eqi(GLPainterMerge* painter)
+    internal static void GLPainterMergeRotateRight(GLPainterMerge* painter)
     {
         GLRotate(painter->m_rotate, ROTATE_STEP_DEGREE, 0, 1);
     }
-    internal static void eqj(GLPainterMerge* painter)
+    internal static void GLPainterMergeRotateUp(GLPainterMerge* painter)
     {
         GLRotate(painter->m_rotate, -ROTATE_STEP_DEGREE, 1, 0);
     }
-    internal static void eqk(GLPainterMerge* painter)
+    internal static void GLPainterMergeRotateDown(GLPainterMerge* painter)
     {
         GLRotate(painter->m_rotate, ROTATE_STEP_DEGREE, 1, 0);
     }
 
     // The panel size.
-    internal static void epy(GLPainterMerge* painter, int panel_width)
+    internal static void GLPainterMergeSetWidth(GLPainterMerge* painter, int panel_width)
     {
         painter->m_width = panel_width;
     }
-    internal static void epz(GLPainterMerge* painter, int panel_height)
+    internal static void GLPainterMergeSetHeight(GLPainterMerge* painter, int panel_height)
     {
         painter->m_height = panel_height;
     }
@@ -419,11 +419,11 @@ internal unsafe partial class Module1
 
     #region MeshEditor
 
-    internal static void ejk(MeshEditor* editor, int panel_width)
+    internal static void MeshEditorSetWidth(MeshEditor* editor, int panel_width)
     {
         editor->m_width = panel_width;
     }
-    internal static void ejl(MeshEditor* editor, int panel_height)
+    internal static void MeshEditorSetHeight(MeshEditor* editor, int panel_height)
     {
         editor->m_height = panel_height;
     }
@@ -432,14 +432,14 @@ internal unsafe partial class Module1
     /// The model point drawn at panel point (x, y) in the last frame, from the depth there; where
     /// nothing is drawn, the point on the far side of the view.
     /// </summary>
-    internal static void ejo(MeshEditor* editor, Vector3f* out_vector, int x, int y)
+    internal static void MeshEditorPanelToModel(MeshEditor* editor, Vector3f* out_vector, int x, int y)
     {
         GLPainterMerge* painter = editor->m_painter;
         MeshCoordinate box = painter->m_view_position;
         float depth = 1;
         wglMakeCurrent(painter->m_hDC, painter->m_hRC);
         glReadPixels(painter->m_left + x, editor->m_height - 1 - y, 1, 1, GL_DEPTH_COMPONENT, GL_FLOAT, &depth);
-        // Undo esj's view: the orthographic frame, the translation, the rotation (its transpose),
+        // Undo GLPainterMergeBeginFrame's view: the orthographic frame, the translation, the rotation (its transpose),
         // and the centring.
         float ex = (x - editor->m_width / 2f) * painter->m_pixel_size - painter->m_move_x;
         float ey = (editor->m_height / 2f - y) * painter->m_pixel_size - painter->m_move_y;
@@ -455,10 +455,10 @@ internal unsafe partial class Module1
     /// with the faces on it and the vertices no face is left on (MeshErasePoints), and the selection
     /// is emptied.
     /// </summary>
-    internal static void ejt(MeshEditor* editor, XYZMesh* now_mesh, XYZMesh* select_mesh)
+    internal static void MeshEditorEraseSelection(MeshEditor* editor, XYZMesh* now_mesh, XYZMesh* select_mesh)
     {
         MeshErasePoints(now_mesh, select_mesh->m_vertex, select_mesh->m_vertex_num);
-        ewn(select_mesh);
+        MeshClear(select_mesh);
     }
 
     #endregion
@@ -467,144 +467,144 @@ internal unsafe partial class Module1
 
     // The painter's start: the whole view, grey mesh colour, and the context's clear colour and
     // depth test (era).
-    internal static void emx(GLPainterMerge* painter)
+    internal static void GLPainterInit(GLPainterMerge* painter)
     {
-        esg(painter);
-        erc(painter, (int)ENUM_GL_DRAW_COLOR.ENUM_GL_DRAW_COLOR_GRAY);
+        GLPainterMergeResetView(painter);
+        GLPainterMergeSetColor(painter, (int)ENUM_GL_DRAW_COLOR.ENUM_GL_DRAW_COLOR_GRAY);
         wglMakeCurrent(painter->m_hDC, painter->m_hRC);
         era(painter, 1);
     }
-    internal static void enh(GLPainterMerge* painter, int panel_width)
+    internal static void GLPainterSetWidth(GLPainterMerge* painter, int panel_width)
     {
-        epy(painter, panel_width);
+        GLPainterMergeSetWidth(painter, panel_width);
     }
-    internal static void eni(GLPainterMerge* painter, int panel_height)
+    internal static void GLPainterSetHeight(GLPainterMerge* painter, int panel_height)
     {
-        epz(painter, panel_height);
+        GLPainterMergeSetHeight(painter, panel_height);
     }
-    internal static void eno(GLPainterMerge* painter)
+    internal static void GLPainterZoomIn(GLPainterMerge* painter)
     {
-        eqf(painter);
+        GLPainterMergeZoomIn(painter);
     }
-    internal static void enp(GLPainterMerge* painter)
+    internal static void GLPainterZoomOut(GLPainterMerge* painter)
     {
-        eqg(painter);
+        GLPainterMergeZoomOut(painter);
     }
-    internal static void enq(GLPainterMerge* painter)
+    internal static void GLPainterRotateLeft(GLPainterMerge* painter)
     {
-        eqh(painter);
+        GLPainterMergeRotateLeft(painter);
     }
-    internal static void enr(GLPainterMerge* painter)
+    internal static void GLPainterRotateRight(GLPainterMerge* painter)
     {
-        eqi(painter);
+        GLPainterMergeRotateRight(painter);
     }
-    internal static void ens(GLPainterMerge* painter)
+    internal static void GLPainterRotateUp(GLPainterMerge* painter)
     {
-        eqj(painter);
+        GLPainterMergeRotateUp(painter);
     }
-    internal static void ent(GLPainterMerge* painter)
+    internal static void GLPainterRotateDown(GLPainterMerge* painter)
     {
-        eqk(painter);
+        GLPainterMergeRotateDown(painter);
     }
-    internal static void eob(GLPainterMerge* painter, int iColor)
+    internal static void GLPainterSetColor(GLPainterMerge* painter, int iColor)
     {
-        erc(painter, iColor);
+        GLPainterMergeSetColor(painter, iColor);
     }
-    internal static void eob(GLPainterMerge* painter, int iColorR, int iColorG, int iColorB)
+    internal static void GLPainterSetColor(GLPainterMerge* painter, int iColorR, int iColorG, int iColorB)
     {
-        erc(painter, iColorR, iColorG, iColorB);
+        GLPainterMergeSetColor(painter, iColorR, iColorG, iColorB);
     }
-    internal static void eoe(GLPainterMerge* painter, XYZMesh* now_mesh)
+    internal static void GLPainterSetMeshPosition(GLPainterMerge* painter, XYZMesh* now_mesh)
     {
-        ere(painter, now_mesh);
+        GLPainterMergeSetMeshPosition(painter, now_mesh);
     }
     // Starts a frame fitted to the mesh.
-    internal static void eof(GLPainterMerge* painter, XYZMesh* now_mesh)
+    internal static void GLPainterBeginFrame(GLPainterMerge* painter, XYZMesh* now_mesh)
     {
-        esj(painter, now_mesh->m_mesh_position);
+        GLPainterMergeBeginFrame(painter, now_mesh->m_mesh_position);
     }
-    internal static void eog(GLPainterMerge* painter)
+    internal static void GLPainterLight(GLPainterMerge* painter)
     {
-        eri(painter);
+        GLPainterMergeLight(painter);
     }
-    internal static void eol(GLPainterMerge* painter, XYZMesh* now_mesh)
+    internal static void GLPainterApplyColor(GLPainterMerge* painter, XYZMesh* now_mesh)
     {
-        erl(painter, now_mesh);
+        GLPainterMergeApplyColor(painter, now_mesh);
     }
-    internal static void eoq(GLPainterMerge* painter, XYZMesh* now_mesh, ENUM_RENGER_MODE render_mode)
+    internal static void GLPainterBuildList(GLPainterMerge* painter, XYZMesh* now_mesh, ENUM_RENGER_MODE render_mode)
     {
-        eru(painter, now_mesh, render_mode, (int)ModelMerge_list_name_1, now_mesh->m_mesh_position);
+        GLPainterMergeBuildList(painter, now_mesh, render_mode, (int)ModelMerge_list_name_1, now_mesh->m_mesh_position);
     }
-    // Draws the mesh list, built first if the context has none (epc deletes it).
-    internal static void eor(GLPainterMerge* painter, XYZMesh* now_mesh, ENUM_RENGER_MODE render_mode)
+    // Draws the mesh list, built first if the context has none (GLPainterFreeList deletes it).
+    internal static void GLPainterDrawList(GLPainterMerge* painter, XYZMesh* now_mesh, ENUM_RENGER_MODE render_mode)
     {
         if (glIsList(ModelMerge_list_name_1) == 0)
         {
-            eoq(painter, now_mesh, render_mode);
+            GLPainterBuildList(painter, now_mesh, render_mode);
         }
-        erv(painter, now_mesh, render_mode, now_mesh->m_mesh_position, (int)ModelMerge_list_name_1);
+        GLPainterMergeCallList(painter, now_mesh, render_mode, now_mesh->m_mesh_position, (int)ModelMerge_list_name_1);
     }
     // A whole frame in one call, the mesh sent directly rather than through a list.
-    internal static void eon(GLPainterMerge* painter, XYZMesh* now_mesh, ENUM_RENGER_MODE render_mode)
+    internal static void GLPainterDrawDirect(GLPainterMerge* painter, XYZMesh* now_mesh, ENUM_RENGER_MODE render_mode)
     {
-        eof(painter, now_mesh);
-        eog(painter);
-        eol(painter, now_mesh);
+        GLPainterBeginFrame(painter, now_mesh);
+        GLPainterLight(painter);
+        GLPainterApplyColor(painter, now_mesh);
         MeshGLDraw(painter, now_mesh, render_mode);
     }
-    internal static void eoo(GLPainterMerge* painter)
+    internal static void GLPainterResetView(GLPainterMerge* painter)
     {
-        esg(painter);
+        GLPainterMergeResetView(painter);
     }
     // The scan sample as it grows: its faces, or its points while it has none, shown by a flush.
-    internal static void eop(GLPainterMerge* painter, XYZMesh* now_mesh)
+    internal static void GLPainterDrawSample(GLPainterMerge* painter, XYZMesh* now_mesh)
     {
-        eon(painter, now_mesh, now_mesh->m_face_num == 0 ? ENUM_RENGER_MODE.ENUM_RENGER_MODE_POINT : ENUM_RENGER_MODE.ENUM_RENGER_MODE_SOLID);
+        GLPainterDrawDirect(painter, now_mesh, now_mesh->m_face_num == 0 ? ENUM_RENGER_MODE.ENUM_RENGER_MODE_POINT : ENUM_RENGER_MODE.ENUM_RENGER_MODE_SOLID);
         glFlush();
     }
-    internal static void eos(GLPainterMerge* painter, int x, int y)
+    internal static void GLPainterDragStart(GLPainterMerge* painter, int x, int y)
     {
         erw(painter, x, y);
     }
-    internal static void eot(GLPainterMerge* painter, int x, int y)
+    internal static void GLPainterDragRotate(GLPainterMerge* painter, int x, int y)
     {
-        erz(painter, x, y);
+        GLPainterMergeDragRotate(painter, x, y);
     }
-    internal static void eou(GLPainterMerge* painter, int x, int y)
+    internal static void GLPainterDragMove(GLPainterMerge* painter, int x, int y)
     {
-        esb(painter, x, y);
+        GLPainterMergeDragMove(painter, x, y);
     }
     // Clears the frame to the colour, which later frames keep.
-    internal static void eoz(GLPainterMerge* painter, float R, float G, float B, float Alpha)
+    internal static void GLPainterClearToColor(GLPainterMerge* painter, float R, float G, float B, float Alpha)
     {
         wglMakeCurrent(painter->m_hDC, painter->m_hRC);
         glClearColor(R, G, B, Alpha);
         glClear(GL_COLOR_BUFFER_BIT | GL_DEPTH_BUFFER_BIT);
     }
-    internal static void epa(GLPainterMerge* painter, int iWidth, int iHeight)
+    internal static void GLPainterSetSize(GLPainterMerge* painter, int iWidth, int iHeight)
     {
-        epy(painter, iWidth);
-        epz(painter, iHeight);
+        GLPainterMergeSetWidth(painter, iWidth);
+        GLPainterMergeSetHeight(painter, iHeight);
     }
-    internal static void epb(GLPainterMerge* painter)
+    internal static void GLPainterClear(GLPainterMerge* painter)
     {
         wglMakeCurrent(painter->m_hDC, painter->m_hRC);
         glClear(GL_COLOR_BUFFER_BIT | GL_DEPTH_BUFFER_BIT);
     }
-    internal static void epc(GLPainterMerge* painter)
+    internal static void GLPainterFreeList(GLPainterMerge* painter)
     {
         esk(painter);
     }
     // The viewer's box for the next frames, seen whole from the front.
-    internal static void euh(WinGraphicViewer* viewer, MeshCoordinate mesh_position)
+    internal static void GraphicViewerViewFront(WinGraphicViewer* viewer, MeshCoordinate mesh_position)
     {
         esd(&viewer->m_painter);
-        ert(&viewer->m_painter, mesh_position);
+        GLPainterMergeViewFront(&viewer->m_painter, mesh_position);
     }
 
     #endregion
 
-    internal static double ess(GraphicMath* math, Vector3f v1, Vector3f v2)
+    internal static double VectorDistance(GraphicMath* math, Vector3f v1, Vector3f v2)
     {
         double dx = v1.x - v2.x, dy = v1.y - v2.y, dz = v1.z - v2.z;
         return Math.Sqrt(dx * dx + dy * dy + dz * dz);

@@ -150,7 +150,7 @@ internal unsafe partial class Module1
             sum[cell + 2] += v[2];
             sum[cell + 3] += 1;
         }
-        ewn(mesh);
+        MeshClear(mesh);
         int[] index = new int[rows * iColumn];
         List<int> row = new List<int>();
         for (int k = 0; k < index.Length; k++)

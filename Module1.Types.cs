@@ -27,7 +27,7 @@ internal enum ENUM_SOURCE_TYPE
 {
 }
 
-// What a file to import holds, as ezq finds it.
+// What a file to import holds, as MeshFileType finds it.
 internal enum ENUM_FILE_TYPE
 {
     ENUM_FILE_TYPE_NONE = 0,
@@ -87,7 +87,7 @@ internal struct EleRange
 }
 
 // A triangle mesh in unmanaged memory. The arrays grow together (MeshAddVertex, MeshAddTriangle);
-// ewn frees them. vertex_position_*, m_mesh_position and m_MeshPosition hold the lowest and highest
+// MeshClear frees them. vertex_position_*, m_mesh_position and m_MeshPosition hold the lowest and highest
 // corner, box_*_max the size on each axis (MeshUpdateBound); lengths are in mm.
 internal unsafe struct XYZMesh
 {
@@ -106,7 +106,7 @@ internal unsafe struct XYZMesh
     public int m_vertex_num, m_vertex_max;
     public int m_face_num, m_face_max;
     public Boolean m_bColor;        // the vertices carry colours of their own
-    public g.gr m_file_path;        // the file the mesh was named after (ezq)
+    public g.gr m_file_path;        // the file the mesh was named after (MeshFileType)
 }
 
 // The working model that a scan or an import fills and the edits act on; Form1's
@@ -124,8 +124,8 @@ internal unsafe struct MeshMerge
     public XYZMesh m_erase;         // the points of every stroke, stroke after stroke
     public int* m_erase_end;        // where each stroke's points end in m_erase
     public int m_erase_num, m_erase_max;
-    public XYZMesh m_merge;         // a merge of two scans, for hvr to make the model of
-    public bool m_bMergeKeep;       // hvr adds m_merge to the model rather than replacing it (hvs)
+    public XYZMesh m_merge;         // a merge of two scans, for MeshMergeApply to make the model of
+    public bool m_bMergeKeep;       // MeshMergeApply adds m_merge to the model rather than replacing it (MeshMergeSetKeep)
 }
 
 // The painter of a viewer: the GL context it draws in, the view (zoom, rotation, translation,
@@ -335,7 +335,7 @@ internal unsafe partial class Module1
     internal static int now_scrolling_index;
     internal static bool bScanDebug;
     internal static int iScanThreshold;
-    // The display list of the model in each viewer's context (eru builds it, esk deletes it).
+    // The display list of the model in each viewer's context (GLPainterMergeBuildList builds it, esk deletes it).
     internal static uint ModelMerge_list_name_1 = 1;
 }
 

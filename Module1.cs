@@ -59,11 +59,11 @@ internal unsafe partial class Module1
 
             if (iType == 0)
             {
-                eqv(now_mesh, select_mesh);
+                GLDrawSelectedPoints(now_mesh, select_mesh);
             }
             else if(iType == 1)
             {
-                equ(now_mesh, select_mesh);
+                GLDrawSelectedFaces(now_mesh, select_mesh);
             }
 
             glPopMatrix();
@@ -310,9 +310,9 @@ internal unsafe partial class Module1
         internal static double est(GraphicMath* math, Vector3f v1, Vector3f v2, Vector3f v3)
         {
             double p, tri_a, tri_b, tri_c, tri_area;
-            tri_a = ess(math, v1, v2);
-            tri_b = ess(math, v2, v3);
-            tri_c = ess(math, v1, v3);
+            tri_a = VectorDistance(math, v1, v2);
+            tri_b = VectorDistance(math, v2, v3);
+            tri_c = VectorDistance(math, v1, v3);
             p = (tri_a + tri_b + tri_c) / 2;
             // Heron's formula, where p is half the perimeter. For sides 3, 4 and 5, p is 6 and the
             // area is sqrt(6·3·2·1) = 6. A degenerate triangle with collinear points gives 0.
@@ -428,7 +428,7 @@ internal unsafe partial class Module1
 
         internal static void etg(WinGraphicViewer* viewer)
         {
-            emx(&viewer->m_painter);
+            GLPainterInit(&viewer->m_painter);
         }
         internal static ENUM_RENGER_MODE eth(WinGraphicViewer* viewer)
         {
@@ -448,12 +448,12 @@ internal unsafe partial class Module1
             *p_hWnd = _hWnd;
             *p_hDC = GetDC(_hWnd);
 
-            if (etj(p_hDC) == false)
+            if (GLPixelFormatDouble(p_hDC) == false)
             {
                 return false;
             }
 
-            if (etl(p_hDC, p_hRC) == false)
+            if (GLCreateContext(p_hDC, p_hRC) == false)
             {
                 return false;
             }
@@ -461,19 +461,19 @@ internal unsafe partial class Module1
             return true;
         }
         /// <summary>
-        /// Same sequence as etn, but uses etk for the first setup step.
+        /// Same sequence as etn, but uses GLPixelFormatSingle for the first setup step.
         /// </summary>
         internal static Boolean eto(HWND__** p_hWnd, HDC__** p_hDC, HGLRC__** p_hRC, HWND__* _hWnd)
         {
             *p_hWnd = _hWnd;
             *p_hDC = GetDC(_hWnd);
 
-            if (etk(p_hDC) == false)
+            if (GLPixelFormatSingle(p_hDC) == false)
             {
                 return false;
             }
 
-            if (etl(p_hDC, p_hRC) == false)
+            if (GLCreateContext(p_hDC, p_hRC) == false)
             {
                 return false;
             }
@@ -485,50 +485,50 @@ internal unsafe partial class Module1
         }
         internal static void etq(WinGraphicViewer* viewer, int panel_width, int panel_height)
         {
-            enh(&viewer->m_painter, panel_width);
-            eni(&viewer->m_painter, panel_height);
+            GLPainterSetWidth(&viewer->m_painter, panel_width);
+            GLPainterSetHeight(&viewer->m_painter, panel_height);
         }
         internal static void etr(WinGraphicViewer* viewer)
         {
-            eno(&viewer->m_painter);
+            GLPainterZoomIn(&viewer->m_painter);
         }
         internal static void ets(WinGraphicViewer* viewer)
         {
-            enp(&viewer->m_painter);
+            GLPainterZoomOut(&viewer->m_painter);
         }
         internal static void ett(WinGraphicViewer* viewer)
         {
-            enq(&viewer->m_painter);
+            GLPainterRotateLeft(&viewer->m_painter);
         }
         internal static void etu(WinGraphicViewer* viewer)
         {
-            enr(&viewer->m_painter);
+            GLPainterRotateRight(&viewer->m_painter);
         }
         internal static void etv(WinGraphicViewer* viewer)
         {
-            ens(&viewer->m_painter);
+            GLPainterRotateUp(&viewer->m_painter);
         }
         internal static void etw(WinGraphicViewer* viewer)
         {
-            ent(&viewer->m_painter);
+            GLPainterRotateDown(&viewer->m_painter);
         }
         /// <summary>
         /// The painter cleanup calls come before the window, device and rendering handles are
-        /// passed to etm.
+        /// passed to GLReleaseContext.
         /// </summary>
         internal static void etx(WinGraphicViewer* viewer)
         {
-            epb(&viewer->m_painter);
-            epc(&viewer->m_painter);
-            etm(viewer->m_hWnd, viewer->m_hDC, viewer->m_hRC);
+            GLPainterClear(&viewer->m_painter);
+            GLPainterFreeList(&viewer->m_painter);
+            GLReleaseContext(viewer->m_hWnd, viewer->m_hDC, viewer->m_hRC);
         }
         internal static void eua(WinGraphicViewer* viewer, XYZMesh* now_mesh)
         {
-            eoe(&viewer->m_painter, now_mesh);
-            eof(&viewer->m_painter, now_mesh);
-            eog(&viewer->m_painter);
-            eol(&viewer->m_painter, now_mesh);
-            eoq(&viewer->m_painter, now_mesh, (ENUM_RENGER_MODE)(viewer->m_enum_render_mode));
+            GLPainterSetMeshPosition(&viewer->m_painter, now_mesh);
+            GLPainterBeginFrame(&viewer->m_painter, now_mesh);
+            GLPainterLight(&viewer->m_painter);
+            GLPainterApplyColor(&viewer->m_painter, now_mesh);
+            GLPainterBuildList(&viewer->m_painter, now_mesh, (ENUM_RENGER_MODE)(viewer->m_enum_render_mode));
         }
         /// <summary>
         /// Render mode 2 takes a separate single call. Every other mode repeats the setup steps and
@@ -538,113 +538,113 @@ internal unsafe partial class Module1
         {
             if (viewer->m_enum_render_mode == 2)
             {
-                eon(&viewer->m_painter, now_mesh, (ENUM_RENGER_MODE)(viewer->m_enum_render_mode));
+                GLPainterDrawDirect(&viewer->m_painter, now_mesh, (ENUM_RENGER_MODE)(viewer->m_enum_render_mode));
             }
             else
             {
-                eof(&viewer->m_painter, now_mesh);
-                eog(&viewer->m_painter);
-                eol(&viewer->m_painter, now_mesh);
-                eor(&viewer->m_painter, now_mesh, (ENUM_RENGER_MODE)(viewer->m_enum_render_mode));
+                GLPainterBeginFrame(&viewer->m_painter, now_mesh);
+                GLPainterLight(&viewer->m_painter);
+                GLPainterApplyColor(&viewer->m_painter, now_mesh);
+                GLPainterDrawList(&viewer->m_painter, now_mesh, (ENUM_RENGER_MODE)(viewer->m_enum_render_mode));
             }
             // The frame is built in the back buffer, so nothing appears until this swap.
             SwapBuffers(viewer->m_hDC);
         }
         internal static void euc(WinGraphicViewer* viewer)
         {
-            eoo(&viewer->m_painter);
+            GLPainterResetView(&viewer->m_painter);
         }
         internal static void eud(WinGraphicViewer* viewer, XYZMesh* now_mesh)
         {
-            eop(&viewer->m_painter, now_mesh);
+            GLPainterDrawSample(&viewer->m_painter, now_mesh);
         }
         internal static void eue(WinGraphicViewer* viewer, int x, int y)
         {
-            eos(&viewer->m_painter, x, y);
+            GLPainterDragStart(&viewer->m_painter, x, y);
         }
         internal static void euf(WinGraphicViewer* viewer, int x, int y)
         {
-            eot(&viewer->m_painter, x, y);
+            GLPainterDragRotate(&viewer->m_painter, x, y);
         }
         internal static void eug(WinGraphicViewer* viewer, int x, int y)
         {
-            eou(&viewer->m_painter, x, y);
+            GLPainterDragMove(&viewer->m_painter, x, y);
         }
         /// <summary>
         /// Resets the stored mouse point to the origin, then feeds a fixed sequence of moves
-        /// through eot to reach preset view iIndex. Indexes outside 0 to 6 only reset the position.
+        /// through GLPainterDragRotate to reach preset view iIndex. Indexes outside 0 to 6 only reset the position.
         /// </summary>
         internal static void eui(WinGraphicViewer* viewer, MeshCoordinate mesh_position, int iIndex)
         {
-            euh(viewer, mesh_position);
+            GraphicViewerViewFront(viewer, mesh_position);
 
             // The moves below are applied relative to this origin, so this reset must come first.
-            eos(&viewer->m_painter, 0, 0);
+            GLPainterDragStart(&viewer->m_painter, 0, 0);
 
             switch (iIndex)
             {
                 case 0:
-                    eot(&viewer->m_painter, 0, - 450);
-                    eot(&viewer->m_painter,- 450,- 450);
+                    GLPainterDragRotate(&viewer->m_painter, 0, - 450);
+                    GLPainterDragRotate(&viewer->m_painter,- 450,- 450);
                     break;
                 case 1:
-                    eot(&viewer->m_painter, 0,- 450);
-                    eot(&viewer->m_painter, - 450,- 450);
-                    eot(&viewer->m_painter,- 450, 0);
+                    GLPainterDragRotate(&viewer->m_painter, 0,- 450);
+                    GLPainterDragRotate(&viewer->m_painter, - 450,- 450);
+                    GLPainterDragRotate(&viewer->m_painter,- 450, 0);
                     break;
                 case 2:
-                    eot(&viewer->m_painter, 0,- 450);
-                    eot(&viewer->m_painter, - 450,- 450);
-                    eot(&viewer->m_painter,- 450, -900);
+                    GLPainterDragRotate(&viewer->m_painter, 0,- 450);
+                    GLPainterDragRotate(&viewer->m_painter, - 450,- 450);
+                    GLPainterDragRotate(&viewer->m_painter,- 450, -900);
                     break;
                 case 3:
-                    eot(&viewer->m_painter, 0,- 450);
-                    eot(&viewer->m_painter, - 450,- 450);
+                    GLPainterDragRotate(&viewer->m_painter, 0,- 450);
+                    GLPainterDragRotate(&viewer->m_painter, - 450,- 450);
                     break;
                 case 4:
-                    eot(&viewer->m_painter, 0,- 450);
-                    eot(&viewer->m_painter, 450, -450);
+                    GLPainterDragRotate(&viewer->m_painter, 0,- 450);
+                    GLPainterDragRotate(&viewer->m_painter, 450, -450);
                     break;
                 case 5:
-                    eot(&viewer->m_painter, 0,- 450);
-                    eot(&viewer->m_painter, 900, -450);
+                    GLPainterDragRotate(&viewer->m_painter, 0,- 450);
+                    GLPainterDragRotate(&viewer->m_painter, 900, -450);
                     break;
                 case 6:
-                    eot(&viewer->m_painter, 0,- 450);
+                    GLPainterDragRotate(&viewer->m_painter, 0,- 450);
                     break;
             }
             
         }
         internal static void euj(WinGraphicViewer* viewer, ENUM_GL_DRAW_COLOR iColor)
         {
-            eob(&viewer->m_painter, (int)iColor);
+            GLPainterSetColor(&viewer->m_painter, (int)iColor);
         }
         internal static void euj(WinGraphicViewer* viewer, int iColorR, int iColorG, int iColorB)
         {
-            eob(&viewer->m_painter, iColorR, iColorG, iColorB);
+            GLPainterSetColor(&viewer->m_painter, iColorR, iColorG, iColorB);
         }
         internal static void euk(WinGraphicViewer* viewer, float R, float G, float B, float Alpha)
         {
-            eoz(&viewer->m_painter, R, G, B, Alpha);
+            GLPainterClearToColor(&viewer->m_painter, R, G, B, Alpha);
             SwapBuffers(viewer->m_hDC);
         }
         internal static void eul(WinGraphicViewer* viewer, int iWidth, int iHeight)
         {
-            epa(&viewer->m_painter, iWidth, iHeight);
+            GLPainterSetSize(&viewer->m_painter, iWidth, iHeight);
         }
         internal static void eum(WinGraphicViewer* viewer)
         {
-            epb(&viewer->m_painter);
+            GLPainterClear(&viewer->m_painter);
             SwapBuffers(viewer->m_hDC);
         }
         internal static void eun(WinGraphicViewer* viewer)
         {
-            epb(&viewer->m_painter);
-            epc(&viewer->m_painter);
+            GLPainterClear(&viewer->m_painter);
+            GLPainterFreeList(&viewer->m_painter);
         }
         internal static void euo(WinGraphicViewer* viewer)
         {
-            epb(&viewer->m_painter);
+            GLPainterClear(&viewer->m_painter);
             glFlush();
         }
         #endregion
@@ -663,19 +663,19 @@ internal unsafe partial class Module1
             viewer->m_enum_render_mode = (int)number;
         }
         /// <summary>
-        /// Same setup as etn, but for the merge viewer, using eut and then euv.
+        /// Same setup as etn, but for the merge viewer, using GLMergePixelFormatDouble and then GLMergeCreateContext.
         /// </summary>
         internal static Boolean eux(HWND__** p_hWnd, HDC__** p_hDC, HGLRC__** p_hRC, HWND__* _hWnd)
         {
             *p_hWnd = _hWnd;
             *p_hDC = GetDC(_hWnd);
 
-            if (eut(p_hDC) == false)
+            if (GLMergePixelFormatDouble(p_hDC) == false)
             {
                 return false;
             }
 
-            if (euv(p_hDC, p_hRC) == false)
+            if (GLMergeCreateContext(p_hDC, p_hRC) == false)
             {
                 return false;
             }
@@ -683,19 +683,19 @@ internal unsafe partial class Module1
             return true;
         }
         /// <summary>
-        /// Same as eux, but uses euu for the first setup step.
+        /// Same as eux, but uses GLMergePixelFormatSingle for the first setup step.
         /// </summary>
         internal static Boolean euy(HWND__** p_hWnd, HDC__** p_hDC, HGLRC__** p_hRC, HWND__* _hWnd)
         {
             *p_hWnd = _hWnd;
             *p_hDC = GetDC(_hWnd);
 
-            if (euu(p_hDC) == false)
+            if (GLMergePixelFormatSingle(p_hDC) == false)
             {
                 return false;
             }
 
-            if (euv(p_hDC, p_hRC) == false)
+            if (GLMergeCreateContext(p_hDC, p_hRC) == false)
             {
                 return false;
             }
@@ -716,67 +716,67 @@ internal unsafe partial class Module1
         /// </summary>
         internal static void evb(WinGraphicViewerMerge* viewer, int panel_width, int panel_height)
         {
-            ejk(&viewer->m_editor, panel_width);
-            ejl(&viewer->m_editor, panel_height);
+            MeshEditorSetWidth(&viewer->m_editor, panel_width);
+            MeshEditorSetHeight(&viewer->m_editor, panel_height);
 
-            epy(&viewer->m_painter, panel_width);
-            epz(&viewer->m_painter, panel_height);
+            GLPainterMergeSetWidth(&viewer->m_painter, panel_width);
+            GLPainterMergeSetHeight(&viewer->m_painter, panel_height);
         }
         internal static void evc(WinGraphicViewerMerge* viewer)
         {
-            eqf(&viewer->m_painter);
+            GLPainterMergeZoomIn(&viewer->m_painter);
         }
         internal static void evd(WinGraphicViewerMerge* viewer)
         {
-            eqg(&viewer->m_painter);
+            GLPainterMergeZoomOut(&viewer->m_painter);
         }
         internal static void eve(WinGraphicViewerMerge* viewer)
         {
-            eqh(&viewer->m_painter);
+            GLPainterMergeRotateLeft(&viewer->m_painter);
         }
         internal static void evf(WinGraphicViewerMerge* viewer)
         {
-            eqi(&viewer->m_painter);
+            GLPainterMergeRotateRight(&viewer->m_painter);
         }
         internal static void evg(WinGraphicViewerMerge* viewer)
         {
-            eqj(&viewer->m_painter);
+            GLPainterMergeRotateUp(&viewer->m_painter);
         }
         internal static void evh(WinGraphicViewerMerge* viewer)
         {
-            eqk(&viewer->m_painter);
+            GLPainterMergeRotateDown(&viewer->m_painter);
         }
         internal static void evi(WinGraphicViewerMerge* viewer)
         {
             esk(&viewer->m_painter);
-            euw(viewer->m_hWnd, viewer->m_hDC, viewer->m_hRC);
+            GLMergeReleaseContext(viewer->m_hWnd, viewer->m_hDC, viewer->m_hRC);
         }
         /// <summary>
-        /// The steps run in a set order: ere, the origin update in erh, eri, ert with the mesh
-        /// position, erl, and only then eru builds list ListNum.
+        /// The steps run in a set order: GLPainterMergeSetMeshPosition, the origin update in erh, GLPainterMergeLight, GLPainterMergeViewFront with the mesh
+        /// position, GLPainterMergeApplyColor, and only then GLPainterMergeBuildList builds list ListNum.
         /// </summary>
         internal static void evk(WinGraphicViewerMerge* viewer, XYZMesh* now_mesh, int ListNum)
         {
-            ere(&viewer->m_painter, now_mesh);
+            GLPainterMergeSetMeshPosition(&viewer->m_painter, now_mesh);
             erh(&viewer->m_painter);
-            eri(&viewer->m_painter);
-            ert(&viewer->m_painter, now_mesh->m_mesh_position);
+            GLPainterMergeLight(&viewer->m_painter);
+            GLPainterMergeViewFront(&viewer->m_painter, now_mesh->m_mesh_position);
 
-            erl(&viewer->m_painter, now_mesh);
-            eru(&viewer->m_painter, now_mesh, (ENUM_RENGER_MODE)(viewer->m_enum_render_mode), ListNum, viewer->m_mesh_position);
+            GLPainterMergeApplyColor(&viewer->m_painter, now_mesh);
+            GLPainterMergeBuildList(&viewer->m_painter, now_mesh, (ENUM_RENGER_MODE)(viewer->m_enum_render_mode), ListNum, viewer->m_mesh_position);
         }
         internal static void evl(WinGraphicViewerMerge* viewer, XYZMesh* now_mesh, int iList)
         {
-            eru(&viewer->m_painter, now_mesh, (ENUM_RENGER_MODE)(viewer->m_enum_render_mode), iList, viewer->m_mesh_position);
+            GLPainterMergeBuildList(&viewer->m_painter, now_mesh, (ENUM_RENGER_MODE)(viewer->m_enum_render_mode), iList, viewer->m_mesh_position);
         }
         internal static void evm(WinGraphicViewerMerge* viewer, XYZMesh* now_mesh, int iList)
         {
-            esj(&viewer->m_painter, viewer->m_mesh_position);
+            GLPainterMergeBeginFrame(&viewer->m_painter, viewer->m_mesh_position);
             erh(&viewer->m_painter);
-            eri(&viewer->m_painter);
+            GLPainterMergeLight(&viewer->m_painter);
 
-            erl(&viewer->m_painter, now_mesh);
-            erv(&viewer->m_painter, now_mesh, (ENUM_RENGER_MODE)(viewer->m_enum_render_mode), viewer->m_mesh_position, iList);
+            GLPainterMergeApplyColor(&viewer->m_painter, now_mesh);
+            GLPainterMergeCallList(&viewer->m_painter, now_mesh, (ENUM_RENGER_MODE)(viewer->m_enum_render_mode), viewer->m_mesh_position, iList);
 
             SwapBuffers(viewer->m_hDC);
         }
@@ -787,12 +787,12 @@ internal unsafe partial class Module1
         /// </summary>
         internal static void evn(WinGraphicViewerMerge* viewer, XYZMesh* now_mesh, XYZMesh* select_mesh)
         {
-            esj(&viewer->m_painter, viewer->m_mesh_position);
+            GLPainterMergeBeginFrame(&viewer->m_painter, viewer->m_mesh_position);
             erh(&viewer->m_painter);
-            eri(&viewer->m_painter);
+            GLPainterMergeLight(&viewer->m_painter);
 
-            erl(&viewer->m_painter, now_mesh);
-            erv(&viewer->m_painter, now_mesh, (ENUM_RENGER_MODE)(viewer->m_enum_render_mode), viewer->m_mesh_position, 1);
+            GLPainterMergeApplyColor(&viewer->m_painter, now_mesh);
+            GLPainterMergeCallList(&viewer->m_painter, now_mesh, (ENUM_RENGER_MODE)(viewer->m_enum_render_mode), viewer->m_mesh_position, 1);
 
             if (viewer->m_Left_Push_Flag != false)
             {
@@ -803,7 +803,7 @@ internal unsafe partial class Module1
                 ers(&viewer->m_painter, now_mesh);
             }
 
-            erp(&viewer->m_painter, now_mesh, select_mesh, 1);
+            GLPainterMergeDrawSelection(&viewer->m_painter, now_mesh, select_mesh, 1);
 
             SwapBuffers(viewer->m_hDC);
         }
@@ -813,24 +813,24 @@ internal unsafe partial class Module1
         internal static void evo(WinGraphicViewerMerge* viewer, XYZMesh* now_mesh, XYZMesh* select_mesh, int iList, Boolean bIsSingleBuffer)
         {
             erh(&viewer->m_painter);
-            eri(&viewer->m_painter);
+            GLPainterMergeLight(&viewer->m_painter);
 
-            erl(&viewer->m_painter, now_mesh);
-            erv(&viewer->m_painter, now_mesh, (ENUM_RENGER_MODE)(viewer->m_enum_render_mode), viewer->m_mesh_position, iList);
+            GLPainterMergeApplyColor(&viewer->m_painter, now_mesh);
+            GLPainterMergeCallList(&viewer->m_painter, now_mesh, (ENUM_RENGER_MODE)(viewer->m_enum_render_mode), viewer->m_mesh_position, iList);
 
-            erp(&viewer->m_painter, now_mesh, select_mesh, 1);
+            GLPainterMergeDrawSelection(&viewer->m_painter, now_mesh, select_mesh, 1);
 
         }
         /// <summary>
-        /// Same as evo, but draws the selection through erq instead of erp.
+        /// Same as evo, but draws the selection through erq instead of GLPainterMergeDrawSelection.
         /// </summary>
         internal static void evp(WinGraphicViewerMerge* viewer, XYZMesh* now_mesh, XYZMesh* select_mesh, int iList, Boolean bIsSingleBuffer)
         {
             erh(&viewer->m_painter);
-            eri(&viewer->m_painter);
+            GLPainterMergeLight(&viewer->m_painter);
 
-            erl(&viewer->m_painter, now_mesh);
-            erv(&viewer->m_painter, now_mesh, (ENUM_RENGER_MODE)(viewer->m_enum_render_mode), viewer->m_mesh_position, iList);
+            GLPainterMergeApplyColor(&viewer->m_painter, now_mesh);
+            GLPainterMergeCallList(&viewer->m_painter, now_mesh, (ENUM_RENGER_MODE)(viewer->m_enum_render_mode), viewer->m_mesh_position, iList);
 
             erq(&viewer->m_painter, now_mesh, select_mesh, 1);
 
@@ -841,15 +841,15 @@ internal unsafe partial class Module1
         }
         internal static void evr(WinGraphicViewerMerge* viewer, int x, int y)
         {
-            erz(&viewer->m_painter, x, y);
+            GLPainterMergeDragRotate(&viewer->m_painter, x, y);
         }
         internal static void evs(WinGraphicViewerMerge* viewer, int x, int y)
         {
-            esb(&viewer->m_painter, x, y);
+            GLPainterMergeDragMove(&viewer->m_painter, x, y);
         }
         internal static void evt(WinGraphicViewerMerge* viewer)
         {
-            esg(&viewer->m_painter);
+            GLPainterMergeResetView(&viewer->m_painter);
         }
         /// <summary>
         /// Resets the stored mouse point to the origin, then applies one fixed move to reach preset
@@ -857,9 +857,9 @@ internal unsafe partial class Module1
         /// </summary>
         internal static void evw(WinGraphicViewerMerge* viewer, XYZMesh* now_mesh, int iIndex)
         {
-            ere(&viewer->m_painter, now_mesh);
-            evv(viewer, now_mesh->m_mesh_position);
-            ert(&viewer->m_painter, now_mesh->m_mesh_position);
+            GLPainterMergeSetMeshPosition(&viewer->m_painter, now_mesh);
+            GraphicViewerMergeViewWhole(viewer, now_mesh->m_mesh_position);
+            GLPainterMergeViewFront(&viewer->m_painter, now_mesh->m_mesh_position);
 
 
             // The move below is applied relative to this origin, so this reset must come first.
@@ -868,21 +868,21 @@ internal unsafe partial class Module1
             switch (iIndex)
             {
                 case 1:
-                    erz(&viewer->m_painter, 0, 450);
+                    GLPainterMergeDragRotate(&viewer->m_painter, 0, 450);
                     break;
                 case 2:
-                    erz(&viewer->m_painter, 0, -450);
+                    GLPainterMergeDragRotate(&viewer->m_painter, 0, -450);
                     break;
                 case 3:
                     break;
                 case 4:
-                    erz(&viewer->m_painter, 900, 0);
+                    GLPainterMergeDragRotate(&viewer->m_painter, 900, 0);
                     break;
                 case 5:
-                    erz(&viewer->m_painter, 450, 0);
+                    GLPainterMergeDragRotate(&viewer->m_painter, 450, 0);
                     break;
                 case 6:
-                    erz(&viewer->m_painter, -450, 0);
+                    GLPainterMergeDragRotate(&viewer->m_painter, -450, 0);
                     break;
             }
         }
@@ -892,36 +892,36 @@ internal unsafe partial class Module1
         }
         internal static void ewa(WinGraphicViewerMerge* viewer, XYZMesh* now_mesh, XYZMesh* select_mesh)
         {
-            ejt(&viewer->m_editor, now_mesh, select_mesh);
-            erl(&viewer->m_painter, now_mesh);
-            eru(&viewer->m_painter, now_mesh, (ENUM_RENGER_MODE)(viewer->m_enum_render_mode), 1, viewer->m_mesh_position);
+            MeshEditorEraseSelection(&viewer->m_editor, now_mesh, select_mesh);
+            GLPainterMergeApplyColor(&viewer->m_painter, now_mesh);
+            GLPainterMergeBuildList(&viewer->m_painter, now_mesh, (ENUM_RENGER_MODE)(viewer->m_enum_render_mode), 1, viewer->m_mesh_position);
         }
         internal static void ewb(WinGraphicViewerMerge* viewer)
         {
-            esj(&viewer->m_painter, viewer->m_mesh_position);
+            GLPainterMergeBeginFrame(&viewer->m_painter, viewer->m_mesh_position);
             SwapBuffers(viewer->m_hDC);
         }
         internal static void ewc(WinGraphicViewerMerge* viewer)
         {
-            esj(&viewer->m_painter, viewer->m_mesh_position);
+            GLPainterMergeBeginFrame(&viewer->m_painter, viewer->m_mesh_position);
             glFlush();
         }
 
         /// <summary>
-        /// Runs esj and then deletes the merge display list.
+        /// Runs GLPainterMergeBeginFrame and then deletes the merge display list.
         /// </summary>
         internal static void ewd(WinGraphicViewerMerge* viewer)
         {
-            esj(&viewer->m_painter, viewer->m_mesh_position);
+            GLPainterMergeBeginFrame(&viewer->m_painter, viewer->m_mesh_position);
             esk(&viewer->m_painter);
         }
         internal static void ewe(WinGraphicViewerMerge* viewer, MeshCoordinate mesh_position)
         {
-            esi(&viewer->m_painter, mesh_position);
+            GLPainterMergeSetViewPosition(&viewer->m_painter, mesh_position);
         }
         internal static void ewf(WinGraphicViewerMerge* viewer)
         {
-            esj(&viewer->m_painter, viewer->m_mesh_position);
+            GLPainterMergeBeginFrame(&viewer->m_painter, viewer->m_mesh_position);
         }
         internal static void ewg(WinGraphicViewerMerge* viewer)
         {
@@ -929,15 +929,15 @@ internal unsafe partial class Module1
         }
         internal static void ewh(WinGraphicViewerMerge* viewer, ENUM_GL_DRAW_COLOR iColor)
         {
-            erc(&viewer->m_painter, (int)iColor);
+            GLPainterMergeSetColor(&viewer->m_painter, (int)iColor);
         }
         internal static void ewh(WinGraphicViewerMerge* viewer, int iColorR, int iColorG, int iColorB)
         {
-            erc(&viewer->m_painter, iColorR, iColorG, iColorB);
+            GLPainterMergeSetColor(&viewer->m_painter, iColorR, iColorG, iColorB);
         }
         internal static Vector3f* ewi(WinGraphicViewerMerge* viewer, Vector3f* out_vector, int x, int y)
         {
-            ejo(&viewer->m_editor, out_vector, x, y);
+            MeshEditorPanelToModel(&viewer->m_editor, out_vector, x, y);
             return out_vector;
         }
 

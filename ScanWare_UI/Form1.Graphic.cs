@@ -9,7 +9,7 @@ public partial class Form1 : Form
 {
     private unsafe void GraphicFillHole(int step)
     {
-        Module1.hvu(Module1.mesh_Merge);
+        Module1.MeshMergeFillHole(Module1.mesh_Merge);
     }
 
     private void GraphicModelSaveRaw(int iLevel)
@@ -20,18 +20,18 @@ public partial class Form1 : Form
 
     private unsafe void GraphicSetSelectedRegion(MeshCoordinate position, int cutCase)
     {
-        Module1.ext(Module1.mesh_1, position, cutCase);
+        Module1.MeshSetSelectRegion(Module1.mesh_1, position, cutCase);
     }
 
     private unsafe void GraphicSetSelectedRegion(MeshCoordinate position)
     {
-        Module1.ext(Module1.mesh_1, position);
-        Module1.exs(Module1.mesh_1);
+        Module1.MeshSetSelectRegion(Module1.mesh_1, position);
+        Module1.MeshSelectRegion(Module1.mesh_1);
     }
 
     private unsafe void GraphicPieceFillHole(int cutCase, float cut_boundary)
     {
-        Module1.hvh(Module1.mesh_Merge, cutCase, cut_boundary);
+        Module1.MeshMergeFillHoleCut(Module1.mesh_Merge, cutCase, cut_boundary);
     }
 
     private unsafe void GraphicSetMeshColor(int iColorR, int iColorG, int iColorB)
@@ -58,11 +58,11 @@ public partial class Form1 : Form
 
     private unsafe void GraphicDoModelMerge()
     {
-        Module1.ewn(Module1.mesh_1);
+        Module1.MeshClear(Module1.mesh_1);
         // The merge mesh is prepared with false before the merge result is read; bIsScanSuccess
         // takes the value returned by the merge step.
-        Module1.hvs(Module1.mesh_Merge, false);
-        bIsScanSuccess = Module1.hvr(Module1.mesh_Merge, 0);
+        Module1.MeshMergeSetKeep(Module1.mesh_Merge, false);
+        bIsScanSuccess = Module1.MeshMergeApply(Module1.mesh_Merge, 0);
     }
 
     private unsafe void GraphicOpenBoundingBox(bool RawFlag)
@@ -128,8 +128,8 @@ public partial class Form1 : Form
 
     private unsafe void clear_mesh_Merge()
     {
-        Module1.ewn(Module1.mesh_sample);
-        Module1.hvl(Module1.mesh_Merge);
+        Module1.MeshClear(Module1.mesh_sample);
+        Module1.MeshMergeClear(Module1.mesh_Merge);
     }
 
     private int Lang_MsgDialogShow(int iLanIdx, int iTitleIdx, int iBtnIdx, int iErrIdx)
@@ -165,7 +165,7 @@ public partial class Form1 : Form
 
     private unsafe ENUM_FILE_TYPE CheckImportFileType(char* wfile_path)
     {
-        ENUM_FILE_TYPE result = Module1.ezq(Module1.mesh_1, wfile_path);
+        ENUM_FILE_TYPE result = Module1.MeshFileType(Module1.mesh_1, wfile_path);
         return result;
     }
 

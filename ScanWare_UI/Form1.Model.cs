@@ -55,12 +55,12 @@ namespace ScanWare_UI
             }
             if (Module1.mesh_1_select != null)
             {
-                Module1.fmq(Module1.mesh_1_select, 1u);
+                Module1.MeshDelete(Module1.mesh_1_select, 1u);
                 Module1.mesh_1_select = null;
             }
             if (Module1.mesh_sample != null)
             {
-                Module1.fmq(Module1.mesh_sample, 1u);
+                Module1.MeshDelete(Module1.mesh_sample, 1u);
                 Module1.mesh_sample = null;
             }
         }

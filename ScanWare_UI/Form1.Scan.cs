@@ -469,11 +469,11 @@ namespace ScanWare_UI
             // The live view starts empty, and so does the working model but for a merge scan's: it
             // keeps the first model until the second scan is done.
             GraphicInitialize();
-            Module1.ewn(Module1.mesh_sample);
+            Module1.MeshClear(Module1.mesh_sample);
             if (bIsMergeScan == false)
             {
                 clear_mesh_Merge();
-                Module1.ewn(Module1.mesh_1);
+                Module1.MeshClear(Module1.mesh_1);
             }
             GraphicModelSelectionClean();
             ScanCleanSceneView();

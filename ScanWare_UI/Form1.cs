@@ -433,7 +433,7 @@ namespace ScanWare_UI
                 // files, is skipped so it never indexes outside the table.
                 if (iLang < 9)
                 {
-                    Module1.fyi(pSLanguage, sFilePath[i], iLang);
+                    Module1.LangReadFile(pSLanguage, sFilePath[i], iLang);
                 }
 
             }
@@ -723,7 +723,7 @@ namespace ScanWare_UI
             // The pointer is cleared after release, so a second call does nothing.
             if( Module1.graphic_3d_video != null){
             Module1.etx(Module1.graphic_3d_video);
-            Module1.fzb(Module1.graphic_3d_video, 1u);
+            Module1.GraphicViewerDelete(Module1.graphic_3d_video, 1u);
             Module1.graphic_3d_video= null;
             }
         }
@@ -884,21 +884,21 @@ namespace ScanWare_UI
             // be cleaned.
             if (Module1.mesh_1 != null)
             {
-                Module1.ewn(Module1.mesh_1);
-                Module1.fmq(Module1.mesh_1, 1u);
+                Module1.MeshClear(Module1.mesh_1);
+                Module1.MeshDelete(Module1.mesh_1, 1u);
                 Module1.mesh_1 = null;
             }
             if (Module1.mesh_Merge != null)
             {
 
-                Module1.hvq(Module1.mesh_Merge);
-                Module1.fro(Module1.mesh_Merge, 1u);
+                Module1.MeshMergeDestroy(Module1.mesh_Merge);
+                Module1.MeshMergeDelete(Module1.mesh_Merge, 1u);
                 Module1.mesh_Merge = null;
 
             }
             if (Module1.mesh_sample != null)
             {
-                Module1.ewn(Module1.mesh_sample);
+                Module1.MeshClear(Module1.mesh_sample);
             }
             if (Module1.pcDisplayImg != null)
             {
@@ -913,7 +913,7 @@ namespace ScanWare_UI
             if (Module1.graphic_3d_sample != null)
             {
                 Module1.etx(Module1.graphic_3d_sample);
-                Module1.fzb(Module1.graphic_3d_sample, 1u);
+                Module1.GraphicViewerDelete(Module1.graphic_3d_sample, 1u);
                 Module1.graphic_3d_sample = null;
             }
 
@@ -945,22 +945,22 @@ namespace ScanWare_UI
         }
        
         /// <summary>
-        /// The same pointer that was passed in is returned after exa fills it from mesh_1. The
+        /// The same pointer that was passed in is returned after MeshGetRegion fills it from mesh_1. The
         /// caller owns the memory.
         /// </summary>
         private unsafe MeshCoordinate* GraphicGetMeshRegion(MeshCoordinate* a)
         {
-            Module1.exa(Module1.mesh_1, a);
+            Module1.MeshGetRegion(Module1.mesh_1, a);
             
             return a;
         }
         private unsafe void GraphicModelSelectionClean()
         {
-            Module1.ewn(Module1.mesh_1_select);
+            Module1.MeshClear(Module1.mesh_1_select);
         }
         private unsafe void GraphicSmooth(int iLevel)
         {
-            Module1.hvi(Module1.mesh_Merge, iLevel);
+            Module1.MeshMergeSmooth(Module1.mesh_Merge, iLevel);
         }
     }
 }

@@ -915,10 +915,10 @@ namespace ScanWare_UI
         private unsafe void Aling_ViewCreation()
         {
             Align_ViewResize(ClientSize.Width, ClientSize.Height);
-            Module1.evv(win_graphic_SelectViewer1, meshLeft->m_mesh_position);
+            Module1.GraphicViewerMergeViewWhole(win_graphic_SelectViewer1, meshLeft->m_mesh_position);
             Module1.ewf(win_graphic_SelectViewer1);
             Module1.evk(win_graphic_SelectViewer1, meshLeft, 1);
-            Module1.evv(win_graphic_SelectViewer2, meshRight->m_mesh_position);
+            Module1.GraphicViewerMergeViewWhole(win_graphic_SelectViewer2, meshRight->m_mesh_position);
             Module1.ewf(win_graphic_SelectViewer2);
             Module1.evk(win_graphic_SelectViewer2, meshRight, 2);
             Align_ViewMeshShow();
@@ -957,10 +957,10 @@ namespace ScanWare_UI
                 Module1.evi(win_graphic_SelectViewer2);
                 Module1.delete(win_graphic_SelectViewer1);
                 Module1.delete(win_graphic_SelectViewer2);
-                Module1.fmq(meshLeft, 1u);
-                Module1.fmq(meshLeft_Image1Select, 1u);
-                Module1.fmq(meshRight, 1u);
-                Module1.fmq(meshRight_Image2Select, 1u);
+                Module1.MeshDelete(meshLeft, 1u);
+                Module1.MeshDelete(meshLeft_Image1Select, 1u);
+                Module1.MeshDelete(meshRight, 1u);
+                Module1.MeshDelete(meshRight_Image2Select, 1u);
                 win_graphic_SelectViewer1 = win_graphic_SelectViewer2 = null;
             }
             Module1.delete(MergePointAddr1);
@@ -976,8 +976,8 @@ namespace ScanWare_UI
 
         private unsafe void Align_MeshSelectionClean()
         {
-            Module1.ewn(meshLeft_Image1Select);
-            Module1.ewn(meshRight_Image2Select);
+            Module1.MeshClear(meshLeft_Image1Select);
+            Module1.MeshClear(meshRight_Image2Select);
             Align_ViewMeshShow();
         }
 

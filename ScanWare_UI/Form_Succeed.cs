@@ -113,11 +113,11 @@ namespace ScanWare_UI
 			if (Module1.graphic_3d_video != null)
 			{
 				Module1.etx(Module1.graphic_3d_video);
-				// The pointer is kept so delete receives it after fzb has run.
+				// The pointer is kept so delete receives it after GraphicViewerDelete has run.
 				WinGraphicViewer* labelGraphic_3d_video = Module1.graphic_3d_video;
 				if (Module1.graphic_3d_video != null)
 				{
-					Module1.fzb(Module1.graphic_3d_video, 0u);
+					Module1.GraphicViewerDelete(Module1.graphic_3d_video, 0u);
 					Module1.delete((void*)labelGraphic_3d_video);
 				}  
 				// Cleared so a repeated call skips the release.

@@ -297,9 +297,9 @@ public unsafe class EditTests
             string file = File.ReadAllText(log).Trim();
             XYZMesh* mesh = Module1.New<XYZMesh>();
             fixed (char* path = file)
-                Assert.True(Module1.MeshLoadFile(mesh, path, Module1.ezq(mesh, path)));
+                Assert.True(Module1.MeshLoadFile(mesh, path, Module1.MeshFileType(mesh, path)));
             Assert.Equal(Module1.mesh_1->m_face_num, mesh->m_face_num);
-            Module1.fmq(mesh, 1u);
+            Module1.MeshDelete(mesh, 1u);
             Assert.False(UI.Field<bool>(form, "bModelSaved"));
             Close(form);
         }

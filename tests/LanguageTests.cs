@@ -119,7 +119,7 @@ public class LanguageTests : IDisposable
     public void MessageBoxesShowNumberedMessagesInTheirLanguage()
     {
         string[,] table = new string[9, 273];
-        Module1.fyi(table, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "de.xml"), 7);
+        Module1.LangReadFile(table, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "de.xml"), 7);
         Module1.ImportString2MessageBox(table, 7);
         using (Form owner = new Form())
         {
@@ -207,8 +207,8 @@ public class LanguageTests : IDisposable
         string[,] table = new string[9, 273];
         string bad = Path.Combine(dir, "de.xml");
         File.WriteAllText(bad, "<lang><s id=\"17\">OK</s>");
-        Module1.fyi(table, bad, 7);
-        Module1.fyi(table, Path.Combine(dir, "none.xml"), 8);
+        Module1.LangReadFile(table, bad, 7);
+        Module1.LangReadFile(table, Path.Combine(dir, "none.xml"), 8);
         Assert.Null(table[7, 17]);
         Assert.Null(table[8, 17]);
     }

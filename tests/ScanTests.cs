@@ -236,7 +236,7 @@ public unsafe class ScanTests
         Assert.Equal(new double[] { 5, 20, -3, 12 }, new double[] { centre.x, centre.y, centre.z, radius }, new Within(1e-3));
         Assert.True(average < 1e-4 && square < 1e-8);
         // The faces of a cube 20 mm a side lie millimetres from the ball that fits them best.
-        Module1.ewn(mesh);
+        Module1.MeshClear(mesh);
         for (int f = 0; f < 6; f++)
         {
             for (int i = 0; i < 100; i++)
@@ -253,7 +253,7 @@ public unsafe class ScanTests
         // Three points fit no ball.
         mesh->m_vertex_num = 3;
         Assert.False(Module1.MeshSphereFit(mesh, &centre, &radius, &average, &square));
-        Module1.fmq(mesh, 1u);
+        Module1.MeshDelete(mesh, 1u);
     }
 
     // Doubles equal to within a tolerance.

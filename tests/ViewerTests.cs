@@ -240,7 +240,7 @@ public unsafe class ViewerTests
         foreach (string kind in new[] { "stl", "binary stl", "ply", "binary ply", "obj" })
         {
             fixed (char* path = Box(kind))
-                Assert.True(Module1.MeshLoadFile(mesh, path, Module1.ezq(mesh, path)), kind);
+                Assert.True(Module1.MeshLoadFile(mesh, path, Module1.MeshFileType(mesh, path)), kind);
             Assert.Equal(8, mesh->m_vertex_num);
             Assert.Equal(12, mesh->m_face_num);
             Assert.Equal(30f, mesh->box_z_max);
@@ -248,7 +248,7 @@ public unsafe class ViewerTests
             Assert.Equal(!kind.EndsWith("stl"), (bool)mesh->m_bColor);
             Assert.Equal(kind.EndsWith("stl") ? 255 : 0, mesh->m_color[1]);
         }
-        Module1.fmq(mesh, 1u);
+        Module1.MeshDelete(mesh, 1u);
     }
 
     [Fact]
@@ -256,15 +256,15 @@ public unsafe class ViewerTests
     {
         XYZMesh* mesh = Module1.New<XYZMesh>();
         fixed (char* path = Box("stl"))
-            Module1.MeshLoadFile(mesh, path, Module1.ezq(mesh, path));
+            Module1.MeshLoadFile(mesh, path, Module1.MeshFileType(mesh, path));
         foreach (string text in new[] { "", "notes of a day, in plain text\n", "solid empty\nendsolid empty\n", "v 0 0 0\nv 1 0 0\nf 1 2 3\n", "ply\nformat binary_little_endian 1.0\nelement vertex 3\nproperty float x\nend_header\n" })
         {
             fixed (char* path = Box(text))
-                Assert.False(Module1.MeshLoadFile(mesh, path, Module1.ezq(mesh, path)), text);
+                Assert.False(Module1.MeshLoadFile(mesh, path, Module1.MeshFileType(mesh, path)), text);
             Assert.Equal(12, mesh->m_face_num);
         }
         fixed (char* path = Path.Combine(Path.GetTempPath(), "viewer-test-missing.stl"))
-            Assert.Equal(ENUM_FILE_TYPE.ENUM_FILE_TYPE_NONE, Module1.ezq(mesh, path));
-        Module1.fmq(mesh, 1u);
+            Assert.Equal(ENUM_FILE_TYPE.ENUM_FILE_TYPE_NONE, Module1.MeshFileType(mesh, path));
+        Module1.MeshDelete(mesh, 1u);
     }
 }
