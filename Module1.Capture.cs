@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 
-// OpenCV's C capture API as ScanCamera (Module1.5.cs) calls it.
+// OpenCV's C capture API as ScanCamera (Module1.Main.cs) calls it.
 internal unsafe partial class Module1
 {
     [DllImport("opencv_highgui")] internal static extern CvCapture* cvCreateFileCapture(sbyte* filename);

@@ -6,8 +6,8 @@ using System.Collections.Generic;
 internal unsafe partial class Module1
 {
     /// <summary>
-    /// The model the edits start from. Until the merge holds one (after MeshMergeClear, or a scan that filled
-    /// m_mesh), it is the model in m_mesh: full resolution, unsmoothed.
+    /// The model the edits start from. Until the merge holds one (after MeshMergeClear, or a scan that
+    /// filled m_mesh), it is the model in m_mesh: full resolution, unsmoothed.
     /// </summary>
     private static XYZMesh* MeshMergeOrg(MeshMerge* merge)
     {

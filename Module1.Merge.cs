@@ -216,17 +216,17 @@ internal unsafe partial class Module1
         MeshUpdateBound(mesh);
     }
 
-    // What MeshMergeApply does with the model it holds: keep it and add the merged points (true), or make the
-    // model of the merged points alone (false).
+    // What MeshMergeApply does with the model it holds: keep it and add the merged points (true), or
+    // make the model of the merged points alone (false).
     internal static void MeshMergeSetKeep(MeshMerge* merge, bool bKeep)
     {
         merge->m_bMergeKeep = bKeep;
     }
 
     /// <summary>
-    /// The merge saved in Form_Align (m_merge) goes into the model, as MeshMergeSetKeep set, and is emptied; the
-    /// edits start from the new model (MeshMergeNew). iType 0, the only kind, takes the points as
-    /// they are. True when the model holds points.
+    /// The merge saved in Form_Align (m_merge) goes into the model, as MeshMergeSetKeep set, and is
+    /// emptied; the edits start from the new model (MeshMergeNew). iType 0, the only kind, takes the
+    /// points as they are. True when the model holds points.
     /// </summary>
     internal static bool MeshMergeApply(MeshMerge* merge, int iType)
     {

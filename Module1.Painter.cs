@@ -439,8 +439,8 @@ internal unsafe partial class Module1
         float depth = 1;
         wglMakeCurrent(painter->m_hDC, painter->m_hRC);
         glReadPixels(painter->m_left + x, editor->m_height - 1 - y, 1, 1, GL_DEPTH_COMPONENT, GL_FLOAT, &depth);
-        // Undo GLPainterMergeBeginFrame's view: the orthographic frame, the translation, the rotation (its transpose),
-        // and the centring.
+        // Undo GLPainterMergeBeginFrame's view: the orthographic frame, the translation, the rotation
+        // (its transpose), and the centring.
         float ex = (x - editor->m_width / 2f) * painter->m_pixel_size - painter->m_move_x;
         float ey = (editor->m_height / 2f - y) * painter->m_pixel_size - painter->m_move_y;
         float ez = -(2 * depth - 1) * 2 * GLViewRadius(box);

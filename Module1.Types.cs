@@ -50,7 +50,7 @@ internal struct CvSize
     public int height;
 }
 
-// The capture record that Module1.5.cs fills through raw offsets (last field at byte 116).
+// The capture record that Module1.Main.cs fills through raw offsets (last field at byte 116).
 [StructLayout(LayoutKind.Sequential, Size = 120)]
 internal struct ScanCamera { }
 
@@ -87,8 +87,8 @@ internal struct EleRange
 }
 
 // A triangle mesh in unmanaged memory. The arrays grow together (MeshAddVertex, MeshAddTriangle);
-// MeshClear frees them. vertex_position_*, m_mesh_position and m_MeshPosition hold the lowest and highest
-// corner, box_*_max the size on each axis (MeshUpdateBound); lengths are in mm.
+// MeshClear frees them. vertex_position_*, m_mesh_position and m_MeshPosition hold the lowest and
+// highest corner, box_*_max the size on each axis (MeshUpdateBound); lengths are in mm.
 internal unsafe struct XYZMesh
 {
     public float vertex_position_x_0, vertex_position_y_0, vertex_position_z_0;
@@ -106,7 +106,7 @@ internal unsafe struct XYZMesh
     public int m_vertex_num, m_vertex_max;
     public int m_face_num, m_face_max;
     public Boolean m_bColor;        // the vertices carry colours of their own
-    public g.gr m_file_path;        // the file the mesh was named after (MeshFileType)
+    public WidePath m_file_path;    // the file the mesh was named after (MeshFileType)
 }
 
 // The working model that a scan or an import fills and the edits act on; Form1's
@@ -125,7 +125,7 @@ internal unsafe struct MeshMerge
     public int* m_erase_end;        // where each stroke's points end in m_erase
     public int m_erase_num, m_erase_max;
     public XYZMesh m_merge;         // a merge of two scans, for MeshMergeApply to make the model of
-    public bool m_bMergeKeep;       // MeshMergeApply adds m_merge to the model rather than replacing it (MeshMergeSetKeep)
+    public bool m_bMergeKeep;       // MeshMergeApply keeps the model and adds m_merge to it (MeshMergeSetKeep)
 }
 
 // The painter of a viewer: the GL context it draws in, the view (zoom, rotation, translation,
@@ -164,7 +164,7 @@ internal unsafe struct WinGraphicViewer
     public GLPainterMerge m_painter;
 }
 
-// Form1.2.cs reads m_Left_Push_Flag as the byte at offset 304, so the layout is fixed: the editor
+// Form1.Graphic.cs reads m_Left_Push_Flag as the byte at offset 304, so the layout is fixed: the editor
 // has the room before it, the painter comes after it.
 [StructLayout(LayoutKind.Explicit)]
 internal unsafe struct WinGraphicViewerMerge
@@ -335,15 +335,13 @@ internal unsafe partial class Module1
     internal static int now_scrolling_index;
     internal static bool bScanDebug;
     internal static int iScanThreshold;
-    // The display list of the model in each viewer's context (GLPainterMergeBuildList builds it, esk deletes it).
+    // The display list of the model in each viewer's context (GLPainterMergeBuildList builds it, esk
+    // deletes it).
     internal static uint ModelMerge_list_name_1 = 1;
 }
 
-namespace g
+// A path of at most 260 wide characters, the terminator included.
+internal unsafe struct WidePath
 {
-    // A path of at most 260 wide characters, the terminator included.
-    internal unsafe struct gr
-    {
-        public fixed char text[260];
-    }
+    public fixed char text[260];
 }

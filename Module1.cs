@@ -950,7 +950,7 @@ internal unsafe partial class Module1
     /// Copies a wide string into _Dest with a limit of 260 characters, which includes the
     /// terminator. _Dest must have room for that many characters.
     /// </summary>
-    internal static int ewj(g.gr* _Dest, char* _Source)
+    internal static int ewj(WidePath* _Dest, char* _Source)
         {
             return wcscpy_s((char*)_Dest, 260, _Source);
             
