@@ -22,17 +22,10 @@ internal partial class Module1
 	[STAThread]
 	internal static int Main(string[] args)
 	{
-		ScanWare_UI.Form1 form1_Renamed = default(ScanWare_UI.Form1);
-		DeviceManagement.ClassDeviceManagement cDeviceManagement_Renamed = null;
-		int retval = 0;
-		cDeviceManagement_Renamed = null;
-		form1_Renamed = null;
-		int iProgramInstances = 0;
-
-		cDeviceManagement_Renamed = new DeviceManagement.ClassDeviceManagement();
+		DeviceManagement.ClassDeviceManagement cDeviceManagement = new DeviceManagement.ClassDeviceManagement();
 		// A count below 2 means this process is the only copy running; a second copy skips the
 		// windows and returns 0.
-		iProgramInstances = cDeviceManagement_Renamed.AppRunning("WelleLio");
+		int iProgramInstances = cDeviceManagement.AppRunning("WelleLio");
 		if (iProgramInstances < 2)
 		{
 			Application.EnableVisualStyles();
@@ -47,26 +40,25 @@ internal partial class Module1
 			Application.Run(new ScanWare_UI.Form_Logo());
 			// The device choice: the all-in-one scanner (OK) or a handheld one (Abort); closing the
 			// chooser ends the program.
-			form1_Renamed = new ScanWare_UI.Form1();
+			ScanWare_UI.Form1 form1 = new ScanWare_UI.Form1();
 			ScanWare_UI.Form_Selector selector = new ScanWare_UI.Form_Selector();
-			form1_Renamed.Lang_UpdateSelector(selector);
+			form1.Lang_UpdateSelector(selector);
 			DialogResult choice = selector.ShowDialog();
-			form1_Renamed.bGoAiO = choice == DialogResult.OK;
-			form1_Renamed.bGoHH = choice == DialogResult.Abort;
+			form1.bGoAiO = choice == DialogResult.OK;
+			form1.bGoHH = choice == DialogResult.Abort;
 
 			// Only the first argument is used; any others are ignored.
 			if (args.Length != 0)
 			{
-				form1_Renamed.strArgument = args[0];
-				Console.WriteLine("File Argument: {0}", form1_Renamed.strArgument);
+				form1.strArgument = args[0];
+				Console.WriteLine("File Argument: {0}", form1.strArgument);
 			}
 			if (choice != DialogResult.Cancel)
 			{
-				Application.Run(form1_Renamed);
+				Application.Run(form1);
 			}
 		}
-		retval = 0;
-		return retval;
+		return 0;
 	}
 
 	internal static unsafe ScanCamera* CreateScanCamera(ScanCamera* camera, sbyte* loadFile)

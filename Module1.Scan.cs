@@ -269,19 +269,13 @@ internal unsafe partial class Module1
     /// </summary>
     internal unsafe static void convert_Bitmap_to_Raw(System.Drawing.Bitmap bit, byte* pcRaw, int iDimension)
     {
-        System.Drawing.Rectangle rectangle;
-        byte* pointer;
-        System.Drawing.Imaging.BitmapData bitmapDatum = null;
-        System.IntPtr scan0 = new System.IntPtr();
         int width = bit.Width;
         int height = bit.Height;
-        System.Drawing.Rectangle rectangle1 = new System.Drawing.Rectangle(0, 0, width, height);
-        rectangle = rectangle1;
+        System.Drawing.Rectangle rectangle = new System.Drawing.Rectangle(0, 0, width, height);
         // The source is always read at 4 bytes per pixel with no row padding, so the locked pixel
         // format must be 32 bits per pixel.
-        bitmapDatum = bit.LockBits(rectangle, System.Drawing.Imaging.ImageLockMode.ReadOnly, bit.PixelFormat);
-        scan0 = bitmapDatum.Scan0;
-        pointer = (byte*)(void*)scan0;
+        System.Drawing.Imaging.BitmapData bitmapDatum = bit.LockBits(rectangle, System.Drawing.Imaging.ImageLockMode.ReadOnly, bit.PixelFormat);
+        byte* pointer = (byte*)bitmapDatum.Scan0;
         for (int i = 0; i < height; i = i + 1) {
             for (int j = 0; j < width; j = j + 1) {
                 // With 3 channels the first three bytes of each pixel are kept in memory order.
