@@ -1,5 +1,4 @@
 using System.Drawing;
-using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
 namespace ScanWare_UI
@@ -54,7 +53,7 @@ namespace ScanWare_UI
 		/// Shows or hides the colour-type choices and moves the scan picture to make room for the
 		/// panel, or back when the panel goes.
 		/// </summary>
-		private void VisibleTypeModeUI([MarshalAs(UnmanagedType.U1)] bool bEnable)
+		private void VisibleTypeModeUI(bool bEnable)
 		{
 			// Captured before anything is moved, so both maximized and normal states read the same
 			// starting location.
@@ -119,7 +118,7 @@ namespace ScanWare_UI
 		/// <summary>
 		/// Clears the form's own drawing surface before toggling the scan progress views.
 		/// </summary>
-		private void VisibleScanModeUI([MarshalAs(UnmanagedType.U1)] bool bEnable)
+		private void VisibleScanModeUI(bool bEnable)
 		{
 			Graphics graphics = null;
 			graphics = CreateGraphics();
@@ -141,7 +140,7 @@ namespace ScanWare_UI
 		/// Chooses the smooth and erase button icons. Only the bDAS branch sets the EraseDo and
 		/// EraseDone icons.
 		/// </summary>
-		private void LoadEditModeGUI([MarshalAs(UnmanagedType.U1)] bool bDAS)
+		private void LoadEditModeGUI(bool bDAS)
 		{
 			if (bDAS)
 			{
@@ -157,7 +156,7 @@ namespace ScanWare_UI
 			}
 		}
 
-		private void Visible_MODEL_EditUI([MarshalAs(UnmanagedType.U1)] bool bEnable)
+		private void Visible_MODEL_EditUI(bool bEnable)
 		{
 			button_View.Visible = bEnable;
 			label_View.Visible = false;
@@ -226,7 +225,7 @@ namespace ScanWare_UI
 			}
 		}
 
-		private void VisibleInfoMode_UI([MarshalAs(UnmanagedType.U1)] bool bEnable, int X, int Y)
+		private void VisibleInfoMode_UI(bool bEnable, int X, int Y)
 		{
 			panel_InfoGroup.Visible = bEnable;
 		}
@@ -339,7 +338,7 @@ namespace ScanWare_UI
 		/// <summary>
 		/// Also toggles the main menu panel, unlike VisibleFinalButton.
 		/// </summary>
-		private void VisibleMainMenuButton([MarshalAs(UnmanagedType.U1)] bool bVisible)
+		private void VisibleMainMenuButton(bool bVisible)
 		{
 			button_Import.Visible = bVisible;
 			button_Scan.Visible = bVisible;
@@ -358,7 +357,7 @@ namespace ScanWare_UI
 		/// The next-step button is always shown opposite to the edit buttons, and the skip label is
 		/// always hidden.
 		/// </summary>
-		private void VisibleEditButton_CSA([MarshalAs(UnmanagedType.U1)] bool bVisible)
+		private void VisibleEditButton_CSA(bool bVisible)
 		{
 			button_View.Visible = bVisible;
 			button_Info.Visible = bVisible;
@@ -371,7 +370,7 @@ namespace ScanWare_UI
 		/// <summary>
 		/// The next-step button stays enabled whatever bEnable is.
 		/// </summary>
-		private void EnableEditButton_CSA([MarshalAs(UnmanagedType.U1)] bool bEnable)
+		private void EnableEditButton_CSA(bool bEnable)
 		{
 			button_View.Enabled = bEnable;
 			button_Info.Enabled = bEnable;
@@ -385,7 +384,7 @@ namespace ScanWare_UI
 		/// Throughout this file enabled icons are at indices 0, 4, 8 up to 24. The greyed icon for
 		/// the same button is 3 higher.
 		/// </summary>
-		private void EnableFinalButton([MarshalAs(UnmanagedType.U1)] bool bEnable)
+		private void EnableFinalButton(bool bEnable)
 		{
 			button_Scan.Enabled = bEnable;
 			button_Import.Enabled = bEnable;
@@ -438,7 +437,7 @@ namespace ScanWare_UI
 			button_About.BackgroundImage = imageList_Type.Images[24];
 		}
 
-		private void VisibleFinalButton([MarshalAs(UnmanagedType.U1)] bool bEnable)
+		private void VisibleFinalButton(bool bEnable)
 		{
 			button_Scan.Visible = bEnable;
 			button_Import.Visible = bEnable;
@@ -453,7 +452,7 @@ namespace ScanWare_UI
 		/// Only Scan, Rescan and About change here. The other toolbar buttons keep their current
 		/// state.
 		/// </summary>
-		private void EnableSmoothMenuButton([MarshalAs(UnmanagedType.U1)] bool bEnable)
+		private void EnableSmoothMenuButton(bool bEnable)
 		{
 			if (bEnable)
 			{
@@ -501,7 +500,7 @@ namespace ScanWare_UI
 		/// Print follow bEnable only once bScanScaned is set, and stay disabled and greyed
 		/// otherwise.
 		/// </summary>
-		private void EnableMainMenuButtonStatus([MarshalAs(UnmanagedType.U1)] bool bEnable)
+		private void EnableMainMenuButtonStatus(bool bEnable)
 		{
 			if (bEnable)
 			{
@@ -547,7 +546,7 @@ namespace ScanWare_UI
 		/// <summary>
 		/// Scan, About and Save follow bEnable. Rescan follows it only after a scan.
 		/// </summary>
-		private void Enable_MainButton_AfterScan([MarshalAs(UnmanagedType.U1)] bool bEnable)
+		private void Enable_MainButton_AfterScan(bool bEnable)
 		{
 			if (bEnable)
 			{
@@ -583,7 +582,7 @@ namespace ScanWare_UI
 		/// and height 50, undo lands at 150 and redo at 200. The same offsets are applied to their
 		/// labels.
 		/// </summary>
-		private void VisibleEraseModeUI([MarshalAs(UnmanagedType.U1)] bool bEnable)
+		private void VisibleEraseModeUI(bool bEnable)
 		{
 			button_View.Visible = bEnable;
 			label_View.Visible = false;
@@ -618,7 +617,7 @@ namespace ScanWare_UI
 		/// <summary>
 		/// The object-colour button is always hidden here, regardless of bEnable.
 		/// </summary>
-		private void VisEnable_Rescan_UI([MarshalAs(UnmanagedType.U1)] bool bEnable)
+		private void VisEnable_Rescan_UI(bool bEnable)
 		{
 			button_View.Visible = bEnable;
 			button_Info.Visible = bEnable;
@@ -631,7 +630,7 @@ namespace ScanWare_UI
 			button_Delete.Enabled = bEnable;
 		}
 
-		private void Visible_3DModel_UI([MarshalAs(UnmanagedType.U1)] bool bEnable)
+		private void Visible_3DModel_UI(bool bEnable)
 		{
 			button_Smooth.Visible = bEnable;
 			button_Erase.Visible = bEnable;
@@ -648,7 +647,7 @@ namespace ScanWare_UI
 		/// <summary>
 		/// Labels are always disabled, so only the buttons respond to bEnable.
 		/// </summary>
-		private void Enable_3DModel_UI([MarshalAs(UnmanagedType.U1)] bool bEnable)
+		private void Enable_3DModel_UI(bool bEnable)
 		{
 			button_Smooth.Enabled = bEnable;
 			button_Erase.Enabled = bEnable;
@@ -665,7 +664,7 @@ namespace ScanWare_UI
 		/// <summary>
 		/// The smoothing slider stays hidden even when the mode is shown.
 		/// </summary>
-		private void VisibleSmoothModeUI([MarshalAs(UnmanagedType.U1)] bool bEnable)
+		private void VisibleSmoothModeUI(bool bEnable)
 		{
 			button_View.Visible = bEnable;
 			label_View.Visible = false;
@@ -681,7 +680,7 @@ namespace ScanWare_UI
 		/// <summary>
 		/// Visibility of the smoothing label and help picture is set here too, not only enablement.
 		/// </summary>
-		private void EnabledSmoothModeUI([MarshalAs(UnmanagedType.U1)] bool bEnable)
+		private void EnabledSmoothModeUI(bool bEnable)
 		{
 			button_View.Enabled = bEnable;
 			label_View.Enabled = false;
@@ -696,7 +695,7 @@ namespace ScanWare_UI
 		/// <summary>
 		/// EraseDo is always disabled and the next-step button is always enabled.
 		/// </summary>
-		private void EnableEraseModeUI([MarshalAs(UnmanagedType.U1)] bool bEnable)
+		private void EnableEraseModeUI(bool bEnable)
 		{
 			button_View.Enabled = bEnable;
 			label_View.Enabled = bEnable;
@@ -713,7 +712,7 @@ namespace ScanWare_UI
 		/// Keeps the erase-open flag and the cursor in step: MyCur while erasing, the default
 		/// cursor otherwise.
 		/// </summary>
-		private void VisableEraseModeUI([MarshalAs(UnmanagedType.U1)] bool bVisible)
+		private void VisableEraseModeUI(bool bVisible)
 		{
 			bEditEraseOpen = bVisible;
 			if (bVisible)
@@ -769,7 +768,7 @@ namespace ScanWare_UI
 			}
 		}
 
-		private void Form_MainMenu_HideorShow([MarshalAs(UnmanagedType.U1)] bool bshow)
+		private void Form_MainMenu_HideorShow(bool bshow)
 		{
 			button_Scan.Visible = bshow;
 			button_Import.Visible = bshow;
@@ -790,7 +789,7 @@ namespace ScanWare_UI
 			}
 		}
 
-		private void EnableColorTypeView([MarshalAs(UnmanagedType.U1)] bool bEnable, int iX, int iY)
+		private void EnableColorTypeView(bool bEnable, int iX, int iY)
 		{
 			if (bEnable)
 			{
@@ -842,7 +841,7 @@ namespace ScanWare_UI
 			}
 		}
 
-		private void VisibleRescanSelectUI([MarshalAs(UnmanagedType.U1)] bool bVisible)
+		private void VisibleRescanSelectUI(bool bVisible)
 		{
 			panel_RescanSelect2.Visible = bVisible;
 			label_SelcetRescan2.Visible = bVisible;

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Runtime.ExceptionServices;
-using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
 namespace ScanWare_UI
@@ -263,7 +262,6 @@ namespace ScanWare_UI
         /// <summary>
         /// The bool is marshalled as a single byte when called across the native boundary.
         /// </summary>
-        [return: MarshalAs(UnmanagedType.U1)]
         public bool Align_CheckRange(int iX, int iY)
         {
             bool bCheckRangeFlag;//Boolean Value Return as a result
@@ -887,7 +885,7 @@ namespace ScanWare_UI
         /// <see cref="Dispose(bool)"/>
         /// </summary>
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        protected override void Dispose(bool disposing)
         {
             // The return inside try still runs the finally, so base.Dispose(true) runs even if
             // releasing the merge resources throws. base.Dispose(false) is reached only when

@@ -4,7 +4,6 @@ namespace ScanWare_UI
     using System.ComponentModel;
     using System.Drawing;
     using System.Runtime.ExceptionServices;
-    using System.Runtime.InteropServices;
     using System.Windows.Forms;
 
     public partial class Form_Save : Form
@@ -123,7 +122,7 @@ namespace ScanWare_UI
         }
 
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        protected override void Dispose(bool disposing)
         {
             if (disposing)
             {

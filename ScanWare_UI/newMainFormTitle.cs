@@ -4,7 +4,6 @@ namespace ScanWare_UI
     using System.ComponentModel;
     using System.Drawing;
     using System.Runtime.ExceptionServices;
-    using System.Runtime.InteropServices;
     using System.Windows.Forms;
 
     public class newMainFormTitle : UserControl
@@ -33,7 +32,7 @@ namespace ScanWare_UI
         }
 
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        protected override void Dispose(bool disposing)
         {
             if (disposing)
             {
@@ -86,7 +85,6 @@ namespace ScanWare_UI
             this.PerformLayout();
         }
 
-        [return: MarshalAs(UnmanagedType.U1)]
         public bool MainForm_CheckRange(int iX, int iY)
         {
             bool flag;
