@@ -10,11 +10,10 @@ namespace ScanWare_UI
 			// Centres the point-cloud picture horizontally over the scan progress bar. For
 			// example, a bar at X=100 that is 400 wide and a picture 200 wide give 100 + (200 -
 			// 100) = 200.
-			int num = progressBar_Scan.Location.X + (int)unchecked((float)progressBar_Scan.Size.Width / 2.0 - (float)pictureBox_PointCloud.Size.Width / 2.0);
+			int iX = progressBar_Scan.Location.X + (int)(progressBar_Scan.Size.Width / 2.0 - pictureBox_PointCloud.Size.Width / 2.0);
 			// Puts the picture's bottom edge 10 pixels above the progress bar.
-			int num2 = progressBar_Scan.Location.Y - 10 - pictureBox_PointCloud.Size.Height;
-			Point location = new Point(num, num2);
-			pictureBox_PointCloud.Location = location;
+			int iY = progressBar_Scan.Location.Y - 10 - pictureBox_PointCloud.Size.Height;
+			pictureBox_PointCloud.Location = new Point(iX, iY);
 		}
 
 		/// <summary>
@@ -23,29 +22,19 @@ namespace ScanWare_UI
 		/// </summary>
 		private void VisibleCancelVideoUI()
 		{
-			if (base.WindowState == FormWindowState.Maximized)
+			if (WindowState == FormWindowState.Maximized)
 			{
 				Rectangle workingArea = Screen.PrimaryScreen.WorkingArea;
-				int width = workingArea.Width;
-				int height = workingArea.Height;
-				int num = 944;
-				int num2 = 562;
-				Point location = pictureBox_Scan.Location;
-				int x = location.X;
-				Point location2 = pictureBox_Scan.Location;
-				int y = location2.Y;
 				// Scales X by working-area width over 944, then adds 40. A 1888-wide working area
 				// gives 427*2 + 40 = 894.
-				int num3 = (int)((double)427 * (double)width / (double)num) + 40;
+				int iX = (int)(427.0 * workingArea.Width / 944) + 40;
 				// Scales Y by working-area height over 562, without the extra offset used for X.
-				int num4 = (int)((double)127 * (double)height / (double)num2);
-				Point location3 = new Point(num3, num4);
-				pictureBox_Scan.Location = location3;
+				int iY = (int)(127.0 * workingArea.Height / 562);
+				pictureBox_Scan.Location = new Point(iX, iY);
 			}
 			else
 			{
-				Point location4 = new Point(427, 127);
-				pictureBox_Scan.Location = location4;
+				pictureBox_Scan.Location = new Point(427, 127);
 			}
 		}
 
@@ -59,13 +48,6 @@ namespace ScanWare_UI
 			// starting location.
 			int x = pictureBox_Scan.Location.X;
 			int y = pictureBox_Scan.Location.Y;
-			Rectangle workingArea = Screen.PrimaryScreen.WorkingArea;
-			int width = workingArea.Width;
-			int height = workingArea.Height;
-			int num = 944;
-			int num2 = 562;
-			int x2 = pictureBox_Scan.Location.X;
-			int y2 = pictureBox_Scan.Location.Y;
 			panel_NewColorType.Visible = bEnable;
 			button_Auto.Visible = bEnable;
 			button_Light.Visible = bEnable;
@@ -74,44 +56,28 @@ namespace ScanWare_UI
 			label_Title_Color.Visible = bEnable;
 			if (bEnable)
 			{
-				int width2 = base.Size.Width;
-				int height2 = base.Size.Height;
-				int width3 = panel_NewColorType.Size.Width;
-				int height3 = panel_NewColorType.Size.Height;
+				int width = panel_NewColorType.Size.Width;
 				// Right edge of the colour panel sits 5 pixels left of the form's horizontal
 				// centre.
-				int num3 = width2 / 2 - width3 - 5;
-				int num4 = (base.WindowState != FormWindowState.Maximized) ? y : y2;
-				Point location = new Point(num3, num4);
-				panel_NewColorType.Location = location;
+				int iX = Size.Width / 2 - width - 5;
+				panel_NewColorType.Location = new Point(iX, y);
 				// The scan picture goes 40 pixels to the right of the panel, on the same row.
-				Point location2 = new Point(num3 + width3 + 40, num4);
-				pictureBox_Scan.Location = location2;
+				pictureBox_Scan.Location = new Point(iX + width + 40, y);
 			}
-			else if (base.WindowState != FormWindowState.Maximized)
+			else if (WindowState != FormWindowState.Maximized)
 			{
-				int width4 = base.Size.Width;
-				int height4 = base.Size.Height;
-				int width5 = panel_newMainFormTitle.Size.Width;
-				int height5 = panel_newMainFormTitle.Size.Height;
-				int width6 = pictureBox_Scan.Size.Width;
-				int height6 = pictureBox_Scan.Size.Height;
 				// Centres the picture horizontally in the form.
-				int num5 = (width4 - pictureBox_Scan.Size.Width) / 2;
+				int iX = (Size.Width - pictureBox_Scan.Size.Width) / 2;
 				// Centres vertically and adds the title panel height, which pushes the picture
 				// half that height down.
-				int num6 = (height4 + height5 - height6) / 2;
-				Point location3 = new Point(num5, num6);
-				pictureBox_Scan.Location = location3;
+				int iY = (Size.Height + panel_newMainFormTitle.Size.Height - pictureBox_Scan.Size.Height) / 2;
+				pictureBox_Scan.Location = new Point(iX, iY);
 			}
 			else
 			{
 				// Integer division makes 940 / 23 equal 40. This shifts back the 40-pixel offset
 				// added when maximized.
-				int x3 = x2 - 940 / 23;
-				int y3 = y2;
-				Point location4 = new Point(x3, y3);
-				pictureBox_Scan.Location = location4;
+				pictureBox_Scan.Location = new Point(x - 940 / 23, y);
 			}
 		}
 
@@ -120,10 +86,8 @@ namespace ScanWare_UI
 		/// </summary>
 		private void VisibleScanModeUI(bool bEnable)
 		{
-			Graphics graphics = null;
-			graphics = CreateGraphics();
-			Color backColor = BackColor;
-			graphics.Clear(backColor);
+			Graphics graphics = CreateGraphics();
+			graphics.Clear(BackColor);
 			graphics.Dispose();
 			pictureBox_PointCloud.Visible = bEnable;
 			progressBar_Scan.Visible = bEnable;
@@ -184,7 +148,7 @@ namespace ScanWare_UI
 			button_ViewRight.Visible = false;
 			button_ViewRestore.Visible = false;
 			label_ViewRestore.Visible = false;
-			if (iFormMode == 4)
+			if (iFormMode == eFormMode.NODE_GRAPHIC_SHOW)
 			{
 				GraphicOpenBoundingBox(false);
 			}
@@ -219,7 +183,7 @@ namespace ScanWare_UI
 			button_ResoL.Visible = false;
 			label_ResoL.Visible = false;
 			panel_Info2.Visible = false;
-			if (iFormMode == 4)
+			if (iFormMode == eFormMode.NODE_GRAPHIC_SHOW)
 			{
 				GraphicOpenBoundingBox(false);
 			}
@@ -603,14 +567,10 @@ namespace ScanWare_UI
 				int height = button_View.Size.Height;
 				int x2 = label_View.Location.X;
 				int y2 = label_View.Location.Y;
-				Point location = new Point(x, y + height);
-				button_EraseUndo.Location = location;
-				Point location2 = new Point(x2, y2 + height);
-				label_EraseUndo.Location = location2;
-				Point location3 = new Point(x, y + height * 2);
-				button_EraseRedo.Location = location3;
-				Point location4 = new Point(x2, y2 + height * 2);
-				label_EraseRedo.Location = location4;
+				button_EraseUndo.Location = new Point(x, y + height);
+				label_EraseUndo.Location = new Point(x2, y2 + height);
+				button_EraseRedo.Location = new Point(x, y + height * 2);
+				label_EraseRedo.Location = new Point(x2, y2 + height * 2);
 			}
 		}
 
@@ -733,38 +693,22 @@ namespace ScanWare_UI
 		{
 			switch (iType)
 			{
-			case 0:
-			{
-				Color backColor54 = Color.Green;
-				((ButtonBase)button_Auto).BackColor = backColor54;
-				Color foreColor5 = Color.Black;
-				button_Auto.ForeColor = foreColor5;
+			case (int)Module1.SCAN_COLOR_TYPE_DEF.FORM_SCAN_AUTO_COLOR:
+				button_Auto.BackColor = Color.Green;
+				button_Auto.ForeColor = Color.Black;
 				break;
-			}
-			case 1:
-			{
-				Color backColor52 = Color.Green;
-				((ButtonBase)button_Light).BackColor = backColor52;
-				Color foreColor3 = Color.Black;
-				button_Light.ForeColor = foreColor3;
+			case (int)Module1.SCAN_COLOR_TYPE_DEF.FORM_SCAN_BRIGHT_COLOR:
+				button_Light.BackColor = Color.Green;
+				button_Light.ForeColor = Color.Black;
 				break;
-			}
-			case 3:
-			{
-				Color backColor49 = Color.Green;
-				((ButtonBase)button_Normal).BackColor = backColor49;
-				Color foreColor2 = Color.Black;
-				button_Normal.ForeColor = foreColor2;
+			case (int)Module1.SCAN_COLOR_TYPE_DEF.FORM_SCAN_NORMAL_COLOR:
+				button_Normal.BackColor = Color.Green;
+				button_Normal.ForeColor = Color.Black;
 				break;
-			}
-			case 5:
-			{
-				Color backColor47 = Color.Green;
-				((ButtonBase)button_Dark).BackColor = backColor47;
-				Color foreColor = Color.Black;
-				button_Dark.ForeColor = foreColor;
+			case (int)Module1.SCAN_COLOR_TYPE_DEF.FORM_SCAN_DARK_COLOR:
+				button_Dark.BackColor = Color.Green;
+				button_Dark.ForeColor = Color.Black;
 				break;
-			}
 			}
 		}
 
@@ -779,14 +723,7 @@ namespace ScanWare_UI
 			button_About.Visible = bshow;
 			pictureBox_leftbar.Visible = bshow;
 			panel6.Visible = bshow;
-			if (bshow)
-			{
-				panel_mainMenuPanel.Visible = bshow;
-			}
-			else
-			{
-				panel_mainMenuPanel.Visible = bshow;
-			}
+			panel_mainMenuPanel.Visible = bshow;
 		}
 
 		private void EnableColorTypeView(bool bEnable, int iX, int iY)
@@ -794,8 +731,7 @@ namespace ScanWare_UI
 			if (bEnable)
 			{
 				// The colour panel is placed 75 pixels right of the given point.
-				Point location = new Point(iX + 75, iY);
-				panel_ColorType.Location = location;
+				panel_ColorType.Location = new Point(iX + 75, iY);
 				panel_ColorType.Visible = true;
 			}
 			else
@@ -811,9 +747,8 @@ namespace ScanWare_UI
 		{
 			panel_Loading.Visible = false;
 			// Restores full opacity and the system control colour, then repaints at once.
-			base.Opacity = 1.0;
-			Color control = SystemColors.Control;
-			((Form)this).BackColor = control;
+			Opacity = 1.0;
+			BackColor = SystemColors.Control;
 			bAlgProcessing = false;
 			Refresh();
 		}
@@ -829,7 +764,7 @@ namespace ScanWare_UI
 		/// </summary>
 		private void LoadingThreadStart()
 		{
-			while (iFormMode != 5)
+			while (iFormMode != eFormMode.MODE_EXITING)
 			{
 				if (bAlgProcessing)
 				{
@@ -855,8 +790,7 @@ namespace ScanWare_UI
 		/// </summary>
 		private void ReloadJPfont()
 		{
-			Font font = new Font("MS PGothic", 10f, FontStyle.Regular, GraphicsUnit.Point, 0);
-			label_Connect.Font = font;
+			label_Connect.Font = new Font("MS PGothic", 10f, FontStyle.Regular, GraphicsUnit.Point, 0);
 		}
 	}
 }
