@@ -523,7 +523,7 @@ namespace ScanWare_UI
             // cannot start another smooth before this one finishes.
             trackBar_Smooth.Enabled = false;
             button_Smooth.Focus();
-            EnableeEditModeUI(false);
+            EnableEditModeUI(false);
             // Smooth strength is twice the slider value. For example, slider value 3 gives
             // GraphicSmooth(6).
             GraphicSmooth(trackBar_Smooth.Value * 2);
@@ -536,7 +536,7 @@ namespace ScanWare_UI
             GraphicUpdateInformation();
             GraphicReloadMeshListOnly();
             Refresh();
-            EnableeEditModeUI(true);
+            EnableEditModeUI(true);
             Form_LoadingMaskDisable();
             GraphicShow();
             trackBar_Smooth.Enabled = true;
@@ -657,7 +657,7 @@ namespace ScanWare_UI
             bAlgProcessing = true;
             Form_LoadingMaskEnable();
             iResolution = 0;
-            EnableeEditModeUI(false);
+            EnableEditModeUI(false);
             GraphicModelReduce();
             Refresh();
             // A slider value of 0 skips smoothing. The reduced mesh is then left unsmoothed.
@@ -670,7 +670,7 @@ namespace ScanWare_UI
             Refresh();
             GraphicUpdateInformation();
             GraphicReloadMeshListOnly();
-            EnableeEditModeUI(true);
+            EnableEditModeUI(true);
             bAlgProcessing = false;
             Form_LoadingMaskDisable();
             bModelSaved = false;
@@ -696,7 +696,7 @@ namespace ScanWare_UI
             bAlgProcessing = true;
             Form_LoadingMaskEnable();
             iResolution = 1;
-            EnableeEditModeUI(false);
+            EnableEditModeUI(false);
             GraphicModelReduce();
             Refresh();
             if (trackBar_Smooth.Value != 0)
@@ -708,7 +708,7 @@ namespace ScanWare_UI
             Refresh();
             GraphicUpdateInformation();
             GraphicReloadMeshListOnly();
-            EnableeEditModeUI(true);
+            EnableEditModeUI(true);
             bAlgProcessing = false;
             Form_LoadingMaskDisable();
             bModelSaved = false;
@@ -735,7 +735,7 @@ namespace ScanWare_UI
             bAlgProcessing = true;
             Form_LoadingMaskEnable();
             iResolution = 2;
-            EnableeEditModeUI(false);
+            EnableEditModeUI(false);
             GraphicModelReduce();
             Refresh();
             if (trackBar_Smooth.Value != 0)
@@ -752,7 +752,7 @@ namespace ScanWare_UI
             Refresh();
             GraphicUpdateInformation();
             GraphicReloadMeshListOnly();
-            EnableeEditModeUI(true);
+            EnableEditModeUI(true);
             bAlgProcessing = false;
             Form_LoadingMaskDisable();
         }

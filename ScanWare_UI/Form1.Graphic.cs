@@ -126,7 +126,7 @@ public partial class Form1 : Form
         Module1.evl(Module1.graphic_3d_viewer, Module1.mesh_1, 1);
     }
 
-    private unsafe void clear_mesh_Merge()
+    private unsafe void GraphicMergeClean()
     {
         Module1.ewn(Module1.mesh_sample);
         Module1.hvl(Module1.mesh_Merge);

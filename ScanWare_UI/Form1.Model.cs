@@ -306,7 +306,7 @@ namespace ScanWare_UI
         {
             VisibleEraseModeUI(bOpen);
             EnableEraseModeUI(bOpen);
-            VisableEraseModeUI(bOpen);
+            SetEraseModeOpen(bOpen);
             LoadEditModeGUI(true);
             iMouseDrawIndex = 0;
             GraphicModelSelectionClean();
@@ -555,7 +555,7 @@ namespace ScanWare_UI
         }
 
         // The edit controls on or off around a long edit, so that none starts another meanwhile.
-        private void EnableeEditModeUI(bool bEnable)
+        private void EnableEditModeUI(bool bEnable)
         {
             Enable_3DModel_UI(bEnable);
             button_ResoS.Enabled = bEnable;

@@ -36,7 +36,7 @@ namespace ScanWare_UI
         {
             if (bVisible)
             {
-                Lang_MutilscanTipsString(iLangIndex);
+                Lang_MultiscanTipsString(iLangIndex);
             }
             foreach (Control control in new Control[] { Panel_Prescan, label_Prescan_Title, label_Prescan_Content, button_ms, button_Prescan_Cancel, button_Prescan_Go, pictureBox_MShelp, button_bSkipAll })
             {
@@ -472,7 +472,7 @@ namespace ScanWare_UI
             Module1.ewn(Module1.mesh_sample);
             if (bIsMergeScan == false)
             {
-                clear_mesh_Merge();
+                GraphicMergeClean();
                 Module1.ewn(Module1.mesh_1);
             }
             GraphicModelSelectionClean();

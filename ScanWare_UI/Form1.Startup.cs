@@ -195,8 +195,8 @@ namespace ScanWare_UI
             RescanSelectionString(pSLanguage, iIndex);
             Lang_UpdateTypeLabelString(iIndex, iColorType);
             // The pre-scan panel shows the rescan variant until its handler picks the other.
-            Lang_MutilscanTipsString(iIndex);
-            Lang_RescaTipsString(iIndex);
+            Lang_MultiscanTipsString(iIndex);
+            Lang_RescanTipsString(iIndex);
             smoothDlg.SmoothStringSetting = pSLanguage;
             smoothDlg.SmoothHelpInfoSetString(iIndex);
             eraseDlg.SmoothStringSetting = pSLanguage;

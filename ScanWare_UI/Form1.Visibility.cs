@@ -672,10 +672,10 @@ namespace ScanWare_UI
 		/// Keeps the erase-open flag and the cursor in step: MyCur while erasing, the default
 		/// cursor otherwise.
 		/// </summary>
-		private void VisableEraseModeUI(bool bVisible)
+		private void SetEraseModeOpen(bool bOpen)
 		{
-			bEditEraseOpen = bVisible;
-			if (bVisible)
+			bEditEraseOpen = bOpen;
+			if (bOpen)
 			{
 				Cursor = MyCur;
 			}

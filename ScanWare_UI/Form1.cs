@@ -439,7 +439,7 @@ namespace ScanWare_UI
             }
         }
 
-        public void Lang_MutilscanTipsString(int iIndex)
+        public void Lang_MultiscanTipsString(int iIndex)
         {
             // These rows are only filled if the matching language file was loaded. Otherwise the
             // lookups yield null and the labels show empty text.
@@ -449,7 +449,7 @@ namespace ScanWare_UI
             button_ms.Text = pSLanguage[iIndex, (int)Module1.Lang_Tag.FORM_MAIN_MULTISCAN_TITLE];
         }
 
-        public void Lang_RescaTipsString(int iIndex)
+        public void Lang_RescanTipsString(int iIndex)
         {
             label_Prescan_Title.Text = pSLanguage[iIndex, (int)Module1.Lang_Tag.FORM_MAIN_RESCAN];
             label_Prescan_Content.Text = pSLanguage[iIndex, (int)Module1.Lang_Tag.FORM_MAIN_RESTSTSR];

@@ -204,7 +204,7 @@ namespace ScanWare_UI
         {
             Module1.eus(win_graphic_SelectViewer1, ENUM_RENGER_MODE.ENUM_RENGER_MODE_WIREFRAME);//Change Render Mode
             Module1.eus(win_graphic_SelectViewer2, ENUM_RENGER_MODE.ENUM_RENGER_MODE_WIREFRAME);//Change Render Mode
-            Aling_ViewCreation();
+            Align_ViewCreation();
         }
 
         private int Lang_MsgDialogShow(int iLanIdx, int iTitleIdx, int iBtnIdx, int iErrIdx)
@@ -613,7 +613,7 @@ namespace ScanWare_UI
             this.label_DoingMerge.Visible = false;
             // Shown runs after Load, so Align_ViewInitialize has already run when the viewers are
             // created here.
-            Aling_ViewCreation();
+            Align_ViewCreation();
         }
 
         #region Mouse Event
@@ -780,7 +780,7 @@ namespace ScanWare_UI
 
             // The viewers are rebuilt only after both are switched to wireframe, so the rebuilt
             // views start in that mode.
-            this.Aling_ViewCreation();
+            this.Align_ViewCreation();
             this.bMergeComplete = false;
             this.label_MergeAfter.Visible = false;
             this.label_MergeComplete.Visible = false;
@@ -910,7 +910,7 @@ namespace ScanWare_UI
         /// Both views made again for the meshes they show: each viewer's list of its mesh, in the
         /// viewer's render mode, seen whole from the front on its half of the window; then shown.
         /// </summary>
-        private unsafe void Aling_ViewCreation()
+        private unsafe void Align_ViewCreation()
         {
             Align_ViewResize(ClientSize.Width, ClientSize.Height);
             Module1.evv(win_graphic_SelectViewer1, meshLeft->m_mesh_position);

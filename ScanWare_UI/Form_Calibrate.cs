@@ -263,7 +263,7 @@ namespace ScanWare_UI
         /// Sends the LCM switch with a 200 ms timeout and expects "SF"; nothing is sent if the port
         /// did not open.
         /// </summary>
-        private void Cal_CalbrationLCM_Lock(bool bLock) //關閉雷射功能，解決關閉視窗速度太慢的問題
+        private void Cal_CalibrationLCM_Lock(bool bLock) //關閉雷射功能，解決關閉視窗速度太慢的問題
         {
             SerialCtl LaserCtrl = null;
 
@@ -350,7 +350,7 @@ namespace ScanWare_UI
                     this.button_EndCancel.Visible = false;
                     this.button_EndReCali.Visible = false;
                     this.button_End.Visible = true;
-                    Cal_CalbrationLCM_Lock(false);
+                    Cal_CalibrationLCM_Lock(false);
                     Form_CalibrationEnd(1);
                 }
                 else if (dTurntableCorrectTime <= 144.5 && dTurntableCorrectTime >= 143.5)
@@ -358,7 +358,7 @@ namespace ScanWare_UI
                     this.button_EndCancel.Visible = false;
                     this.button_EndReCali.Visible = false;
                     this.button_End.Visible = true;
-                    Cal_CalbrationLCM_Lock(false);
+                    Cal_CalibrationLCM_Lock(false);
                     Form_CalibrationEnd(0);
                 }
                 else if (iCali_ErrCount >= 2)    //校正結果不在(143.5~144.5)之間且已重試，跳校正失敗訊息
@@ -366,7 +366,7 @@ namespace ScanWare_UI
                     this.button_EndCancel.Visible = false;
                     this.button_EndReCali.Visible = false;
                     this.button_End.Visible = true;
-                    Cal_CalbrationLCM_Lock(false);
+                    Cal_CalibrationLCM_Lock(false);
                     iCali_ErrCode = 20515;   //校正板不在轉盤正確的位置下，建議將板子取出重新校正。
                     Form_CalibrationEnd(2);
                 }
@@ -405,7 +405,7 @@ namespace ScanWare_UI
                 this.button_CaliingCancel.Enabled = false;
                 if (iCali_Mode == 0)
                 {
-                    Cal_CalbrationLCM_Lock(false);
+                    Cal_CalibrationLCM_Lock(false);
                     Form_CalibrationEnd(1);
                 }
             }
@@ -567,7 +567,7 @@ namespace ScanWare_UI
 			checkBox_Skip.Visible = false;
 			button_Cancel.Visible = true;
 			progressBar_PrintBed.Visible = true;
-			Cal_CalbrationLCM_Lock(true);
+			Cal_CalibrationLCM_Lock(true);
 			backgroundWorker_Calibration.RunWorkerAsync();
 		}
 
@@ -622,7 +622,7 @@ namespace ScanWare_UI
 			}
 			else
 			{
-				Cal_CalbrationLCM_Lock(false);
+				Cal_CalibrationLCM_Lock(false);
 				iCali_ErrCode = 20513;
 				Form_CalibrationEnd(bCali_Cancel ? 1 : 2);
 			}

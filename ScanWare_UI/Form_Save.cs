@@ -52,7 +52,7 @@ namespace ScanWare_UI
         /// Reverts one option's hover highlight to white with silver text. Values other than 1, 2
         /// or 3 change nothing.
         /// </summary>
-        private void CleanFormatPicttue(int iFormat)
+        private void CleanFormatPicture(int iFormat)
         {
             switch (iFormat)
             {
@@ -87,7 +87,7 @@ namespace ScanWare_UI
         /// image. It runs on every MouseMove; the image is loaded only while the option has none.
         /// Values other than 1, 2 or 3 change nothing.
         /// </summary>
-        private void DrawFormatPicttue(int iFormat)
+        private void DrawFormatPicture(int iFormat)
         {
             ComponentResourceManager resources = new ComponentResourceManager(typeof(Form_Save));
             switch (iFormat)
@@ -361,12 +361,12 @@ namespace ScanWare_UI
         {
             // The highlight is dropped when the pointer leaves, whether or not this option is the
             // selected one.
-            this.CleanFormatPicttue(3);
+            this.CleanFormatPicture(3);
         }
 
         private void pictureBox_Large_MouseMove(object sender, MouseEventArgs e)
         {
-            this.DrawFormatPicttue(3);
+            this.DrawFormatPicture(3);
         }
 
         private void pictureBox_Medium_Click(object sender, EventArgs e)
@@ -378,12 +378,12 @@ namespace ScanWare_UI
 
         private void pictureBox_Medium_MouseLeave(object sender, EventArgs e)
         {
-            this.CleanFormatPicttue(2);
+            this.CleanFormatPicture(2);
         }
 
         private void pictureBox_Medium_MouseMove(object sender, MouseEventArgs e)
         {
-            this.DrawFormatPicttue(2);
+            this.DrawFormatPicture(2);
         }
 
         private void pictureBox_Small_Click(object sender, EventArgs e)
@@ -395,12 +395,12 @@ namespace ScanWare_UI
 
         private void pictureBox_Small_MouseLeave(object sender, EventArgs e)
         {
-            this.CleanFormatPicttue(1);
+            this.CleanFormatPicture(1);
         }
 
         private void pictureBox_Small_MouseMove(object sender, MouseEventArgs e)
         {
-            this.DrawFormatPicttue(1);
+            this.DrawFormatPicture(1);
         }
 
         // The dialog opens with the size the profile keeps as the default (ImageFormat, 1 to 3) chosen.
