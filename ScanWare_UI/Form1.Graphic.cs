@@ -1,8 +1,5 @@
 namespace ScanWare_UI;
 
-using Microsoft.VisualBasic.CompilerServices;
-using Microsoft.VisualBasic.PowerPacks;
-using System;
 using System.Windows.Forms;
 
 public partial class Form1 : Form
@@ -14,8 +11,6 @@ public partial class Form1 : Form
 
     private void GraphicModelSaveRaw(int iLevel)
     {
-        int num;
-        num = iLevel;
     }
 
     private unsafe void GraphicSetSelectedRegion(MeshCoordinate position, int cutCase)
@@ -50,7 +45,7 @@ public partial class Form1 : Form
     private unsafe void GraphicShow()
     {
         // Drawing happens only in form mode 4; in any other mode this call does nothing.
-        if (iFormMode == 4)
+        if (iFormMode == eFormMode.NODE_GRAPHIC_SHOW)
         {
             Module1.evn(Module1.graphic_3d_viewer, Module1.mesh_1, Module1.mesh_1_select);
         }
@@ -82,7 +77,7 @@ public partial class Form1 : Form
         Module1.evw(Module1.graphic_3d_viewer, Module1.mesh_1, index);
     }
 
-    private unsafe void GraphicMouseDown(int iTye, int x, int y)
+    private unsafe void GraphicMouseDown(int iType, int x, int y)
     {
         Module1.evq(Module1.graphic_3d_viewer, x, y);
     }
@@ -93,7 +88,7 @@ public partial class Form1 : Form
     /// </summary>
     private unsafe void GraphicMouseRotate(int x, int y)
     {
-        if (iFormMode == 4)
+        if (iFormMode == eFormMode.NODE_GRAPHIC_SHOW)
         {
             Module1.evr(Module1.graphic_3d_viewer, x, y);
             GraphicShow();
@@ -134,8 +129,7 @@ public partial class Form1 : Form
 
     private int Lang_MsgDialogShow(int iLanIdx, int iTitleIdx, int iBtnIdx, int iErrIdx)
     {
-        MessageBoxForm messageBoxForm = null;
-        messageBoxForm = new MessageBoxForm();
+        MessageBoxForm messageBoxForm = new MessageBoxForm();
         // Error 276 shown with title 3 and button set 3 drops the loading mask before the dialog
         // opens; every other combination leaves the mask as it is.
         if (iErrIdx == 276 && iBtnIdx == 3 && iTitleIdx == 3)
@@ -151,8 +145,7 @@ public partial class Form1 : Form
         messageBoxForm.Dispose();
         // The dialog result is mapped to an int by Module1.ErrMessageResultParse, and that value
         // is what callers receive.
-        int num = Module1.ErrMessageResultParse(result);
-        return num;
+        return Module1.ErrMessageResultParse(result);
     }
 
     private void RescanSelectionString(string[,] LangString, int iIndex)
@@ -171,10 +164,8 @@ public partial class Form1 : Form
 
     private string SelectScrollingText(string[,] LangString, int iIndex)
     {
-        string result = null;
         // The column comes from the shared scrolling index, so the table row must be wide enough
         // for every value that index takes.
-        result = LangString[iIndex, Module1.now_scrolling_index];
-        return result;
+        return LangString[iIndex, Module1.now_scrolling_index];
     }
 }
