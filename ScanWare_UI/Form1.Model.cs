@@ -548,7 +548,7 @@ namespace ScanWare_UI
         {
             panel_Loading.Visible = true;
             panel_Loading.BringToFront();
-            base.Opacity = 0.8;
+            Opacity = 0.8;
             BackColor = SystemColors.ControlDark;
             bAlgProcessing = true;
             Refresh();

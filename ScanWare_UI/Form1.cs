@@ -360,10 +360,9 @@ namespace ScanWare_UI
         {
             int i;
             int iLang;
-            System.IO.FileInfo xml_file = null;
+            System.IO.FileInfo xml_file;
+            string[] sFilePath;
 
-            string[] sFilePath = null;
-          
             // The table is rebuilt on every call, so strings from a previous load are discarded.
             // It holds 9 language rows by 273 tag columns, and every Lang_Tag value used as a
             // column index must stay below 273.
@@ -431,7 +430,7 @@ namespace ScanWare_UI
 
                 // Only ids 0 to 8 fit the 9 rows allocated above. LANG_END, used for unknown
                 // files, is skipped so it never indexes outside the table.
-                if (iLang < 9)
+                if (iLang < (int)Module1.LANG_ID.LANG_END)
                 {
                     Module1.fyi(pSLanguage, sFilePath[i], iLang);
                 }
@@ -576,17 +575,14 @@ namespace ScanWare_UI
             string str;
             int iIndex;
             string strlocal;
-            byte[] Rbytes = null; ;
-            bool bResult;
+            byte[] Rbytes;
 
             //  SHA256
-            SHA256 sha256 = null;
-            sha256 = new SHA256CryptoServiceProvider(); //建立一個SHA256
+            SHA256 sha256 = new SHA256CryptoServiceProvider(); //建立一個SHA256
             // The whole file is read into memory before hashing. A missing or locked file throws
             // here rather than returning false.
             Rbytes = sha256.ComputeHash(System.IO.File.ReadAllBytes(file));
             strlocal = "";
-            str = null;
             for (iIndex = 0; iIndex < Rbytes.Length; iIndex++)
             {
                 // Each byte becomes two hex digits. A single digit gets a leading zero, so 0x0A
@@ -601,48 +597,27 @@ namespace ScanWare_UI
             // and String.Equals is ordinal and case-sensitive. The expected value must therefore
             // be the 64-character lowercase form to match. An uppercase or space-separated digest
             // returns false.
-            if (strlocal.Equals(internet_sha256))
-            {
-                bResult = true;
-            }
-            else
-            {
-                bResult = false;
-            }
-
-            return bResult;
+            return strlocal.Equals(internet_sha256);
         }
         private int VerStrToInt( string Str)
         {
             int i;
-            string Go;
+            string Go = "";
             string[] stringArray;
-            int iRet;
-
-
-            char[] delimiterChars = null ;
-
-            string delimiterStr = null;
-
-            delimiterStr = ".";
-            Go = "";
-            delimiterChars = delimiterStr.ToCharArray();
 
             // Every dot-separated part is concatenated without padding, so "1.2.10" becomes "1210"
             // and then 1210. "1.21.0" also becomes 1210, so results only compare reliably when
             // each part has a fixed width.
-            stringArray = Str.Split(delimiterChars);
+            stringArray = Str.Split('.');
 
-            int count = stringArray.Length;
-            for (i =0 ; i < count ; i++)
+            for (i = 0; i < stringArray.Length; i++)
             {
                 Go = Go + stringArray[i];
             }
 
             // An empty string, or any part that is not a digit, makes Convert.ToInt32 throw
             // FormatException. A value above int.MaxValue throws OverflowException.
-            iRet = Convert.ToInt32(Go);
-            return iRet;
+            return Convert.ToInt32(Go);
         }
 
         private void mem_copy( byte[] dst ,int dst_offst,  byte[] src ,int src_offst, int len)
@@ -658,17 +633,17 @@ namespace ScanWare_UI
             }
         }
 
-        private int checksum(byte[] FWdata ,int size , int len)
+        private int checksum(byte[] FWdata ,int offset , int len)
         {
             int i;
             int csum = 0;
 
-            // The loop sums bytes from index size up to size + len - 1, so size is a start offset,
-            // not a length. For example, bytes 0x01 and 0xFF starting at size give 256. A len of 0
-            // returns 0. A range past the array end throws IndexOutOfRangeException.
-            for (i = size ; i < (size + len); i++)
+            // The loop sums bytes from index offset up to offset + len - 1. For example, bytes 0x01
+            // and 0xFF starting at offset give 256. A len of 0 returns 0. A range past the array end
+            // throws IndexOutOfRangeException.
+            for (i = offset ; i < (offset + len); i++)
             {
-                csum = (int)FWdata[i] + csum;
+                csum = FWdata[i] + csum;
             }
 
             return csum;
@@ -676,29 +651,17 @@ namespace ScanWare_UI
 
         private bool MainForm_CheckRange(int iX, int iY)
         {
-            bool bRet = false;
-
             // True only when the point lies within the title panel's width and height. The check
             // assumes coordinates measured from the same origin as that panel.
-            if (iX < panel_newMainFormTitle.Size.Width && iY < panel_newMainFormTitle.Size.Height)
-            {
-                bRet = true;
-            }
-            else
-            {
-                bRet = false;
-            }
-
-            return bRet;
+            return iX < panel_newMainFormTitle.Size.Width && iY < panel_newMainFormTitle.Size.Height;
         }
 
         //  scan and output 
         private unsafe void Scan_PrintBedHome()
         {
-            SerialCtl Ctl = null;
-            Ctl = new SerialCtl(iTurnTablePortNum);
+            SerialCtl Ctl = new SerialCtl(iTurnTablePortNum);
             // This call uses its own timeout of 90000 instead of BDC_TIMEOUT.
-            Ctl.Command_Send(18, 0, 0, 90000, "GO");
+            Ctl.Command_Send((byte)SerialCtl.PELVILIA_Cmd.CMD_ZERO_PRINTING_PLATE, 0, 0, 90000, "GO");
             Ctl.Dispose();
 
         }
@@ -729,13 +692,11 @@ namespace ScanWare_UI
         }
         private int Scan_CheckMachineState(int iPort)
         {
-            int iRet = 0;
-            return iRet;
+            return 0;
         }
         private unsafe bool Scan_TurnTableSetIdle(int iValue)
         {
-            SerialCtl Ctl = null;
-            Ctl = new SerialCtl(iValue);
+            SerialCtl Ctl = new SerialCtl(iValue);
 
             // Commands are sent only if the port actually opened. Otherwise this returns false
             // without sending anything.
@@ -746,24 +707,23 @@ namespace ScanWare_UI
                 // BDC_TIMEOUT.
                 Ctl.Command_Send(15, 0, 0, (int)Module1.SWARE_DEF.BDC_TIMEOUT, "SF");
                 Module1.Sleep(1000);
-                Ctl.Command_Send(17, 0, 0, (int)Module1.SWARE_DEF.BDC_TIMEOUT, null);
+                Ctl.Command_Send((byte)SerialCtl.PELVILIA_Cmd.CMD_TURNTABLE_CLOSE, 0, 0, (int)Module1.SWARE_DEF.BDC_TIMEOUT, null);
                 Ctl.Command_Send(7, 0, 0, (int)Module1.SWARE_DEF.BDC_TIMEOUT, null);
                 Ctl.Command_Send(9, 0, 0, (int)Module1.SWARE_DEF.BDC_TIMEOUT, null);
                 Ctl.Command_Send(1, 0, 0, (int)Module1.SWARE_DEF.BDC_TIMEOUT, null);
                 Ctl.Command_Send(3, 0, 0, (int)Module1.SWARE_DEF.BDC_TIMEOUT, null);
                 Ctl.Dispose();
-                return (true);
+                return true;
             }
             Ctl.Dispose();
-            return (false);
+            return false;
 
         }
         private unsafe int Scan_TurnTableCloseAllDevice(int iPort)
         {
-            SerialCtl Ctl = null;
             bool Status = true;
 
-            Ctl = new SerialCtl(iPort);
+            SerialCtl Ctl = new SerialCtl(iPort);
             // A port that fails to open reports 0 without sending. _opened is checked again after
             // the sends so that a link lost partway through also reports 0. Ctl is disposed on
             // both paths.
@@ -788,12 +748,12 @@ namespace ScanWare_UI
 
             // The result is returned as 1 or 0 rather than bool, matching the other turntable
             // helpers.
-            return (Status == true) ? 1 : 0;
+            return Status ? 1 : 0;
         }
 
         private unsafe int Scan_TurnTableLedOn(int iPort, bool bOnOff)
         {
-            SerialCtl Ctl = null;
+            SerialCtl Ctl;
 
             bool Status = false;
             // Ports at or above SW_HW_NOT_READY are not opened, and the method returns 0.
@@ -811,15 +771,14 @@ namespace ScanWare_UI
                 Ctl.Dispose();
 
             }
-            return (Status == true) ? 1 : 0;
+            return Status ? 1 : 0;
         }
 
         private unsafe int Scan_TurnTableAELightROn(int iPort, bool bOnOff)
         {
             bool Status = false;
 
-            SerialCtl Ctl = null;
-            Ctl = new SerialCtl(iPort);
+            SerialCtl Ctl = new SerialCtl(iPort);
 
             if (bOnOff == true)
             {
@@ -832,14 +791,13 @@ namespace ScanWare_UI
 
             Ctl.Dispose();
 
-            return (Status == true) ? 1 : 0;
+            return Status ? 1 : 0;
         }
 
         private unsafe int Scan_TurnTableAELightLOn(int iPort, bool bOnOff)
         {
             bool Status = false;
-            SerialCtl Ctl = null;
-            Ctl = new SerialCtl(iPort);
+            SerialCtl Ctl = new SerialCtl(iPort);
             if (bOnOff == true)
             {
                 Status = Ctl.Command_Send(6, 0, 0, (int)Module1.SWARE_DEF.BDC_TIMEOUT, "SF");
@@ -850,12 +808,12 @@ namespace ScanWare_UI
             }
             Ctl.Dispose();
 
-            return (Status == true) ? 1 : 0;
+            return Status ? 1 : 0;
         }
 
         private unsafe int Scan_TurnTableRotate(int iPort, int iTime , int iAngle)
         {
-            SerialCtl Ctl = null;
+            SerialCtl Ctl;
 
             bool bStatus = false;
 
@@ -875,7 +833,7 @@ namespace ScanWare_UI
                 Ctl.Dispose();
             }
 
-            return (bStatus == true) ? 1 : 0;
+            return bStatus ? 1 : 0;
         }
         private unsafe void Scan_MeshMemoryClean()
         {
