@@ -1,10 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
-using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using Microsoft.Win32;
-using System.Management;
 
 namespace ScanWare_UI
 {
@@ -15,12 +12,10 @@ namespace ScanWare_UI
         private void Form1_Paint(object sender, PaintEventArgs e)
         {
             // This draws through CreateGraphics rather than e.Graphics, onto the whole form.
-            Graphics graph = null;
-            graph = CreateGraphics();
+            Graphics graph = CreateGraphics();
             if (iFormMode == eFormMode.MODE_GRAPHIC_EMPTY)
             {
-                Color backColor = this.BackColor;
-                graph.Clear(backColor);
+                graph.Clear(this.BackColor);
                 graph.Dispose();
                 return;
             }
@@ -81,25 +76,21 @@ namespace ScanWare_UI
         private void timer_BoxMove_Tick(object sender, EventArgs e)
         {
             Point point;
-            point = new Point();
             Point point2;
-            point2 = new Point();
 
             // Starts as true so that only a failed Scan_CameraStart on this tick sends the form to
             // the not-connected state. Ticks that are still animating never reach that call.
             bool connectPort = true;
-            Point progressBarPoint1 = progressBar_Scan.Location;
             // The midpoint is half the progress bar's X position, not the centre of the form. For
             // example, a bar at X = 400 gives a target of 200.
-            int middlePoint = progressBarPoint1.X / 2;
+            int middlePoint = progressBar_Scan.Location.X / 2;
             point2 = pictureBox_Scan.Location;    //box
             point2.X -= 10;
             int x = pictureBox_Scan.Size.Width;
             int y2 = pictureBox_Scan.Size.Height;
             point = this.pictureBox_PointCloud.Location;    //cloud
             point.X -= 5;
-            Point pictureBoxScanPoint1 = pictureBox_Scan.Location;
-            if (pictureBoxScanPoint1.X <= middlePoint)
+            if (pictureBox_Scan.Location.X <= middlePoint)
             {
                 // Both limits must hold before the animation ends. A box of 360x640 halves to
                 // 180x320 and then to 90x160, so scanning starts on the third tick after the box
@@ -137,7 +128,7 @@ namespace ScanWare_UI
             if (connectPort == false)
             {
                 iFormMode = eFormMode.MODE_NONE;
-                iTurnTablePortNum = 4097;
+                iTurnTablePortNum = (int)Module1.SWARE_DEF.SW_HW_NOT_READY;
                 this.pictureBox_Scan.Visible = false;
                 this.timer_BoxMove.Enabled = false;
                 ShowConnectStatusUI(true, iTurnTablePortNum);
@@ -175,7 +166,6 @@ namespace ScanWare_UI
                 Module1.Sleep(5000);
             }
             GraphicRelease();
-            return;
         }
 
         private void backgroundWorker_Scan_DoWork(object sender, DoWorkEventArgs e)
@@ -194,23 +184,20 @@ namespace ScanWare_UI
             {
                 this.timer_redraw.Start();
             }
-            if ((bEditEraseOpen == true))
+            if (bEditEraseOpen == true)
             {
                 this.button_EraseDo_Click(null, null);
             }
-            return;
         }
 
         private void button_Import_MouseDown(object sender, MouseEventArgs e)
         {
             button_Import.BackgroundImage = imageList_Type.Images[6];
-            return;
         }
 
         private void button_Import_MouseMove(object sender, MouseEventArgs e)
         {
             button_Import.BackgroundImage = imageList_Type.Images[5];
-            return;
         }
 
         private void button_Import_MouseLeave(object sender, EventArgs e)
@@ -221,13 +208,11 @@ namespace ScanWare_UI
         private void button_Rescan_MouseDown(object sender, MouseEventArgs e)
         {
             button_Rescan.BackgroundImage = imageList_Type.Images[10];
-            return;
         }
 
         private void button_Rescan_MouseMove(object sender, MouseEventArgs e)
         {
             button_Rescan.BackgroundImage = imageList_Type.Images[9];
-            return;
         }
 
         private void button_Rescan_MouseLeave(object sender, EventArgs e)
@@ -238,13 +223,11 @@ namespace ScanWare_UI
         private void button_Save_MouseDown(object sender, MouseEventArgs e)
         {
             button_Save.BackgroundImage = imageList_Type.Images[14];
-            return;
         }
 
         private void button_Save_MouseMove(object sender, MouseEventArgs e)
         {
             button_Save.BackgroundImage = imageList_Type.Images[13];
-            return;
         }
 
         private void button_Save_MouseLeave(object sender, EventArgs e)
@@ -255,13 +238,11 @@ namespace ScanWare_UI
         private void button_Print_MouseDown(object sender, MouseEventArgs e)
         {
             button_Print.BackgroundImage = imageList_Type.Images[18];
-            return;
         }
 
         private void button_Print_MouseMove(object sender, MouseEventArgs e)
         {
             button_Print.BackgroundImage = imageList_Type.Images[17];
-            return;
         }
 
         private void button_Print_MouseLeave(object sender, EventArgs e)
@@ -272,13 +253,11 @@ namespace ScanWare_UI
         private void button_Setting_MouseDown(object sender, MouseEventArgs e)
         {
             button_Setting.BackgroundImage = imageList_Type.Images[22];
-            return;
         }
 
         private void button_Setting_MouseMove(object sender, MouseEventArgs e)
         {
             button_Setting.BackgroundImage = imageList_Type.Images[21];
-            return;
         }
 
         private void button_Setting_MouseLeave(object sender, EventArgs e)
@@ -289,13 +268,11 @@ namespace ScanWare_UI
         private void button_About_MouseDown(object sender, MouseEventArgs e)
         {
             button_About.BackgroundImage = imageList_Type.Images[26];
-            return;
         }
 
         private void button_About_MouseMove(object sender, MouseEventArgs e)
         {
             button_About.BackgroundImage = imageList_Type.Images[25];
-            return;
         }
 
         private void button_About_MouseLeave(object sender, EventArgs e)
@@ -324,22 +301,18 @@ namespace ScanWare_UI
                 label_ViewRestore.Visible = false;
                 button_View.Refresh();
             }
-            return;
         }
 
         private void button_View_MouseDown(object sender, MouseEventArgs e)
         {
-            return;
         }
 
         private void button_View_MouseMove(object sender, MouseEventArgs e)
         {
-            return;
         }
 
         private void button_View_MouseLeave(object sender, EventArgs e)
         {
-            return;
         }
 
         /// <summary>
@@ -352,56 +325,48 @@ namespace ScanWare_UI
             {
                 GraphicShow();
             }
-            return;
         }
 
         private void button_ViewHead_Click(object sender, EventArgs e)
         {
             GraphicRotate((int)eCameraView.eHEADFACE);
             GraphicShow();
-            return;
         }
 
         private void button_ViewBottom_Click(object sender, EventArgs e)
         {
             GraphicRotate((int)eCameraView.eBOTTOM);
             GraphicShow();
-            return;
         }
 
         private void button_ViewFront_Click(object sender, EventArgs e)
         {
             GraphicRotate((int)eCameraView.eFRONT);
             GraphicShow();
-            return;
         }
 
         private void button_ViewBehind_Click(object sender, EventArgs e)
         {
             GraphicRotate((int)eCameraView.eBEHIND);
             GraphicShow();
-            return;
         }
 
         private void button_ViewLeft_Click(object sender, EventArgs e)
         {
             GraphicRotate((int)eCameraView.eLEFT);
             GraphicShow();
-            return;
         }
 
         private void button_ViewRight_Click(object sender, EventArgs e)
         {
             GraphicRotate((int)eCameraView.eRIGHT);
             GraphicShow();
-            return;
         }
 
         private void button_ViewReturn_Click(object sender, EventArgs e)
         {
             GraphicRotate((int)eCameraView.eRETURN);
             GraphicShow();
-            return;
         }
 
         private void button_Info_Click(object sender, EventArgs e)
@@ -421,17 +386,14 @@ namespace ScanWare_UI
                 GraphicOpenBoundingBox(true);
             }
             bAlgProcessing = false;
-            return;
         }
 
         private void button_Info_MouseDown(object sender, MouseEventArgs e)
         {
-            return;
         }
 
         private void button_Info_MouseMove(object sender, MouseEventArgs e)
         {
-            return;
         }
 
         private void button_Info_MouseLeave(object sender, EventArgs e)
@@ -444,7 +406,6 @@ namespace ScanWare_UI
             {
                 GraphicShow();
             }
-            return;
         }
 
         private void button_OK2_Click(object sender, EventArgs e)
@@ -469,25 +430,21 @@ namespace ScanWare_UI
                 this.button_SmoothRestore.Visible = true;
                 this.label_SmoothRestore.Visible = true;
             }
-            return;
         }
 
         private void button_Smooth_MouseDown(object sender, MouseEventArgs e)
         {
             button_Smooth.BackgroundImage = imageList_Type.Images[38];
-            return;
         }
 
         private void button_Smooth_MouseMove(object sender, MouseEventArgs e)
         {
             button_Smooth.BackgroundImage = imageList_Type.Images[37];
-            return;
         }
 
         private void button_Smooth_MouseLeave(object sender, EventArgs e)
         {
             button_Smooth.BackgroundImage = imageList_Type.Images[36];
-            return;
         }
 
         private void button_Smooth_Paint(object sender, PaintEventArgs e)
@@ -496,13 +453,11 @@ namespace ScanWare_UI
             {
                 GraphicShow();
             }
-            return;
         }
 
         private void trackBar_Smooth_Scroll(object sender, EventArgs e)
         {
             this.label_SmoothIdx.Text = "" + trackBar_Smooth.Value;
-            return;
         }
 
         /// <summary>
@@ -511,13 +466,11 @@ namespace ScanWare_UI
         /// </summary>
         private void trackBar_Smooth_MouseUp(object sender, MouseEventArgs e)
         {
-            Graphics graph = null;
             // Clears the form background before the loading mask covers the view, so the old model
             // is not left painted behind it.
-            graph = CreateGraphics();
+            Graphics graph = CreateGraphics();
             Form_LoadingMaskEnable();
-            Color backColor = this.BackColor;
-            graph.Clear(backColor);
+            graph.Clear(this.BackColor);
             graph.Dispose();
             // The slider and the edit UI stay disabled for the whole run, so a second release
             // cannot start another smooth before this one finishes.
@@ -543,21 +496,11 @@ namespace ScanWare_UI
 
             // The model counts as saved only in its unmodified state, meaning no smoothing and
             // resolution 2. Any other combination marks it as changed.
-            if (trackBar_Smooth.Value == 0 && iResolution == 2)
-            {
-                bModelSaved = true;
-            }
-            else
-            {
-                bModelSaved = false;
-            }
-            return;
+            bModelSaved = trackBar_Smooth.Value == 0 && iResolution == 2;
         }
 
         private void button_Return_MouseMove(object sender, MouseEventArgs e)
         {
-            ComponentResourceManager resources = null;
-            resources = new ComponentResourceManager(typeof(Form1));
         }
 
         private void button_Return_MouseLeave(object sender, EventArgs e)
@@ -783,14 +726,7 @@ namespace ScanWare_UI
 
         private void show_quality_result_CheckedChanged(object sender, EventArgs e)
         {
-            if (show_quality_result.Checked == true)
-            {
-                panel_quality_info.Visible = true;
-            }
-            else if (show_quality_result.Checked == false)
-            {
-                panel_quality_info.Visible = false;
-            }
+            panel_quality_info.Visible = show_quality_result.Checked;
         }
 
         private void Form1_DragEnter(object sender, DragEventArgs e)
@@ -957,7 +893,6 @@ namespace ScanWare_UI
             // layout.
             if (bSWstart == true)
             {
-                bSWstart = true;
                 button_AiO_Click_function();
             }
         }
@@ -996,12 +931,10 @@ namespace ScanWare_UI
 
                 panel_Loading.Location = new Point(0, panel_newMainFormTitle.Size.Height);
             }
-            return;
         }
 
         private void openFileDialog_Import_FileOk(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            return;
         }
 
         /// <summary>
@@ -1015,7 +948,7 @@ namespace ScanWare_UI
                 bOBJcolor = false;
                 button_objColor.BackgroundImage = imageList_Type.Images[67];
             }
-            else if (bOBJcolor == false)
+            else
             {
                 bOBJcolor = true;
                 button_objColor.BackgroundImage = imageList_Type.Images[66];

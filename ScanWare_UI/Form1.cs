@@ -1,7 +1,5 @@
 using System;
-using System.IO.Ports;
 using System.Threading;
-using System.Drawing.Drawing2D;
 using System.Security.Cryptography;
 using System.Windows.Forms;
 
