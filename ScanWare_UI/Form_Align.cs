@@ -152,11 +152,11 @@ namespace ScanWare_UI
             // Width / 2 is worked out in integers before it becomes a double, so the midpoint is
             // always a whole number: 961 gives 480.0. An X exactly on the midpoint goes to the
             // left viewer.
-            double iFormHalfWidth = size.Width / 2;
+            double dFormHalfWidth = size.Width / 2;
 
             if (iDelta < 0)
             {
-                if (X <= iFormHalfWidth)
+                if (X <= dFormHalfWidth)
                 {
                     Module1.evc(win_graphic_SelectViewer1);
                 }
@@ -167,7 +167,7 @@ namespace ScanWare_UI
             }
             else
             {
-                if (X <= (int)iFormHalfWidth)
+                if (X <= dFormHalfWidth)
                 {
                     Module1.evd(win_graphic_SelectViewer1);
                 }
@@ -176,7 +176,7 @@ namespace ScanWare_UI
                     Module1.evd(win_graphic_SelectViewer2);
                 }
             }
-            if (X <= iFormHalfWidth)
+            if (X <= dFormHalfWidth)
             {
                 Module1.ewf(win_graphic_SelectViewer1);
                 Module1.evp(win_graphic_SelectViewer1, meshLeft, meshLeft_Image1Select, 1, true);
@@ -209,9 +209,7 @@ namespace ScanWare_UI
 
         private int Lang_MsgDialogShow(int iLanIdx, int iTitleIdx, int iBtnIdx, int iErrIdx)
         {
-            int iMsgRet;
-            MessageBoxForm frmMessageBox = null;
-            frmMessageBox = new MessageBoxForm();
+            MessageBoxForm frmMessageBox = new MessageBoxForm();
             frmMessageBox.strMessage = Module1.StrMessage(iErrIdx);
             frmMessageBox.Lang_MessageBoxFormString(this.LangStringAlign, iLanIdx);
             frmMessageBox.iLangIdx = iLanIdx;
@@ -220,9 +218,7 @@ namespace ScanWare_UI
             // Modal; the value returned is the dialog result as mapped by
             // Module1.ErrMessageResultParse.
             DialogResult dialogResult = frmMessageBox.ShowDialog();
-            int iMessageRet = Module1.ErrMessageResultParse(dialogResult);
-            iMsgRet = iMessageRet;
-            return iMsgRet;
+            return Module1.ErrMessageResultParse(dialogResult);
         }
 
         public void Align_Lang_LoadString(string[,] LangString)
@@ -247,7 +243,7 @@ namespace ScanWare_UI
             this.button_Cancel.Text = Form_Align.pSLanguageForAlign[iIndex, 53];
             this.button_Clear.Text = Form_Align.pSLanguageForAlign[iIndex, 49];
             this.button_Merge.Text = Form_Align.pSLanguageForAlign[iIndex, 50];
-            this.button_Retry.Text = Form_Align.pSLanguageForAlign[iIndex, 51];
+            this.button_Retry.Text = Form_Align.pSLanguageForAlign[iIndex, (int)Module1.Lang_Tag.FORM_BUTTON_RETRY];
             this.button_Save.Text = Form_Align.pSLanguageForAlign[iIndex, 157];
             this.label_AfterMerge.Text = Form_Align.pSLanguageForAlign[iIndex, 147];
             this.label_ImageMerge1.Text = Form_Align.pSLanguageForAlign[iIndex, 161];
@@ -259,27 +255,11 @@ namespace ScanWare_UI
             this.label_DoingMerge.Text = Form_Align.pSLanguageForAlign[iIndex, 145];
         }
 
-        /// <summary>
-        /// The bool is marshalled as a single byte when called across the native boundary.
-        /// </summary>
         public bool Align_CheckRange(int iX, int iY)
         {
-            bool bCheckRangeFlag;//Boolean Value Return as a result
-
-            int panelTitleW = panel_FormTitle.Size.Width;     
-            int panelTitleH = panel_FormTitle.Size.Height;
-
             // Strict less-than excludes the far edges. With a 960 x 36 title panel, Y = 35 is
             // inside and Y = 36 is outside.
-            if (iX < panelTitleW && iY < panelTitleH)
-            {
-                bCheckRangeFlag = true;
-            }
-            else
-            {
-                bCheckRangeFlag = false;
-            }
-            return bCheckRangeFlag;
+            return iX < panel_FormTitle.Size.Width && iY < panel_FormTitle.Size.Height;
         }
 
 
@@ -675,12 +655,12 @@ namespace ScanWare_UI
             Size size = this.Size;
             // Same midpoint rule as in Align_ViewMouseWheel. With a width of 960, X values up to
             // 480 act on the left viewer and 481 and above on the right.
-            double iFormHalfWidth = size.Width / 2;
+            double dFormHalfWidth = size.Width / 2;
             if(!bAlgProcess)
             {
                 if (e.Delta < 0)
                 {
-                    if (e.X <= iFormHalfWidth)
+                    if (e.X <= dFormHalfWidth)
                     {
                         Module1.evd(win_graphic_SelectViewer1);
                     }
@@ -691,7 +671,7 @@ namespace ScanWare_UI
                 }
                 else
                 {
-                    if (e.X <= (int)iFormHalfWidth)
+                    if (e.X <= dFormHalfWidth)
                     {
                         Module1.evc(win_graphic_SelectViewer1);
                     }
@@ -700,7 +680,7 @@ namespace ScanWare_UI
                         Module1.evc(win_graphic_SelectViewer2);
                     }
                 }
-                if (e.X <= iFormHalfWidth)
+                if (e.X <= dFormHalfWidth)
                 {
                     Module1.ewf(win_graphic_SelectViewer1);
                     Module1.evp(win_graphic_SelectViewer1, meshLeft, meshLeft_Image1Select, 1, true);
@@ -740,8 +720,7 @@ namespace ScanWare_UI
 
         private void button_Merge_Click(object sender, EventArgs e)
         {
-            Graphics graphics = null;
-            graphics = base.CreateGraphics();
+            Graphics graphics = CreateGraphics();
             // Set before the worker starts. The Paint, mouse move, wheel and tip handlers all
             // check this flag and leave the viewers alone while it is true.
             this.bAlgProcess = true;
@@ -751,9 +730,8 @@ namespace ScanWare_UI
             this.panel_LabImageMerge.Visible = false;
             this.panel_BtnImageMerge.Visible = false;
             this.panel_Merging.Visible = true;
-            base.Opacity = 0.99;
-            Color color = Color.FromArgb(150, 150, 150);
-            this.BackColor = color;
+            Opacity = 0.99;
+            this.BackColor = Color.FromArgb(150, 150, 150);
             this.pictureBox_ShowTip.Visible = false;
             this.label_DoingMerge.Visible = true;
             this.label_MergePoint.Visible = false;
@@ -804,14 +782,7 @@ namespace ScanWare_UI
                 this.panel_LabImageMerge.Visible = false;
                 // Records the window state before the tip dialog. The title and label panels are
                 // hidden only until Align_MaskDialogShow returns.
-                if (base.WindowState != FormWindowState.Maximized)
-                {
-                    this.bFormMax = false;
-                }
-                else
-                {
-                    this.bFormMax = true;
-                }
+                this.bFormMax = WindowState == FormWindowState.Maximized;
                 Align_MaskDialogShow(1);
                 this.panel_FormTitle.Visible = true;
                 this.panel_LabImageMerge.Visible = true;
@@ -820,23 +791,19 @@ namespace ScanWare_UI
 
         private void panel_FormTitle_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            Rectangle rectangle = Screen.PrimaryScreen.WorkingArea;
-            if (base.WindowState != FormWindowState.Maximized)
+            if (WindowState != FormWindowState.Maximized)
             {
                 // Bounds the maximized borderless window to the primary screen's working area, so
                 // it stops at the taskbar.
-                base.MaximizedBounds = rectangle;
-                base.WindowState = FormWindowState.Maximized;
+                MaximizedBounds = Screen.PrimaryScreen.WorkingArea;
+                WindowState = FormWindowState.Maximized;
             }
             else
             {
-                base.WindowState = FormWindowState.Normal;
+                WindowState = FormWindowState.Normal;
             }
-            Size clientSize = base.ClientSize;
-            Size size = base.ClientSize;
-            // Both size variables hold the same ClientSize. The viewers are resized to the client
-            // area after the window state change.
-            Align_ViewResize(size.Width, clientSize.Height);
+            // The viewers are resized to the client area after the window state change.
+            Align_ViewResize(ClientSize.Width, ClientSize.Height);
             if (!bAlgProcess)
             {
                 Align_ViewMeshShow();
@@ -857,17 +824,14 @@ namespace ScanWare_UI
 
         private void panel_FormTitle_MouseMove(object sender, MouseEventArgs e)
         {
-            bool bMoveOK = true;
-            if (this.bFormMoveFlag == bMoveOK)
+            if (this.bFormMoveFlag)
             {
-                int Y;
                 // The new location is the old location plus how far the mouse has moved from the
                 // grab point. Grabbing at (100, 10) and moving to (130, 15) shifts the form 30
                 // right and 5 down. The panel moves with the form, so iCurrX/iCurrY stay valid for
                 // the whole drag.
-                int X = base.Location.X + e.X - this.iCurrX;
-                Point location = base.Location;
-                Y = location.Y + e.Y - this.iCurrY;
+                int X = Location.X + e.X - this.iCurrX;
+                int Y = Location.Y + e.Y - this.iCurrY;
 
                 this.Left = X;
                 this.Top = Y;
@@ -1071,7 +1035,7 @@ namespace ScanWare_UI
             this.panel_Merging.Visible = false;
             this.panel_LabImageMerge.Visible = true;
             this.panel_BtnImageMerge.Visible = true;
-            base.Opacity = 1.0;
+            Opacity = 1.0;
             this.BackColor = Color.White;
             this.bAlgProcess = false;
             if (iMergeErrHandle != 0)
