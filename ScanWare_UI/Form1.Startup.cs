@@ -181,7 +181,7 @@ namespace ScanWare_UI
                     calibrate.iModelIndex = iModelIndex;
                     calibrate.iDevicePort = iTurnTablePortNum;
                     calibrate.bIsNewCameraModule = bIsNewCameraModule;
-                    calibrate.Lang_UpdateCalbrateFormString(pSLanguage, iLangIndex);
+                    calibrate.Lang_UpdateCalibrateFormString(pSLanguage, iLangIndex);
                     calibrate.ShowDialog(this);
                 }
             }

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
-using System.IO.Ports;
 using System.Windows.Forms;
 
 using ScanWare_UI.Properties;
@@ -42,7 +41,7 @@ namespace ScanWare_UI
         /// <summary>
         /// Reads columns up to 243, so LangString needs at least 244 columns for the row iIndex.
         /// </summary>
-        public void Lang_UpdateCalbrateFormString(string[,] LangString,int iIndex)
+        public void Lang_UpdateCalibrateFormString(string[,] LangString,int iIndex)
         {
             StrBtn_CaliNow = LangString[iIndex, 45];
             StrTitle_Prepare = LangString[iIndex, 193];//"校正準備"
@@ -50,7 +49,7 @@ namespace ScanWare_UI
             StrContent_PrintBed = LangString[iIndex, 202];
             StrContent_TurnTable = LangString[iIndex, 228];
 
-            this.button_Cancel.Text = LangString[iIndex, 12];
+            this.button_Cancel.Text = LangString[iIndex, (int)Module1.Lang_Tag.FORM_BUTTON_CANCEL];
 
             this.button_Run.Text = LangString[iIndex, 45];
             this.checkBox_Skip.Text = LangString[iIndex, 75];
@@ -62,28 +61,28 @@ namespace ScanWare_UI
             StrContent_R_Tip2 = LangString[iIndex, 185] ;//開口朝右
             StrContent_Tip3 = LangString[iIndex, 186];//"將校正面朝上放在轉盤中心"
             StrContent_Tip4 = LangString[iIndex, 187];//"雷射線朝CCD方向"
-            this.StrBtn_Next = LangString[iIndex, 14];//"設定完成"
+            this.StrBtn_Next = LangString[iIndex, (int)Module1.Lang_Tag.FORM_BUTTON_NEXT];//"設定完成"
             this.button_Back.Text = LangString[iIndex, 47];//回上一頁
-            this.button_Next.Text = LangString[iIndex, 14];
-            this.button_CancelGoing.Text = LangString[iIndex, 12];
+            this.button_Next.Text = LangString[iIndex, (int)Module1.Lang_Tag.FORM_BUTTON_NEXT];
+            this.button_CancelGoing.Text = LangString[iIndex, (int)Module1.Lang_Tag.FORM_BUTTON_CANCEL];
 
             //--正在校正
             StrTitle_Cali_ing = LangString[iIndex, 117];//"正在校正"
             StrContent_Scan = LangString[iIndex, 182];//"正在校正中..."
             this.label_RemainTime.Text = LangString[iIndex, 129];//"預估剩餘時間"
-            this.button_CaliingCancel.Text = LangString[iIndex, 12];
+            this.button_CaliingCancel.Text = LangString[iIndex, (int)Module1.Lang_Tag.FORM_BUTTON_CANCEL];
             StrMinutes = LangString[iIndex, 135];//"分鐘"
             StrMinute = LangString[iIndex, 136];
             StrFewSeconds = LangString[iIndex, 137];
 
             //--確認旋轉平台是否正常轉動
-            this.button_TB_Next.Text = LangString[iIndex, 14];
-            this.button_TB_Cancel.Text = LangString[iIndex, 12];
+            this.button_TB_Next.Text = LangString[iIndex, (int)Module1.Lang_Tag.FORM_BUTTON_NEXT];
+            this.button_TB_Cancel.Text = LangString[iIndex, (int)Module1.Lang_Tag.FORM_BUTTON_CANCEL];
 
             //--校正結束
             StrContent_ScanFinish = LangString[iIndex, 196];//"請取下校正板"
             StrContent_Tip5 = LangString[iIndex, 188];
-            this.button_EndCancel.Text = LangString[iIndex, 12];
+            this.button_EndCancel.Text = LangString[iIndex, (int)Module1.Lang_Tag.FORM_BUTTON_CANCEL];
             this.button_EndReCali.Text = LangString[iIndex, 46];
 
             this.StrTurntable_Cali_ing = LangString[iIndex, 201];//"轉盤定位中,請稍後..."，但錯誤訊息需要
@@ -95,7 +94,7 @@ namespace ScanWare_UI
             StrContent_CaliFail = LangString[iIndex, 180];//"校正環境有強烈干擾或未將掃描器放在固定的平面上，請將環境光干擾排除且重新固定掃描器機身後再進行校正。"
             StrContent_CaliEnd = LangString[iIndex, 190];//"正完成!!"
             StrContent_CaliCanceled = LangString[iIndex, 181];//"校正已取消。"
-            this.button_End.Text = LangString[iIndex, 17];
+            this.button_End.Text = LangString[iIndex, (int)Module1.Lang_Tag.FORM_BUTTON_OK];
             
             //--錯誤代碼內容
             StrErrCameraR = LangString[iIndex, 237];
@@ -164,24 +163,23 @@ namespace ScanWare_UI
         /// reports one step per 200 ms poll, and returns false on cancel, timeout, a port that does
         /// not open or a reply without "SF".
         /// </summary>
-        bool Cal_CalbrationPrepare()
+        bool Cal_CalibrationPrepare()
         {
-            SerialCtl MoveLaserCtrl = null;
             int iCtrolTime = 0;
             bool br = false;
-            int barder = 0;
+            int iPollMax = 0;
 
-            MoveLaserCtrl = new SerialCtl(iDevicePort);
+            SerialCtl MoveLaserCtrl = new SerialCtl(iDevicePort);
             // For models 1, 2 and 5 the plate homing is a fixed wait of 195 polls of 200 ms, about
             // 39 s. Other models wait for the laser reply for up to 450 polls, about 90 s, which
             // matches progressBar_PrintBed.Maximum of 450.
             if (iModelIndex == 1 || iModelIndex == 2 || iModelIndex == 5)
             {
-                barder = 195;
+                iPollMax = 195;
             }
             else
             {
-                barder = 450;
+                iPollMax = 450;
             }
 
             if (MoveLaserCtrl._opened)
@@ -213,7 +211,7 @@ namespace ScanWare_UI
                     iCtrolTime += 1;
                     backgroundWorker_Calibration.ReportProgress(iCtrolTime);
 
-                    if (iCtrolTime >= barder)                          //完成印台定位
+                    if (iCtrolTime >= iPollMax)                          //完成印台定位
                     {
                         break;
                     }
@@ -226,7 +224,7 @@ namespace ScanWare_UI
                     {     
                         iCtrolTime += 1;
                         backgroundWorker_Calibration.ReportProgress(iCtrolTime);   //每隔0.2秒回傳進度
-                        if (iCtrolTime >= barder)                          //等待逾時
+                        if (iCtrolTime >= iPollMax)                          //等待逾時
                         {
                             br = false;
                             break;
@@ -234,8 +232,6 @@ namespace ScanWare_UI
                     }
                     else
                     {
-                        string strTemp = SerialCtl.StrReceiveMsg;    //取得完成雷射定位時的回傳結果
-
                         if (SerialCtl.StrReceiveMsg.IndexOf("SF") == -1)
                         {
                             br = false;
@@ -254,7 +250,7 @@ namespace ScanWare_UI
             {
                 // Fills the bar to its end on both success and timeout; after a cancel the bar is
                 // left where it was.
-                backgroundWorker_Calibration.ReportProgress(barder);   //回報最後進度
+                backgroundWorker_Calibration.ReportProgress(iPollMax);   //回報最後進度
             }
             MoveLaserCtrl.Dispose();
             return br;
@@ -265,9 +261,7 @@ namespace ScanWare_UI
         /// </summary>
         private void Cal_CalibrationLCM_Lock(bool bLock) //關閉雷射功能，解決關閉視窗速度太慢的問題
         {
-            SerialCtl LaserCtrl = null;
-
-            LaserCtrl = new SerialCtl(iDevicePort);
+            SerialCtl LaserCtrl = new SerialCtl(iDevicePort);
 
             if (LaserCtrl._opened)
             {
@@ -287,8 +281,7 @@ namespace ScanWare_UI
         /// </summary>
         private bool Cal_TurntableClose()      //要求關閉轉盤
         {
-            SerialCtl MoveLaserCtrl;
-            MoveLaserCtrl = new SerialCtl(iDevicePort);
+            SerialCtl MoveLaserCtrl = new SerialCtl(iDevicePort);
             MoveLaserCtrl.Command_Send((byte)SerialCtl.PELVILIA_Cmd.CMD_TURNTABLE_CLOSE, 0, 0, 100, null);
             MoveLaserCtrl.Dispose();
             return true;
@@ -556,7 +549,7 @@ namespace ScanWare_UI
 		}
 
 		/// <summary>
-		/// Locks the scanner's panel and homes the print plate or the laser (Cal_CalbrationPrepare)
+		/// Locks the scanner's panel and homes the print plate or the laser (Cal_CalibrationPrepare)
 		/// on the worker; Cancel stays at hand meanwhile.
 		/// </summary>
 		private void button_Run_Click(object sender, EventArgs e)
@@ -577,7 +570,7 @@ namespace ScanWare_UI
 
 			if (iCali_Mode == 1)
 			{
-				e.Result = Cal_CalbrationPrepare();
+				e.Result = Cal_CalibrationPrepare();
 				return;
 			}
 
