@@ -12,7 +12,7 @@ namespace ScanWare_UI
         /// </summary>
         public void Lang_UpdateNextFormString4(string[,] LangString, int iIndex)
         {
-            if ((iIndex < 4))
+            if (iIndex < 4)
             {
                 label_Info.Text = LangString[iIndex, 28];
                 checkBox_Skip.Text = LangString[iIndex, 29];

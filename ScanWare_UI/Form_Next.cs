@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing;
-using System.Media;
 
 namespace ScanWare_UI
 {
@@ -37,7 +36,7 @@ namespace ScanWare_UI
 		{
 			// Only rows below 9 are read, and any higher index ends the program. A negative index
 			// still reaches the array read.
-			if (iIndex < 9) {
+			if (iIndex < (int)Module1.LANG_ID.LANG_END) {
 				strPrintBed = LangString[iIndex, 202];
 				Text = LangString[iIndex, 71];
 				label_Info.Text = LangString[iIndex, 205];
@@ -46,14 +45,14 @@ namespace ScanWare_UI
 				strInfo2 = LangString[iIndex, 72];
 				strInfo2_Jr3in1 = LangString[iIndex, 73];
 				checkBox_Skip.Text = LangString[iIndex, 75];
-				button_Cancel.Text = LangString[iIndex, 12];
-				button_Cancel2.Text = LangString[iIndex, 12];
+				button_Cancel.Text = LangString[iIndex, (int)Module1.Lang_Tag.FORM_BUTTON_CANCEL];
+				button_Cancel2.Text = LangString[iIndex, (int)Module1.Lang_Tag.FORM_BUTTON_CANCEL];
 				button_Next.Text = LangString[iIndex, 1];
 				button_Run.Text = LangString[iIndex, 1];
 				button_Next_PreScan.Text = LangString[iIndex, 48];
 				toolTip_Next.SetToolTip(button_Next_PreScan, LangString[iIndex, 271]);
 			} else {
-				Module1.exit(Convert.ToInt32(0));
+				Module1.exit(0);
 			}
 		}
 
@@ -72,37 +71,26 @@ namespace ScanWare_UI
 		public void SetStepPosition()
 		{
 			//bottom buttons step
-			int left1 = 0;
-			int right2 = 0;
-			int top1 = 0;
-			int bottom3 = 0;
-
-			left1 = pictureBox1.Location.X;
-			top1 = pictureBox1.Location.Y;
+			int left1 = pictureBox1.Location.X;
+			int top1 = pictureBox1.Location.Y;
 			int width1 = pictureBox1.Size.Width;
 			int height1 = pictureBox1.Size.Height;
-			int width_B2 = 0;
-
-			width_B2 = button_Cancel2.Size.Width;
-			int width_B3 = 0;
-			width_B3 = button_Next_PreScan.Size.Width;
-			int width_B4 = 0;
-			width_B4 = button_Run.Size.Width;
+			int width_B2 = button_Cancel2.Size.Width;
+			int width_B3 = button_Next_PreScan.Size.Width;
+			int width_B4 = button_Run.Size.Width;
 
 			// With the designer sizes (picture 262x282 at 16,72, buttons 90 and 132 wide): x = 262
 			// - 60 = 202, then 298 and 436. The form becomes 666x426.
-			bottom3 = width1 - width_B2 * 2 / 3;
-			right2 = bottom3 + width_B2 + 6;
-			int right3 = right2 + width_B3 + 6;
+			int iCancelX = width1 - width_B2 * 2 / 3;
+			int iPreScanX = iCancelX + width_B2 + 6;
+			int iRunX = iPreScanX + width_B3 + 6;
 
-			button_Cancel2.Location = new Point(bottom3, height1 - 2 * button_Cancel2.Size.Height);
-			button_Next_PreScan.Location = new Point(right2, height1 - 2 * button_Cancel2.Size.Height);
-			button_Run.Location = new Point(right3, height1 - 2 * button_Cancel2.Size.Height);
+			button_Cancel2.Location = new Point(iCancelX, height1 - 2 * button_Cancel2.Size.Height);
+			button_Next_PreScan.Location = new Point(iPreScanX, height1 - 2 * button_Cancel2.Size.Height);
+			button_Run.Location = new Point(iRunX, height1 - 2 * button_Cancel2.Size.Height);
 			//form step
-			int right = 0;
-			int bottom = 0;
-			right = width1 + width_B2 + width_B3 + width_B4 + left1 * 2 + 18;
-			bottom = height1 + top1 * 2;
+			int right = width1 + width_B2 + width_B3 + width_B4 + left1 * 2 + 18;
+			int bottom = height1 + top1 * 2;
 			this.Size = new Size(right, bottom);
 		}
 
@@ -113,7 +101,7 @@ namespace ScanWare_UI
 		}
 		private void SetScanThreshold(int iValue)
 		{
-			Module1.iScanThreshold = Convert.ToInt32(iValue);
+			Module1.iScanThreshold = iValue;
 		}
 
 		private void Form_Next_Load(object sender, System.EventArgs e)
@@ -126,7 +114,7 @@ namespace ScanWare_UI
 
 			// Models 0 and 3 start preparing at once only when bSkipInfo is set. Otherwise they
 			// wait for a click.
-			if (iModelIndex == 0 | iModelIndex == 3) {
+			if (iModelIndex == 0 || iModelIndex == 3) {
 				if (bSkipInfo) {
 					label_Info.Text = strPrintBed;
 					tableLayoutPanel3.Visible = true;
@@ -200,23 +188,19 @@ namespace ScanWare_UI
 			switch (e.KeyCode) {
 				// KeyPreview is on, so D toggles debug even when a button has focus.
 				case System.Windows.Forms.Keys.D:
-					if (bDebug) {
-						bDebug = false;
-					} else {
-						bDebug = true;
-					}
+					bDebug = !bDebug;
 					SetScanDebug(bDebug);
 					break;
 				case System.Windows.Forms.Keys.Oemplus:
 					// The threshold moves one step per key press and only in debug mode, which
 					// keeps it within 0..255.
-					if (bDebug & (iThreshold < 255)) {
+					if (bDebug && iThreshold < 255) {
 						iThreshold += 1;
 						SetScanThreshold(iThreshold);
 					}
 					break;
 				case System.Windows.Forms.Keys.OemMinus:
-					if (bDebug & (iThreshold > 0)) {
+					if (bDebug && iThreshold > 0) {
 						iThreshold -= 1;
 						SetScanThreshold(iThreshold);
 					}

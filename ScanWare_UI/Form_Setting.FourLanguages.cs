@@ -13,7 +13,7 @@ namespace ScanWare_UI
         /// </summary>
         public void Lang_UpdateSettingFormString(string[,] LangString, int iIndex)
         {
-            if ((iIndex < 4))
+            if (iIndex < 4)
             {
                 // Items are in the order English, Japanese, Simplified Chinese, Traditional
                 // Chinese, so the language index doubles as the combo index.
