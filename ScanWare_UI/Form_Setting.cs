@@ -291,7 +291,7 @@ namespace ScanWare_UI
 void DisposeComponents()
 {
 if (components != null) {
-    ((IDisposable)components).Dispose();
+    components.Dispose();
 }
 }
         public void SetLabelMachineString(string SLabelString)
@@ -314,7 +314,7 @@ if (checkBox_Feedback.Checked) {
     // Feedback and GDPR are always saved as opposites: a checked box stores feedback 1 and GDPR 0,
     // and a cleared box stores the reverse.
     Module1.cfg_PELVILIAProfile_GDPR_Save(0);
-} else if (!checkBox_Feedback.Checked) {
+} else {
     Module1.cfg_PELVILIAProfile_Feedback_Save(0);
     Module1.cfg_PELVILIAProfile_GDPR_Save(1);
 }
