@@ -114,11 +114,11 @@ namespace ScanWare_UI
 			{
 				Module1.etx(Module1.graphic_3d_video);
 				// The pointer is kept so delete receives it after fzb has run.
-				WinGraphicViewer* labelGraphic_3d_video = Module1.graphic_3d_video;
+				WinGraphicViewer* video = Module1.graphic_3d_video;
 				if (Module1.graphic_3d_video != null)
 				{
 					Module1.fzb(Module1.graphic_3d_video, 0u);
-					Module1.delete((void*)labelGraphic_3d_video);
+					Module1.delete(video);
 				}  
 				// Cleared so a repeated call skips the release.
 				Module1.graphic_3d_video = null;
@@ -336,8 +336,7 @@ namespace ScanWare_UI
 			height_PictureBox = this.pictureBox_Image.Size.Height;
 			width_PictureBox = this.pictureBox_Image.Size.Width;
 
-			Point point = this.button_OK.Location;
-			int height_ButtonOK = point.Y;
+			int top_ButtonOK = this.button_OK.Location.Y;
 
 			// The picture box spans the full 240-pixel client width, so its width serves as the
 			// form width.
@@ -350,7 +349,7 @@ namespace ScanWare_UI
 			e.Graphics.DrawLine(Pens.Gray, 10, line_1, width_PictureBox - 10, line_1);
 
 			// Three pixels above the OK button: 331 - 3 = 328.
-			line_2 = height_ButtonOK - 3;
+			line_2 = top_ButtonOK - 3;
 			e.Graphics.DrawLine(Pens.Gray, 10, line_2, width_Form - 10, line_2);
 			drawPen.Dispose();
 
@@ -359,14 +358,7 @@ namespace ScanWare_UI
 		// Form load event handler
 		private void Form_Succeed_Load(object sender, EventArgs e)
 		{
-			string strTime;
 			float fVolume;
-			string strHeight;
-			string strLength;
-			string strWidth;
-			string strVolume;
-			string strVertice;
-			string strFace;
 
 			// Initial variable
 			this.iRotateStep = 0;
@@ -377,32 +369,25 @@ namespace ScanWare_UI
 			this.timer_Video.Enabled = true;
 
 			//Show all object information
-			strHeight = string.Format("{0} mm", this.iHeight);
-			this.label_Height.Text = strHeight;
+			this.label_Height.Text = string.Format("{0} mm", this.iHeight);
 
-			strLength = string.Format("{0} mm", this.iLength);
-			this.label_Length.Text = strLength;
+			this.label_Length.Text = string.Format("{0} mm", this.iLength);
 
-			strWidth = string.Format("{0} mm", this.iWidth);
-			this.label_Width.Text = strWidth;
+			this.label_Width.Text = string.Format("{0} mm", this.iWidth);
 
 			// Divides by 1,000,000, so an iVolume of 2,500,000 displays as 2.5 cm3.
 			fVolume = (float)((float)this.iVolume / 1000000.0);
-			strVolume = string.Format("{0} cm3", fVolume);
-			this.label_Volume.Text = strVolume;
+			this.label_Volume.Text = string.Format("{0} cm3", fVolume);
 
-			strVertice = string.Format("{0}", this.iVertice);
-			this.label_Vertice.Text = strVertice;
+			this.label_Vertice.Text = string.Format("{0}", this.iVertice);
 
-			strFace = string.Format("{0}", this.iFace);
-			this.label_Face.Text = strFace;
+			this.label_Face.Text = string.Format("{0}", this.iFace);
 
 			// Parts are not zero-padded, so month 3 shows as "3".
-			strTime = string.Format("{0}/{1}/{2}", this.iYear, this.iMonth, this.iDay);
-			this.label_Time.Text = strTime;
+			this.label_Time.Text = string.Format("{0}/{1}/{2}", this.iYear, this.iMonth, this.iDay);
 		}
 
-		// 3D videpo 
+		// 3D video 
 		// timer_Video finish event handler
 		private void timer_Video_Tick(object sender, EventArgs e)
 		{
