@@ -1,4 +1,3 @@
-using Microsoft.VisualBasic;
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -49,16 +48,16 @@ namespace ScanWare_UI
         public int iLangIdx;
         public static string[,] pSLanguageForMsgBox;
         /// <summary>
-        /// Reads the caller's table directly and does not touch the static copy. Column 17 serves
-        /// both OK buttons.
+        /// Reads the caller's table directly and does not touch the static copy. Column
+        /// FORM_BUTTON_OK serves both OK buttons.
         /// </summary>
         public void Lang_MessageBoxFormString(string[,] LangString, int iIndex)
         {
-            this.button_Ok.Text = LangString[iIndex, 17];  //OK
-            this.button_Cancel.Text = LangString[iIndex, 12];  //CANCEL
+            this.button_Ok.Text = LangString[iIndex, (int)Module1.Lang_Tag.FORM_BUTTON_OK];
+            this.button_Cancel.Text = LangString[iIndex, (int)Module1.Lang_Tag.FORM_BUTTON_CANCEL];
             this.button_Yes.Text = LangString[iIndex, 18];
             this.button_No.Text = LangString[iIndex, 19];
-            this.button_single_OK.Text = LangString[iIndex, 17];
+            this.button_single_OK.Text = LangString[iIndex, (int)Module1.Lang_Tag.FORM_BUTTON_OK];
             this.label_Title.Text = LangString[iIndex, 141];
             this.label_title2.Text = LangString[iIndex, 143];
             this.label_title3.Text = LangString[iIndex, 142];
@@ -73,7 +72,7 @@ namespace ScanWare_UI
             {
                 for (int j = 0; j <= 272; j += 1)
                 {
-                    pSLanguageForMsgBox[i, j] = LangString[0 + i, 0 + j];
+                    pSLanguageForMsgBox[i, j] = LangString[i, j];
                 }
             }
         }
@@ -84,11 +83,11 @@ namespace ScanWare_UI
         /// </summary>
         public void Lang_MsgSetString(int iIndex)
         {
-            this.button_Ok.Text = pSLanguageForMsgBox[iIndex, 17];  //OK
-            this.button_Cancel.Text = pSLanguageForMsgBox[iIndex, 12];  //CANCEL
+            this.button_Ok.Text = pSLanguageForMsgBox[iIndex, (int)Module1.Lang_Tag.FORM_BUTTON_OK];
+            this.button_Cancel.Text = pSLanguageForMsgBox[iIndex, (int)Module1.Lang_Tag.FORM_BUTTON_CANCEL];
             this.button_Yes.Text = pSLanguageForMsgBox[iIndex, 18];
             this.button_No.Text = pSLanguageForMsgBox[iIndex, 19];
-            this.button_single_OK.Text = pSLanguageForMsgBox[iIndex, 17];
+            this.button_single_OK.Text = pSLanguageForMsgBox[iIndex, (int)Module1.Lang_Tag.FORM_BUTTON_OK];
             this.label_Title.Text = pSLanguageForMsgBox[iIndex, 141];
             this.label_title2.Text = pSLanguageForMsgBox[iIndex, 143];
             this.label_title3.Text = pSLanguageForMsgBox[iIndex, 142];
@@ -385,8 +384,7 @@ namespace ScanWare_UI
             // assigned first, since GetLineFromCharIndex measures the current content at the box
             // width. For example, a message that wraps to 7 lines gives 6 + 1 = 7, which is over
             // 5, so the vertical scroll bar is kept.
-            int iTxtLen = this.textBox_Context.TextLength;
-            int iTxtLine = this.textBox_Context.GetLineFromCharIndex(iTxtLen) + 1;
+            int iTxtLine = this.textBox_Context.GetLineFromCharIndex(this.textBox_Context.TextLength) + 1;
             int iTxtMaxLine = 5;
 
             if (iTxtLine > iTxtMaxLine)
@@ -449,9 +447,9 @@ namespace ScanWare_UI
                     break;
             }
 
-            // The fonts are replaced only when iLangIdx is 2, so the designer fonts stay for every
-            // other index.
-            if(this.iLangIdx == 2)
+            // The fonts are replaced only for Japanese (iLangIdx 2), so the designer fonts stay for
+            // every other index.
+            if(this.iLangIdx == (int)Module1.LANG_ID.LANG_日本語)
             {
                 this.button_Cancel.Font = new Font("MS PGothic", 12, FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
                 this.button_No.Font = new Font("MS PGothic", 12, FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
