@@ -7,7 +7,7 @@ namespace ScanWare_UI
         public void EraseHelpInfoSetString(int iIndex)
         {
             this.label1.Text = this.SmoothStringSetting[iIndex, 266];
-            this.button_ok.Text = this.SmoothStringSetting[iIndex, 17];
+            this.button_ok.Text = this.SmoothStringSetting[iIndex, (int)Module1.Lang_Tag.FORM_BUTTON_OK];
             this.label_title.Text = this.SmoothStringSetting[iIndex, 265];
         }
     }

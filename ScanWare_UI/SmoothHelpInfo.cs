@@ -125,9 +125,9 @@ namespace ScanWare_UI
             // SmoothStringSetting must be filled before this call. iIndex picks the row, and the
             // fixed columns pick the body text, button caption and title. An index outside the
             // array throws.
-            this.label1.Text = this.SmoothStringSetting[iIndex, 0x10d];
-            this.button_ok.Text = this.SmoothStringSetting[iIndex, 0x11];
-            this.label_title.Text = this.SmoothStringSetting[iIndex, 0x10c];
+            this.label1.Text = this.SmoothStringSetting[iIndex, 269];
+            this.button_ok.Text = this.SmoothStringSetting[iIndex, (int)Module1.Lang_Tag.FORM_BUTTON_OK];
+            this.label_title.Text = this.SmoothStringSetting[iIndex, 268];
         }
     }
 }

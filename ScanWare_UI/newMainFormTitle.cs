@@ -87,21 +87,8 @@ namespace ScanWare_UI
 
         public bool MainForm_CheckRange(int iX, int iY)
         {
-            bool flag;
-            Size size = this.Size;
-            int width = size.Width;
-            size = this.Size;
-            int height = size.Height;
             // Only upper bounds are compared, against the current size.
-            if ((iX < width) && (iY < height))
-            {
-                flag = true;
-            }
-            else
-            {
-                flag = false;
-            }
-            return flag;
+            return iX < this.Size.Width && iY < this.Size.Height;
         }
 
         private void newMainFormTitle_Load(object sender, EventArgs e)
@@ -111,7 +98,7 @@ namespace ScanWare_UI
 
         private void newMainFormTitle_MouseDown(object sender, MouseEventArgs e)
         {
-            if (this.MainForm_CheckRange(e.X, e.Y) && (e.Button == MouseButtons.Left))
+            if (this.MainForm_CheckRange(e.X, e.Y) && e.Button == MouseButtons.Left)
             {
                 // The grab point is stored in this control's own coordinates.
                 this.iCurrX = e.X;
@@ -127,10 +114,10 @@ namespace ScanWare_UI
                 // e.X and e.Y are relative to this control, which moves with its form. Shifting the
                 // form by the distance from the grab point keeps that point under the cursor. For
                 // example, grabbed at x=10 with the mouse now at x=15, the form's Left grows by 5.
-                int num = this.ParentForm.Location.X + (e.X - this.iCurrX);
-                int num2 = this.ParentForm.Location.Y + (e.Y - this.iCurrY);
-                this.ParentForm.Left = num;
-                this.ParentForm.Top = num2;
+                int iLeft = this.ParentForm.Location.X + (e.X - this.iCurrX);
+                int iTop = this.ParentForm.Location.Y + (e.Y - this.iCurrY);
+                this.ParentForm.Left = iLeft;
+                this.ParentForm.Top = iTop;
             }
         }
 
