@@ -2,10 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using System.Drawing.Printing;
-using System.Drawing.Imaging;
-using System.Management;
-using Microsoft.Win32;
 
 namespace ScanWare_UI
 {
