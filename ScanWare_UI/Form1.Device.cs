@@ -120,7 +120,7 @@ namespace ScanWare_UI
             using (Form_About about = new Form_About())
             {
                 about.Lang_UpdateAboutFormString(pSLanguage, iLangIndex);
-                about.iLagnIndex = iLangIndex;
+                about.iLangIndex = iLangIndex;
                 about.Key_Info = FW_Info;
                 about.StrMachineType = SDeviceName;
                 about.StrFWVersion = SDeviceVer;

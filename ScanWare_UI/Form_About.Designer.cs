@@ -28,7 +28,7 @@ namespace ScanWare_UI
 
         private void DisposeComponents()
         {
-            if ((this.components != null))
+            if (this.components != null)
             {
                 this.components.Dispose();
             }
@@ -55,7 +55,7 @@ namespace ScanWare_UI
 
 		public void Lang_UpdateAboutFormString(string[,] LangString, int iIndex)
 		{
-			if (iIndex < 9)
+			if (iIndex < (int)Module1.LANG_ID.LANG_END)
 			{
 				Text = LangString[iIndex, 7];
 				groupBox_Software.Text = LangString[iIndex, 125];
@@ -77,13 +77,11 @@ namespace ScanWare_UI
 
         public string ReceiveCmdMsg(int iNum)
         {
-            string result;
-            SerialCtl objSerialCtl = null;
             string str_msg = null;
 
-            int kk = 0;
+            int iPoll = 0;
 
-            objSerialCtl = new SerialCtl(iNum);
+            SerialCtl objSerialCtl = new SerialCtl(iNum);
             if (objSerialCtl._opened == true)
             {
                 if (iModelIndex == 0)
@@ -100,12 +98,12 @@ namespace ScanWare_UI
                 {
                     Module1.Sleep(200);
                     str_msg = SerialCtl.StrReceiveMsg;
-                    if ((str_msg == null) || (str_msg.Equals(string.Empty) == true))
+                    if (str_msg == null || str_msg.Equals(string.Empty))
                     {
 
-                        kk = kk + 1;
+                        iPoll = iPoll + 1;
 
-                        if (kk > 10)
+                        if (iPoll > 10)
                         {
                             break;
                         } 
@@ -122,16 +120,14 @@ namespace ScanWare_UI
                 str_msg = "";
             }
 
-            ((IDisposable)objSerialCtl).Dispose();
-            result = str_msg;
-            return result;
+            objSerialCtl.Dispose();
+            return str_msg;
 
         }
 
         public bool CheckMachineBusy(int iport)
         {
             string str_msg = null;
-            SerialCtl objSerialCtl = null;
             int i = 0;
             int section = 0;
             int section1 = 0;
@@ -139,7 +135,7 @@ namespace ScanWare_UI
             string PrintModel = null;
             
 
-            objSerialCtl = new SerialCtl(iport);
+            SerialCtl objSerialCtl = new SerialCtl(iport);
             if (objSerialCtl._opened == true)
             {
                 objSerialCtl.Command_Send(0x13, 0, 0, 100, null);
@@ -147,7 +143,7 @@ namespace ScanWare_UI
                 {
                     Module1.Sleep(200);
 
-                    if ((SerialCtl.StrReceiveMsg == null) || SerialCtl.StrReceiveMsg.Equals(string.Empty))
+                    if (SerialCtl.StrReceiveMsg == null || SerialCtl.StrReceiveMsg.Equals(string.Empty))
                     {
                         i = i + 1;
                         if (i >= 10)
@@ -176,31 +172,18 @@ namespace ScanWare_UI
                     }
                 }
             }
-            ((IDisposable)objSerialCtl).Dispose();
+            objSerialCtl.Dispose();
 
             return result;
         }
 
          public int GetIntVersion(string Str)
          {
-            int result;
-            string NewStr;
-            string[] stringArray;
-            int i;
-            char[] charArray;
+            string NewStr = "";
+            string[] stringArray = Str.Split('.');
+            int i = 0;
 
-
-            string StrTemp = ".";
-                                               
-            NewStr = "";
-
-           charArray = StrTemp.ToCharArray();
-           stringArray = Str.Split(charArray);
-
-            int upperBound = stringArray.Length;
-            i = 0;
-                
-            while (i < upperBound)
+            while (i < stringArray.Length)
             {
                
 
@@ -209,30 +192,16 @@ namespace ScanWare_UI
                 i = i + 1;
             }
 
-            int j = 0;
-            j = Convert.ToInt32( NewStr);
-            result = j;
-            return result;
+            return Convert.ToInt32(NewStr);
          
          }
 
         public bool CheckFWver(string sCur_Ver, string sLast_Ver)
         {
-            bool result;
-            int Cur;
-            int Last;
-            Cur = GetIntVersion(sCur_Ver);
-            Last = GetIntVersion(sLast_Ver);
+            int Cur = GetIntVersion(sCur_Ver);
+            int Last = GetIntVersion(sLast_Ver);
 
-            if (Cur != Last)
-            {
-              result = false;
-            }
-            else
-            {
-              result = true;
-            }
-            return result;
+            return Cur == Last;
         }  
 
         private void InitializeComponent()
@@ -565,7 +534,7 @@ namespace ScanWare_UI
 
 		public int iModelIndex;
 
-		public int iLagnIndex;
+		public int iLangIndex;
 
 		private PictureBox pictureBox1;
 
