@@ -7,20 +7,14 @@ namespace ScanWare_UI
 	[global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
 	protected override void Dispose(bool disposing)
 	{
-		{
-			try {
-				if (disposing) {
-					if (components != null) {
-						{
-							var withBlock = components;
-							if (withBlock != null)
-								withBlock.Dispose();
-						}
-					}
+		try {
+			if (disposing) {
+				if (components != null) {
+					components.Dispose();
 				}
-			} finally {
-				base.Dispose(disposing);
 			}
+		} finally {
+			base.Dispose(disposing);
 		}
 	}
 

@@ -1,5 +1,4 @@
 using System;
-using Microsoft.VisualBasic;
 using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
@@ -35,7 +34,7 @@ namespace ScanWare_UI {
         //Required by the Windows Form Designer
         private System.ComponentModel.IContainer components;
 
-        public Form_Selector() : base()
+        public Form_Selector()
         {
             bool initialized = false;
             try {
