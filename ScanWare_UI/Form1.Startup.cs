@@ -254,9 +254,9 @@ namespace ScanWare_UI
             label_ConTitleMulti.Text = Lang_Str(Module1.Lang_Tag.FORM_MAIN_CON_MULTI_TITLE);
             label_ConTitleBusy.Text = Lang_Str(Module1.Lang_Tag.FORM_MAIN_CON_BUSY_TITLE);
             label_NoTurntable_Title.Text = Lang_Str(Module1.Lang_Tag.FORM_MAIN_NOTURNTABLE_TITLE);
-            label_Connect.Text = strConnetNo = Lang_Str(Module1.Lang_Tag.FORM_MAIN_CON_NO);
-            strConnetMulti = Lang_Str(Module1.Lang_Tag.FORM_MAIN_CON_MULTI);
-            strConnetBusy = Lang_Str(Module1.Lang_Tag.FORM_MAIN_CON_BUSY);
+            label_Connect.Text = strConnectNo = Lang_Str(Module1.Lang_Tag.FORM_MAIN_CON_NO);
+            strConnectMulti = Lang_Str(Module1.Lang_Tag.FORM_MAIN_CON_MULTI);
+            strConnectBusy = Lang_Str(Module1.Lang_Tag.FORM_MAIN_CON_BUSY);
             label_NoTurnTable.Text = strNoTurnTableCon = Lang_Str(Module1.Lang_Tag.FORM_MAIN_NOTURNTABLE);
             button_Connect.Text = Lang_Str(Module1.Lang_Tag.FORM_BUTTON_RETRY);
             label_Loading.Text = Lang_Str(Module1.Lang_Tag.FORM_MAIN_LOADING);

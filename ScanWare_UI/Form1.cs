@@ -282,9 +282,9 @@ namespace ScanWare_UI
         public int i_smdot_CurY;
         public bool b_smdot_Move;
         public int iLeftMost;
-        private string strConnetNo;
-        private string strConnetMulti;
-        private string strConnetBusy;
+        private string strConnectNo;
+        private string strConnectMulti;
+        private string strConnectBusy;
         private string strNoTurnTableCon;
         public bool bMainHide = false;
         public bool bGoHH = false;
@@ -504,7 +504,7 @@ namespace ScanWare_UI
                     // constant, take the same "not connected" layout.
                     case (int)Module1.SYN3DWARERR.SW_DEVICE_PIN_NO_TURNTABLE:
                     case (int)Module1.SW_NEW_DEVICE_NO_TURN_TABLE:
-                        label_Connect.Text = strConnetNo;
+                        label_Connect.Text = strConnectNo;
                         label_Connect.Visible = true;
                         pictureBox_Connect.Visible = true;
                         pictureBox_Turntable.Visible = false;
@@ -515,7 +515,7 @@ namespace ScanWare_UI
                         label_NoTurnTable.Visible = false;
                         break;
                     case (int)Module1.SYN3DWARERR.SW_DEVICE_PIN_FW_NOT_MATCH:
-                        label_Connect.Text = strConnetMulti;
+                        label_Connect.Text = strConnectMulti;
                         label_Connect.Visible = true;
                         pictureBox_Connect.Visible = true;
                         pictureBox_Turntable.Visible = false;
@@ -529,7 +529,7 @@ namespace ScanWare_UI
                     // The not-ready state and the Win7 state share the busy message and title.
                     case (int)Module1.SYN3DWARERR.SW_DEVICE_OPEN_NOT_READY:
                     case (int)Module1.SYN3DWARERR.SW_DEVICE_PIN_WIN7:
-                        label_Connect.Text = strConnetBusy;
+                        label_Connect.Text = strConnectBusy;
                         label_Connect.Visible = true;
                         pictureBox_Connect.Visible = true;
                         pictureBox_Turntable.Visible = false;
@@ -692,9 +692,9 @@ namespace ScanWare_UI
         {
             return 0;
         }
-        private unsafe bool Scan_TurnTableSetIdle(int iValue)
+        private unsafe bool Scan_TurnTableSetIdle(int iPort)
         {
-            SerialCtl Ctl = new SerialCtl(iValue);
+            SerialCtl Ctl = new SerialCtl(iPort);
 
             // Commands are sent only if the port actually opened. Otherwise this returns false
             // without sending anything.

@@ -17,17 +17,17 @@ namespace ScanWare_UI
 
         public SmoothHelpInfo()
         {
-            bool flag = false;
+            bool initialized = false;
             try
             {
                 this.InitializeComponent();
-                flag = true;
+                initialized = true;
             }
             finally
             {
                 // If InitializeComponent throws, the partly built control is disposed before the
                 // exception leaves.
-                if (!flag)
+                if (!initialized)
                 {
                     base.Dispose(true);
                 }

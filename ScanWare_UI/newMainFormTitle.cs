@@ -16,15 +16,15 @@ namespace ScanWare_UI
 
         public newMainFormTitle()
         {
-            bool flag = false;
+            bool initialized = false;
             try
             {
                 this.InitializeComponent();
-                flag = true;
+                initialized = true;
             }
             finally
             {
-                if (!flag)
+                if (!initialized)
                 {
                     base.Dispose(true);
                 }
