@@ -451,15 +451,15 @@ namespace ScanWare_UI
             // every other index.
             if(this.iLangIdx == (int)Module1.LANG_ID.LANG_日本語)
             {
-                this.button_Cancel.Font = new Font("MS PGothic", 12, FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
-                this.button_No.Font = new Font("MS PGothic", 12, FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
-                this.button_Ok.Font = new Font("MS PGothic", 12, FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
-                this.button_single_OK.Font = new Font("MS PGothic", 12, FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
-                this.button_Yes.Font = new Font("MS PGothic", 12, FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
-                this.label_Title.Font = new Font("MS PGothic", 12, FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
-                this.label_title2.Font = new Font("MS PGothic", 12, FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
-                this.label_title3.Font = new Font("MS PGothic", 12, FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
-                this.textBox_Context.Font = new Font("MS PGothic", 12, FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
+                this.button_Cancel.Font = new Font("MS PGothic", 12, FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
+                this.button_No.Font = new Font("MS PGothic", 12, FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
+                this.button_Ok.Font = new Font("MS PGothic", 12, FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
+                this.button_single_OK.Font = new Font("MS PGothic", 12, FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
+                this.button_Yes.Font = new Font("MS PGothic", 12, FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
+                this.label_Title.Font = new Font("MS PGothic", 12, FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
+                this.label_title2.Font = new Font("MS PGothic", 12, FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
+                this.label_title3.Font = new Font("MS PGothic", 12, FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
+                this.textBox_Context.Font = new Font("MS PGothic", 12, FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             }
 
 
