@@ -1,5 +1,4 @@
 using System.Drawing;
-using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
 namespace ScanWare_UI
@@ -11,11 +10,10 @@ namespace ScanWare_UI
 			// Centres the point-cloud picture horizontally over the scan progress bar. For
 			// example, a bar at X=100 that is 400 wide and a picture 200 wide give 100 + (200 -
 			// 100) = 200.
-			int num = progressBar_Scan.Location.X + (int)unchecked((float)progressBar_Scan.Size.Width / 2.0 - (float)pictureBox_PointCloud.Size.Width / 2.0);
+			int iX = progressBar_Scan.Location.X + (int)(progressBar_Scan.Size.Width / 2.0 - pictureBox_PointCloud.Size.Width / 2.0);
 			// Puts the picture's bottom edge 10 pixels above the progress bar.
-			int num2 = progressBar_Scan.Location.Y - 10 - pictureBox_PointCloud.Size.Height;
-			Point location = new Point(num, num2);
-			pictureBox_PointCloud.Location = location;
+			int iY = progressBar_Scan.Location.Y - 10 - pictureBox_PointCloud.Size.Height;
+			pictureBox_PointCloud.Location = new Point(iX, iY);
 		}
 
 		/// <summary>
@@ -24,29 +22,19 @@ namespace ScanWare_UI
 		/// </summary>
 		private void VisibleCancelVideoUI()
 		{
-			if (base.WindowState == FormWindowState.Maximized)
+			if (WindowState == FormWindowState.Maximized)
 			{
 				Rectangle workingArea = Screen.PrimaryScreen.WorkingArea;
-				int width = workingArea.Width;
-				int height = workingArea.Height;
-				int num = 944;
-				int num2 = 562;
-				Point location = pictureBox_Scan.Location;
-				int x = location.X;
-				Point location2 = pictureBox_Scan.Location;
-				int y = location2.Y;
 				// Scales X by working-area width over 944, then adds 40. A 1888-wide working area
 				// gives 427*2 + 40 = 894.
-				int num3 = (int)((double)427 * (double)width / (double)num) + 40;
+				int iX = (int)(427.0 * workingArea.Width / 944) + 40;
 				// Scales Y by working-area height over 562, without the extra offset used for X.
-				int num4 = (int)((double)127 * (double)height / (double)num2);
-				Point location3 = new Point(num3, num4);
-				pictureBox_Scan.Location = location3;
+				int iY = (int)(127.0 * workingArea.Height / 562);
+				pictureBox_Scan.Location = new Point(iX, iY);
 			}
 			else
 			{
-				Point location4 = new Point(427, 127);
-				pictureBox_Scan.Location = location4;
+				pictureBox_Scan.Location = new Point(427, 127);
 			}
 		}
 
@@ -54,19 +42,12 @@ namespace ScanWare_UI
 		/// Shows or hides the colour-type choices and moves the scan picture to make room for the
 		/// panel, or back when the panel goes.
 		/// </summary>
-		private void VisibleTypeModeUI([MarshalAs(UnmanagedType.U1)] bool bEnable)
+		private void VisibleTypeModeUI(bool bEnable)
 		{
 			// Captured before anything is moved, so both maximized and normal states read the same
 			// starting location.
 			int x = pictureBox_Scan.Location.X;
 			int y = pictureBox_Scan.Location.Y;
-			Rectangle workingArea = Screen.PrimaryScreen.WorkingArea;
-			int width = workingArea.Width;
-			int height = workingArea.Height;
-			int num = 944;
-			int num2 = 562;
-			int x2 = pictureBox_Scan.Location.X;
-			int y2 = pictureBox_Scan.Location.Y;
 			panel_NewColorType.Visible = bEnable;
 			button_Auto.Visible = bEnable;
 			button_Light.Visible = bEnable;
@@ -75,56 +56,38 @@ namespace ScanWare_UI
 			label_Title_Color.Visible = bEnable;
 			if (bEnable)
 			{
-				int width2 = base.Size.Width;
-				int height2 = base.Size.Height;
-				int width3 = panel_NewColorType.Size.Width;
-				int height3 = panel_NewColorType.Size.Height;
+				int width = panel_NewColorType.Size.Width;
 				// Right edge of the colour panel sits 5 pixels left of the form's horizontal
 				// centre.
-				int num3 = width2 / 2 - width3 - 5;
-				int num4 = (base.WindowState != FormWindowState.Maximized) ? y : y2;
-				Point location = new Point(num3, num4);
-				panel_NewColorType.Location = location;
+				int iX = Size.Width / 2 - width - 5;
+				panel_NewColorType.Location = new Point(iX, y);
 				// The scan picture goes 40 pixels to the right of the panel, on the same row.
-				Point location2 = new Point(num3 + width3 + 40, num4);
-				pictureBox_Scan.Location = location2;
+				pictureBox_Scan.Location = new Point(iX + width + 40, y);
 			}
-			else if (base.WindowState != FormWindowState.Maximized)
+			else if (WindowState != FormWindowState.Maximized)
 			{
-				int width4 = base.Size.Width;
-				int height4 = base.Size.Height;
-				int width5 = panel_newMainFormTitle.Size.Width;
-				int height5 = panel_newMainFormTitle.Size.Height;
-				int width6 = pictureBox_Scan.Size.Width;
-				int height6 = pictureBox_Scan.Size.Height;
 				// Centres the picture horizontally in the form.
-				int num5 = (width4 - pictureBox_Scan.Size.Width) / 2;
+				int iX = (Size.Width - pictureBox_Scan.Size.Width) / 2;
 				// Centres vertically and adds the title panel height, which pushes the picture
 				// half that height down.
-				int num6 = (height4 + height5 - height6) / 2;
-				Point location3 = new Point(num5, num6);
-				pictureBox_Scan.Location = location3;
+				int iY = (Size.Height + panel_newMainFormTitle.Size.Height - pictureBox_Scan.Size.Height) / 2;
+				pictureBox_Scan.Location = new Point(iX, iY);
 			}
 			else
 			{
 				// Integer division makes 940 / 23 equal 40. This shifts back the 40-pixel offset
 				// added when maximized.
-				int x3 = x2 - 940 / 23;
-				int y3 = y2;
-				Point location4 = new Point(x3, y3);
-				pictureBox_Scan.Location = location4;
+				pictureBox_Scan.Location = new Point(x - 940 / 23, y);
 			}
 		}
 
 		/// <summary>
 		/// Clears the form's own drawing surface before toggling the scan progress views.
 		/// </summary>
-		private void VisibleScanModeUI([MarshalAs(UnmanagedType.U1)] bool bEnable)
+		private void VisibleScanModeUI(bool bEnable)
 		{
-			Graphics graphics = null;
-			graphics = CreateGraphics();
-			Color backColor = BackColor;
-			graphics.Clear(backColor);
+			Graphics graphics = CreateGraphics();
+			graphics.Clear(BackColor);
 			graphics.Dispose();
 			pictureBox_PointCloud.Visible = bEnable;
 			progressBar_Scan.Visible = bEnable;
@@ -141,7 +104,7 @@ namespace ScanWare_UI
 		/// Chooses the smooth and erase button icons. Only the bDAS branch sets the EraseDo and
 		/// EraseDone icons.
 		/// </summary>
-		private void LoadEditModeGUI([MarshalAs(UnmanagedType.U1)] bool bDAS)
+		private void LoadEditModeGUI(bool bDAS)
 		{
 			if (bDAS)
 			{
@@ -157,7 +120,7 @@ namespace ScanWare_UI
 			}
 		}
 
-		private void Visible_MODEL_EditUI([MarshalAs(UnmanagedType.U1)] bool bEnable)
+		private void Visible_MODEL_EditUI(bool bEnable)
 		{
 			button_View.Visible = bEnable;
 			label_View.Visible = false;
@@ -185,7 +148,7 @@ namespace ScanWare_UI
 			button_ViewRight.Visible = false;
 			button_ViewRestore.Visible = false;
 			label_ViewRestore.Visible = false;
-			if (iFormMode == 4)
+			if (iFormMode == eFormMode.NODE_GRAPHIC_SHOW)
 			{
 				GraphicOpenBoundingBox(false);
 			}
@@ -220,13 +183,13 @@ namespace ScanWare_UI
 			button_ResoL.Visible = false;
 			label_ResoL.Visible = false;
 			panel_Info2.Visible = false;
-			if (iFormMode == 4)
+			if (iFormMode == eFormMode.NODE_GRAPHIC_SHOW)
 			{
 				GraphicOpenBoundingBox(false);
 			}
 		}
 
-		private void VisibleInfoMode_UI([MarshalAs(UnmanagedType.U1)] bool bEnable, int X, int Y)
+		private void VisibleInfoMode_UI(bool bEnable, int X, int Y)
 		{
 			panel_InfoGroup.Visible = bEnable;
 		}
@@ -339,7 +302,7 @@ namespace ScanWare_UI
 		/// <summary>
 		/// Also toggles the main menu panel, unlike VisibleFinalButton.
 		/// </summary>
-		private void VisibleMainMenuButton([MarshalAs(UnmanagedType.U1)] bool bVisible)
+		private void VisibleMainMenuButton(bool bVisible)
 		{
 			button_Import.Visible = bVisible;
 			button_Scan.Visible = bVisible;
@@ -358,7 +321,7 @@ namespace ScanWare_UI
 		/// The next-step button is always shown opposite to the edit buttons, and the skip label is
 		/// always hidden.
 		/// </summary>
-		private void VisibleEditButton_CSA([MarshalAs(UnmanagedType.U1)] bool bVisible)
+		private void VisibleEditButton_CSA(bool bVisible)
 		{
 			button_View.Visible = bVisible;
 			button_Info.Visible = bVisible;
@@ -371,7 +334,7 @@ namespace ScanWare_UI
 		/// <summary>
 		/// The next-step button stays enabled whatever bEnable is.
 		/// </summary>
-		private void EnableEditButton_CSA([MarshalAs(UnmanagedType.U1)] bool bEnable)
+		private void EnableEditButton_CSA(bool bEnable)
 		{
 			button_View.Enabled = bEnable;
 			button_Info.Enabled = bEnable;
@@ -385,7 +348,7 @@ namespace ScanWare_UI
 		/// Throughout this file enabled icons are at indices 0, 4, 8 up to 24. The greyed icon for
 		/// the same button is 3 higher.
 		/// </summary>
-		private void EnableFinalButton([MarshalAs(UnmanagedType.U1)] bool bEnable)
+		private void EnableFinalButton(bool bEnable)
 		{
 			button_Scan.Enabled = bEnable;
 			button_Import.Enabled = bEnable;
@@ -438,7 +401,7 @@ namespace ScanWare_UI
 			button_About.BackgroundImage = imageList_Type.Images[24];
 		}
 
-		private void VisibleFinalButton([MarshalAs(UnmanagedType.U1)] bool bEnable)
+		private void VisibleFinalButton(bool bEnable)
 		{
 			button_Scan.Visible = bEnable;
 			button_Import.Visible = bEnable;
@@ -453,7 +416,7 @@ namespace ScanWare_UI
 		/// Only Scan, Rescan and About change here. The other toolbar buttons keep their current
 		/// state.
 		/// </summary>
-		private void EnableSmoothMenuButton([MarshalAs(UnmanagedType.U1)] bool bEnable)
+		private void EnableSmoothMenuButton(bool bEnable)
 		{
 			if (bEnable)
 			{
@@ -501,7 +464,7 @@ namespace ScanWare_UI
 		/// Print follow bEnable only once bScanScaned is set, and stay disabled and greyed
 		/// otherwise.
 		/// </summary>
-		private void EnableMainMenuButtonStatus([MarshalAs(UnmanagedType.U1)] bool bEnable)
+		private void EnableMainMenuButtonStatus(bool bEnable)
 		{
 			if (bEnable)
 			{
@@ -547,7 +510,7 @@ namespace ScanWare_UI
 		/// <summary>
 		/// Scan, About and Save follow bEnable. Rescan follows it only after a scan.
 		/// </summary>
-		private void Enable_MainButton_AfterScan([MarshalAs(UnmanagedType.U1)] bool bEnable)
+		private void Enable_MainButton_AfterScan(bool bEnable)
 		{
 			if (bEnable)
 			{
@@ -583,7 +546,7 @@ namespace ScanWare_UI
 		/// and height 50, undo lands at 150 and redo at 200. The same offsets are applied to their
 		/// labels.
 		/// </summary>
-		private void VisibleEraseModeUI([MarshalAs(UnmanagedType.U1)] bool bEnable)
+		private void VisibleEraseModeUI(bool bEnable)
 		{
 			button_View.Visible = bEnable;
 			label_View.Visible = false;
@@ -604,21 +567,17 @@ namespace ScanWare_UI
 				int height = button_View.Size.Height;
 				int x2 = label_View.Location.X;
 				int y2 = label_View.Location.Y;
-				Point location = new Point(x, y + height);
-				button_EraseUndo.Location = location;
-				Point location2 = new Point(x2, y2 + height);
-				label_EraseUndo.Location = location2;
-				Point location3 = new Point(x, y + height * 2);
-				button_EraseRedo.Location = location3;
-				Point location4 = new Point(x2, y2 + height * 2);
-				label_EraseRedo.Location = location4;
+				button_EraseUndo.Location = new Point(x, y + height);
+				label_EraseUndo.Location = new Point(x2, y2 + height);
+				button_EraseRedo.Location = new Point(x, y + height * 2);
+				label_EraseRedo.Location = new Point(x2, y2 + height * 2);
 			}
 		}
 
 		/// <summary>
 		/// The object-colour button is always hidden here, regardless of bEnable.
 		/// </summary>
-		private void VisEnable_Rescan_UI([MarshalAs(UnmanagedType.U1)] bool bEnable)
+		private void VisEnable_Rescan_UI(bool bEnable)
 		{
 			button_View.Visible = bEnable;
 			button_Info.Visible = bEnable;
@@ -631,7 +590,7 @@ namespace ScanWare_UI
 			button_Delete.Enabled = bEnable;
 		}
 
-		private void Visible_3DModel_UI([MarshalAs(UnmanagedType.U1)] bool bEnable)
+		private void Visible_3DModel_UI(bool bEnable)
 		{
 			button_Smooth.Visible = bEnable;
 			button_Erase.Visible = bEnable;
@@ -648,7 +607,7 @@ namespace ScanWare_UI
 		/// <summary>
 		/// Labels are always disabled, so only the buttons respond to bEnable.
 		/// </summary>
-		private void Enable_3DModel_UI([MarshalAs(UnmanagedType.U1)] bool bEnable)
+		private void Enable_3DModel_UI(bool bEnable)
 		{
 			button_Smooth.Enabled = bEnable;
 			button_Erase.Enabled = bEnable;
@@ -665,7 +624,7 @@ namespace ScanWare_UI
 		/// <summary>
 		/// The smoothing slider stays hidden even when the mode is shown.
 		/// </summary>
-		private void VisibleSmoothModeUI([MarshalAs(UnmanagedType.U1)] bool bEnable)
+		private void VisibleSmoothModeUI(bool bEnable)
 		{
 			button_View.Visible = bEnable;
 			label_View.Visible = false;
@@ -681,7 +640,7 @@ namespace ScanWare_UI
 		/// <summary>
 		/// Visibility of the smoothing label and help picture is set here too, not only enablement.
 		/// </summary>
-		private void EnabledSmoothModeUI([MarshalAs(UnmanagedType.U1)] bool bEnable)
+		private void EnabledSmoothModeUI(bool bEnable)
 		{
 			button_View.Enabled = bEnable;
 			label_View.Enabled = false;
@@ -696,7 +655,7 @@ namespace ScanWare_UI
 		/// <summary>
 		/// EraseDo is always disabled and the next-step button is always enabled.
 		/// </summary>
-		private void EnableEraseModeUI([MarshalAs(UnmanagedType.U1)] bool bEnable)
+		private void EnableEraseModeUI(bool bEnable)
 		{
 			button_View.Enabled = bEnable;
 			label_View.Enabled = bEnable;
@@ -713,10 +672,10 @@ namespace ScanWare_UI
 		/// Keeps the erase-open flag and the cursor in step: MyCur while erasing, the default
 		/// cursor otherwise.
 		/// </summary>
-		private void VisableEraseModeUI([MarshalAs(UnmanagedType.U1)] bool bVisible)
+		private void SetEraseModeOpen(bool bOpen)
 		{
-			bEditEraseOpen = bVisible;
-			if (bVisible)
+			bEditEraseOpen = bOpen;
+			if (bOpen)
 			{
 				Cursor = MyCur;
 			}
@@ -734,42 +693,26 @@ namespace ScanWare_UI
 		{
 			switch (iType)
 			{
-			case 0:
-			{
-				Color backColor54 = Color.Green;
-				((ButtonBase)button_Auto).BackColor = backColor54;
-				Color foreColor5 = Color.Black;
-				button_Auto.ForeColor = foreColor5;
+			case (int)Module1.SCAN_COLOR_TYPE_DEF.FORM_SCAN_AUTO_COLOR:
+				button_Auto.BackColor = Color.Green;
+				button_Auto.ForeColor = Color.Black;
 				break;
-			}
-			case 1:
-			{
-				Color backColor52 = Color.Green;
-				((ButtonBase)button_Light).BackColor = backColor52;
-				Color foreColor3 = Color.Black;
-				button_Light.ForeColor = foreColor3;
+			case (int)Module1.SCAN_COLOR_TYPE_DEF.FORM_SCAN_BRIGHT_COLOR:
+				button_Light.BackColor = Color.Green;
+				button_Light.ForeColor = Color.Black;
 				break;
-			}
-			case 3:
-			{
-				Color backColor49 = Color.Green;
-				((ButtonBase)button_Normal).BackColor = backColor49;
-				Color foreColor2 = Color.Black;
-				button_Normal.ForeColor = foreColor2;
+			case (int)Module1.SCAN_COLOR_TYPE_DEF.FORM_SCAN_NORMAL_COLOR:
+				button_Normal.BackColor = Color.Green;
+				button_Normal.ForeColor = Color.Black;
 				break;
-			}
-			case 5:
-			{
-				Color backColor47 = Color.Green;
-				((ButtonBase)button_Dark).BackColor = backColor47;
-				Color foreColor = Color.Black;
-				button_Dark.ForeColor = foreColor;
+			case (int)Module1.SCAN_COLOR_TYPE_DEF.FORM_SCAN_DARK_COLOR:
+				button_Dark.BackColor = Color.Green;
+				button_Dark.ForeColor = Color.Black;
 				break;
-			}
 			}
 		}
 
-		private void Form_MainMenu_HideorShow([MarshalAs(UnmanagedType.U1)] bool bshow)
+		private void Form_MainMenu_HideorShow(bool bshow)
 		{
 			button_Scan.Visible = bshow;
 			button_Import.Visible = bshow;
@@ -780,23 +723,15 @@ namespace ScanWare_UI
 			button_About.Visible = bshow;
 			pictureBox_leftbar.Visible = bshow;
 			panel6.Visible = bshow;
-			if (bshow)
-			{
-				panel_mainMenuPanel.Visible = bshow;
-			}
-			else
-			{
-				panel_mainMenuPanel.Visible = bshow;
-			}
+			panel_mainMenuPanel.Visible = bshow;
 		}
 
-		private void EnableColorTypeView([MarshalAs(UnmanagedType.U1)] bool bEnable, int iX, int iY)
+		private void EnableColorTypeView(bool bEnable, int iX, int iY)
 		{
 			if (bEnable)
 			{
 				// The colour panel is placed 75 pixels right of the given point.
-				Point location = new Point(iX + 75, iY);
-				panel_ColorType.Location = location;
+				panel_ColorType.Location = new Point(iX + 75, iY);
 				panel_ColorType.Visible = true;
 			}
 			else
@@ -812,9 +747,8 @@ namespace ScanWare_UI
 		{
 			panel_Loading.Visible = false;
 			// Restores full opacity and the system control colour, then repaints at once.
-			base.Opacity = 1.0;
-			Color control = SystemColors.Control;
-			((Form)this).BackColor = control;
+			Opacity = 1.0;
+			BackColor = SystemColors.Control;
 			bAlgProcessing = false;
 			Refresh();
 		}
@@ -830,7 +764,7 @@ namespace ScanWare_UI
 		/// </summary>
 		private void LoadingThreadStart()
 		{
-			while (iFormMode != 5)
+			while (iFormMode != eFormMode.MODE_EXITING)
 			{
 				if (bAlgProcessing)
 				{
@@ -842,7 +776,7 @@ namespace ScanWare_UI
 			}
 		}
 
-		private void VisibleRescanSelectUI([MarshalAs(UnmanagedType.U1)] bool bVisible)
+		private void VisibleRescanSelectUI(bool bVisible)
 		{
 			panel_RescanSelect2.Visible = bVisible;
 			label_SelcetRescan2.Visible = bVisible;
@@ -856,8 +790,7 @@ namespace ScanWare_UI
 		/// </summary>
 		private void ReloadJPfont()
 		{
-			Font font = new Font("MS PGothic", 10f, FontStyle.Regular, GraphicsUnit.Point, 0);
-			label_Connect.Font = font;
+			label_Connect.Font = new Font("MS PGothic", 10f, FontStyle.Regular, GraphicsUnit.Point, 0);
 		}
 	}
 }

@@ -4,7 +4,6 @@ namespace ScanWare_UI
     using System.ComponentModel;
     using System.Drawing;
     using System.Runtime.ExceptionServices;
-    using System.Runtime.InteropServices;
     using System.Windows.Forms;
 
     public class SmoothHelpInfo : UserControl
@@ -18,17 +17,17 @@ namespace ScanWare_UI
 
         public SmoothHelpInfo()
         {
-            bool flag = false;
+            bool initialized = false;
             try
             {
                 this.InitializeComponent();
-                flag = true;
+                initialized = true;
             }
             finally
             {
                 // If InitializeComponent throws, the partly built control is disposed before the
                 // exception leaves.
-                if (!flag)
+                if (!initialized)
                 {
                     base.Dispose(true);
                 }
@@ -36,7 +35,7 @@ namespace ScanWare_UI
         }
 
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        protected override void Dispose(bool disposing)
         {
             if (disposing)
             {
@@ -126,9 +125,9 @@ namespace ScanWare_UI
             // SmoothStringSetting must be filled before this call. iIndex picks the row, and the
             // fixed columns pick the body text, button caption and title. An index outside the
             // array throws.
-            this.label1.Text = this.SmoothStringSetting[iIndex, 0x10d];
-            this.button_ok.Text = this.SmoothStringSetting[iIndex, 0x11];
-            this.label_title.Text = this.SmoothStringSetting[iIndex, 0x10c];
+            this.label1.Text = this.SmoothStringSetting[iIndex, 269];
+            this.button_ok.Text = this.SmoothStringSetting[iIndex, (int)Module1.Lang_Tag.FORM_BUTTON_OK];
+            this.label_title.Text = this.SmoothStringSetting[iIndex, 268];
         }
     }
 }
