@@ -197,8 +197,8 @@ internal unsafe partial class Module1
         LANG_END,
     }
 
-    // Columns of the language table (string[9, 273]) that the code names. The dialogs read their
-    // columns by number; the main window by these names (Form1.Lang_MainFormString).
+    // Columns of the language table (string[9, 273]) that the code names. The main window reads
+    // its columns by these names (Form1.Lang_MainFormString), the dialogs by number or by name.
     internal enum Lang_Tag
     {
         FORM_BUTTON_CANCEL = 12,

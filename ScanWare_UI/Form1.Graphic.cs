@@ -60,14 +60,14 @@ public partial class Form1 : Form
         bIsScanSuccess = Module1.MeshMergeApply(Module1.mesh_Merge, 0);
     }
 
-    private unsafe void GraphicOpenBoundingBox(bool RawFlag)
+    private unsafe void GraphicOpenBoundingBox(bool bOpen)
     {
         // Byte 304 of the native viewer holds the current bounding-box flag; the call and the
         // mesh-list reload run only when the requested state differs from it, so repeated calls
         // with the same flag do nothing.
-        if ((RawFlag ? 1 : 0) != *(byte*)((nint)Module1.graphic_3d_viewer + 304))
+        if ((bOpen ? 1 : 0) != *(byte*)((nint)Module1.graphic_3d_viewer + 304))
         {
-            Module1.GraphicViewerMergeSetLeftPushFlag(Module1.graphic_3d_viewer, RawFlag);
+            Module1.GraphicViewerMergeSetLeftPushFlag(Module1.graphic_3d_viewer, bOpen);
             GraphicReloadMeshListOnly();
         }
     }

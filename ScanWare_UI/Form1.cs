@@ -904,11 +904,11 @@ namespace ScanWare_UI
         /// The same pointer that was passed in is returned after MeshGetRegion fills it from mesh_1. The
         /// caller owns the memory.
         /// </summary>
-        private unsafe MeshCoordinate* GraphicGetMeshRegion(MeshCoordinate* a)
+        private unsafe MeshCoordinate* GraphicGetMeshRegion(MeshCoordinate* region)
         {
-            Module1.MeshGetRegion(Module1.mesh_1, a);
+            Module1.MeshGetRegion(Module1.mesh_1, region);
             
-            return a;
+            return region;
         }
         private unsafe void GraphicModelSelectionClean()
         {
